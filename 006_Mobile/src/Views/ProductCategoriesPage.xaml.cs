@@ -1,0 +1,25 @@
+using Mobile.ViewModels;
+
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace Mobile.Views
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class ProductCategoriesPage : ContentPage
+    {
+        private ProductCategoriesPageViewModel _viewModel;
+
+        public ProductCategoriesPage(string product, string productCategoryTitle)
+        {
+            InitializeComponent();
+
+            _viewModel = new ProductCategoriesPageViewModel(product, Navigation, productCategoryTitle);
+            BindingContext = _viewModel;
+
+            // Setting IsBusy hides the category grid and shows the loading indicator and
+            // translated message until it is cleared.
+            _viewModel.IsBusy = true;
+        }
+    }
+}
