@@ -11,7 +11,6 @@ using Mobile.Localization.Resx;
 using Mobile.Services.Cart;
 using Mobile.Views.SubViews;
 using Mobile.ViewModels;
-using Sharpnado.Presentation.Forms.Effects;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
