@@ -517,15 +517,15 @@ namespace Bradetec.Libraries.TemplateRender
                     // so Photo must already be set. Placeholders get a fresh Photo.
                     if (!o.Placeholder)
                     {
-                        ((TemplateImage)o).Photo.MediaSource = MediaSource.File;
-                        ((TemplateImage)o).Photo.RepositorySource = RepositorySource.Library;
+                        ((TemplateImage)o).Photo.MediaSource = MediaSource.Device;
+                        ((TemplateImage)o).Photo.RepositorySource = RepositorySource.Device;
                         ((TemplateImage)o).Photo.Path = ((TemplateImage)o).SampleImagePath;
                     }
                     else
                     {
                         var p = new Photo();
-                        p.MediaSource = MediaSource.File;
-                        p.RepositorySource = RepositorySource.Library;
+                        p.MediaSource = MediaSource.Device;
+                        p.RepositorySource = RepositorySource.Device;
                         p.Path = ((TemplateImage)o).SampleImagePath;
                         ((TemplateImage)o).Photo = p;
                     }

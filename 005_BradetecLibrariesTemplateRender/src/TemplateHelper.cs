@@ -511,7 +511,7 @@ namespace Bradetec.Libraries.TemplateRender
         {
             // Original size is never resized; other sizes are resized only if a side is over
             // maxThumbSize.
-            if (sKBitmap == null || size == MediaSize.Original)
+            if (sKBitmap == null || size == MediaSize.Full)
             {
                 return false;
             }
@@ -528,7 +528,7 @@ namespace Bradetec.Libraries.TemplateRender
 
         public static Task<SKBitmap> GetSKBitmapForPhoto(Photo photo)
         {
-            return GetSKBitmapForPhoto(photo, MediaSize.Original);
+            return GetSKBitmapForPhoto(photo, MediaSize.Full);
         }
 
         public static async Task<SKBitmap> GetSKBitmapForPhoto(Photo photo, MediaSize size)

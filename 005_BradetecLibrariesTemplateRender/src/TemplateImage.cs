@@ -334,7 +334,7 @@ namespace Bradetec.Libraries.TemplateRender
             {
                 return false;
             }
-            SKBitmap imageBitmap = await TemplateHelper.GetSKBitmapForPhoto(Photo, MediaSize.Preview);
+            SKBitmap imageBitmap = await TemplateHelper.GetSKBitmapForPhoto(Photo, MediaSize.Screen);
             SetImage(imageBitmap);
             SetDirty(true);
             return imageBitmap != null;

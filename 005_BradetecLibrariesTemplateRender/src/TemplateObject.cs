@@ -321,8 +321,8 @@ namespace Bradetec.Libraries.TemplateRender
 
         public TemplatePaintStyle Style
         {
-            get { return _paint.Style; }
-            set { _paint.Style = value; }
+            get { return (TemplatePaintStyle)_paint.Style; }
+            set { _paint.Style = (SkiaSharp.SKPaintStyle)value; }
         }
 
         public TemplateColor Color
@@ -343,7 +343,7 @@ namespace Bradetec.Libraries.TemplateRender
         /// </summary>
         public static implicit operator SkiaSharp.SKPaint(TemplatePaint paint)
         {
-            return new SkiaSharp.SKPaint { Style = paint.Style, Color = paint.Color, StrokeWidth = paint.StrokeWidth };
+            return new SkiaSharp.SKPaint { Style = (SkiaSharp.SKPaintStyle)paint.Style, Color = paint.Color, StrokeWidth = paint.StrokeWidth };
         }
 
         /// <summary>
@@ -351,7 +351,7 @@ namespace Bradetec.Libraries.TemplateRender
         /// </summary>
         public static implicit operator TemplatePaint(SkiaSharp.SKPaint paint)
         {
-            return new TemplatePaint { Style = paint.Style, Color = paint.Color, StrokeWidth = paint.StrokeWidth };
+            return new TemplatePaint { Style = (TemplatePaintStyle)paint.Style, Color = paint.Color, StrokeWidth = paint.StrokeWidth };
         }
     }
 }

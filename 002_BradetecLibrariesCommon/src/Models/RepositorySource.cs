@@ -12,5 +12,6 @@ namespace Bradetec.Libraries.Common.Models
         GooglePhoto = 4,
         Facebook = 5,
         TemplateAssets = 6,
+        Instagram = 7,
     }
 }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Bradetec.Libraries.Common.Enumerations;
 using Bradetec.Libraries.Common.Interfaces.Repositories;
 using Bradetec.Libraries.Common.Models.Order;
+using OrderStatus = Bradetec.Libraries.Common.Enumerations.OrderStatus;
 using System.Threading.Tasks;
 
 namespace Bradetec.Libraries.Common.Repositories

@@ -18,7 +18,7 @@ namespace Bradetec.Libraries.Common.Repositories
     /// user id, and every request carries both. The service URL and functions key are static, so
     /// they are shared by all instances.
     /// </summary>
-    public class WhiteLabelCloudAlbumRepository : IAlbumRepository
+    public partial class WhiteLabelCloudAlbumRepository : IAlbumRepository
     {
 
         #region Constants

@@ -1,3 +1,4 @@
+using Bradetec.Libraries.Common.Models.Shipping;
 using System.Collections.Generic;
 
 namespace Bradetec.Libraries.ShippingServices.Models

@@ -3,7 +3,7 @@ using Bradetec.Libraries.Common.Models.Extensions;
 using System;
 using System.Collections.Generic;
 
-namespace Bradetec.Libraries.ShippingServices.Models
+namespace Bradetec.Libraries.Common.Models.Shipping
 {
     public class ShippingOption
     {
@@ -38,6 +38,7 @@ namespace Bradetec.Libraries.ShippingServices.Models
         public DateTime MinDate { get; set; }
         public DateTime MaxDate { get; set; }
         public double Cost { get; set; }
+        public FulfillmentDetails Details { get; set; }
 
         /// <summary>
         /// GetValue runs on Localizations directly, so a null list here fails at this call; culture

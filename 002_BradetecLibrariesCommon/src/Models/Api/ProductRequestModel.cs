@@ -1,0 +1,22 @@
+namespace Bradetec.Libraries.Common.Models.Api
+{
+    /// <summary>
+    /// Products request: the client details plus the catalogue to read.
+    /// </summary>
+    public class ProductRequestModel : ClientDetails
+    {
+        public int CatalogueId { get; set; }
+
+        public ProductRequestModel(ClientDetails clientDetails)
+        {
+            if (clientDetails == null)
+                return;
+
+            ClientId = clientDetails.ClientId;
+            Tenant = clientDetails.Tenant;
+            Culture = clientDetails.Culture;
+            Platform = clientDetails.Platform;
+            Version = clientDetails.Version;
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace Bradetec.Libraries.Common.Models
+{
+    /// <summary>
+    /// Where to upload a photo for the Photo Center, and the SAS token that allows it.
+    /// </summary>
+    public class PhotoCenterUploadResult
+    {
+        public string AssetDestination { get; set; }
+        public string AssetSasToken { get; set; }
+    }
+}
