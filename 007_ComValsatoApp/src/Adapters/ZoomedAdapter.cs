@@ -7,7 +7,6 @@ using Android.Runtime;
 using Android.Views;
 using Android.Widget;
 using AndroidX.ViewPager.Widget;
-using Com.Bumptech.Glide;
 using Com.Valsato.App.Interfaces;
 using Com.Valsato.App.Models.Photos;
 using Com.Valsato.App.Nowvelsdk;

@@ -6,8 +6,6 @@ using Android.Graphics;
 using Android.OS;
 using Android.Runtime;
 using Android.Views;
-using Android.Views.Accessibility;
-using Android.Views.Animations;
 using Android.Widget;
 using Java.Interop;
 using Java.Lang;

@@ -96,7 +96,7 @@ namespace Com.Valsato.App.Constants
 
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='ClusterConstants']/constructor[@name='ClusterConstants' and count(parameter)=0]"
 		[Register (".ctor", "()V", "")]
-		public ClusterConstants () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe ClusterConstants () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A handle is already present when a derived constructor or the runtime has attached
 			// this peer to a Java object. Creating a second Java instance would orphan the first.

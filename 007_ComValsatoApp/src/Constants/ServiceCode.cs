@@ -73,7 +73,7 @@ namespace Com.Valsato.App.Constants
 
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='ServiceCode']/constructor[@name='ServiceCode' and count(parameter)=0]"
 		[Register (".ctor", "()V", "")]
-		public ServiceCode () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe ServiceCode () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// This avoids creating a second Java object when a handle has already been attached.
 			if (Handle != IntPtr.Zero)

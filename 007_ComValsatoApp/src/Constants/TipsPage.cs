@@ -142,7 +142,7 @@ namespace Com.Valsato.App.Constants
 
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='TipsPage']/constructor[@name='TipsPage' and count(parameter)=0]"
 		[Register (".ctor", "()V", "")]
-		public TipsPage () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe TipsPage () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// This skips creation when a peer handle is already attached.
 			if (Handle != IntPtr.Zero)

@@ -79,7 +79,7 @@ namespace Com.Valsato.App.Interfaces
                         /// The Java half is created first and its local reference is transferred to
                         /// this object before the constructor body runs.
                         /// </summary>
-                        public IAsyncTaskCompleteListenerImplementor (object sender) : base ((global::Android.Runtime.JNIEnv.StartCreateInstance ("mono/com/valsato/app/interfaces/AsyncTaskCompleteListenerImplementor", "()V"), JniHandleOwnership.TransferLocalRef))
+                        public IAsyncTaskCompleteListenerImplementor (object sender) : base (global::Android.Runtime.JNIEnv.StartCreateInstance ("mono/com/valsato/app/interfaces/AsyncTaskCompleteListenerImplementor", "()V"), JniHandleOwnership.TransferLocalRef)
         {
             // Completes the Java construction only after the managed base is bound to the handle.
             global::Android.Runtime.JNIEnv.FinishCreateInstance (((global::Java.Lang.Object) this).Handle, "()V");

@@ -40,7 +40,7 @@ namespace Com.Valsato.App.Tip.Shape {
 		{
 			// A subclass peer created from Java already holds a handle when this runs; creating a
 			// second Java instance would orphan it, so construction is skipped.
-			if (((global::Java.Interop.IJavaPeerable) this).Handle != IntPtr.Zero)
+			if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
 				return;
 			global::Java.Interop.JniArgumentValue* __args = stackalloc global::Java.Interop.JniArgumentValue [2];
 			// A null rectangle is passed to Java as a null reference, not rejected here.
@@ -58,7 +58,7 @@ namespace Com.Valsato.App.Tip.Shape {
 		[global::Android.Runtime.Register (".ctor", "(Landroid/graphics/Rect;)V", "")]
 		public unsafe RectangleShape (global::Android.Graphics.Rect p0) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
-			if (((global::Java.Interop.IJavaPeerable) this).Handle != IntPtr.Zero)
+			if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
 				return;
 			global::Java.Interop.JniArgumentValue* __args = stackalloc global::Java.Interop.JniArgumentValue [1];
 			__args [0] = new global::Java.Interop.JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
@@ -72,7 +72,7 @@ namespace Com.Valsato.App.Tip.Shape {
 		[global::Android.Runtime.Register (".ctor", "(II)V", "")]
 		public unsafe RectangleShape (int p0, int p1) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
-			if (((global::Java.Interop.IJavaPeerable) this).Handle != IntPtr.Zero)
+			if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
 				return;
 			global::Java.Interop.JniArgumentValue* __args = stackalloc global::Java.Interop.JniArgumentValue [2];
 			__args [0] = new global::Java.Interop.JniArgumentValue (p0);

@@ -4,7 +4,6 @@ using Android.Runtime;
 using System;
 using Java.Interop;
 using Android.OS;
-using Android.Hardware;
 
 namespace Com.Valsato.App.HelperClass.CropImageHelper.Gestures
 {

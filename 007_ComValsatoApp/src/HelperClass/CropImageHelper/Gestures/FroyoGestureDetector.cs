@@ -3,8 +3,6 @@ using Android.Content;
 using Android.Runtime;
 using Android.OS;
 using Java.Interop;
-using Android.Hardware;
-using Android.Provider;
 using System;
 
 namespace Com.Valsato.App.HelperClass.CropImageHelper.Gestures

@@ -1,0 +1,34 @@
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace Com.Valsato.App.Models.BookTrayPhotos
+{
+
+	// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.models.bookTrayPhotos']/class[@name='BookTrayPhotosModel']"
+	[Register ("com/valsato/app/models/bookTrayPhotos/BookTrayPhotosModel", DoNotGenerateAcw=true)]
+	public class BookTrayPhotosModel : global::Java.Lang.Object {
+
+		internal static readonly JniPeerMembers _members = new XAPeerMembers ("com/valsato/app/models/bookTrayPhotos/BookTrayPhotosModel", typeof (BookTrayPhotosModel));
+
+		internal static IntPtr class_ref {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		protected BookTrayPhotosModel (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+		{
+		}
+	}
+}

@@ -1,0 +1,34 @@
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace Com.Valsato.App.Models.Clusters
+{
+
+	// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.models.clusters']/class[@name='ClustersModel']"
+	[Register ("com/valsato/app/models/clusters/ClustersModel", DoNotGenerateAcw=true)]
+	public class ClustersModel : global::Java.Lang.Object {
+
+		internal static readonly JniPeerMembers _members = new XAPeerMembers ("com/valsato/app/models/clusters/ClustersModel", typeof (ClustersModel));
+
+		internal static IntPtr class_ref {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		protected ClustersModel (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+		{
+		}
+	}
+}

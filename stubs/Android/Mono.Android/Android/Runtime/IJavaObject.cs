@@ -1,0 +1,16 @@
+// Stands in for Android.Runtime.IJavaObject and JniHandleOwnership (Mono.Android).
+using System;
+
+namespace Android.Runtime
+{
+	public interface IJavaObject : IDisposable
+	{
+		IntPtr Handle { get; }
+	}
+
+	public enum JniHandleOwnership
+	{
+		DoNotTransfer = 0,
+		TransferLocalRef = 1,
+	}
+}
