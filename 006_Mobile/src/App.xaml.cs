@@ -271,6 +271,8 @@ namespace Mobile
         {
             // A second Register for the same service replaces the earlier one instead of throwing.
             Container.Options.AllowOverridingRegistrations = true;
+            // Concrete services that are not registered (PromoService) are made on request.
+            Container.Options.ResolveUnregisteredConcreteTypes = true;
 
             // Required services by any PCL class
             Container.Register<IServiceApi, ServiceApi>(Lifestyle.Singleton);
@@ -399,11 +401,11 @@ namespace Mobile
             CloudProvider.SetupWLApi(GetWhitelabelCloudUrl(environment), Settings.WhitelabelApiFucntionsKey);
 
             CloudProvider.AddOrReplaceProvider(new WhiteLabelCloudAlbumRepository(RepositorySource.Facebook, "Facebook", InstallId.ToString()));
-            CloudProvider.AddOrReplaceProvider(new WhiteLabelCloudAlbumRepository(RepositorySource.Google, "GooglePhotosAndroidMobileTesting", InstallId.ToString()));
-            CloudProvider.AddOrReplaceProvider(new WhiteLabelCloudAlbumRepository(RepositorySource.Alreza, TenantHelper.GetAlrezaPhotoProvider(TenantContext.Code), InstallId.ToString()));
+            CloudProvider.AddOrReplaceProvider(new WhiteLabelCloudAlbumRepository(RepositorySource.GooglePhoto, "GooglePhotosAndroidMobileTesting", InstallId.ToString()));
+            CloudProvider.AddOrReplaceProvider(new WhiteLabelCloudAlbumRepository(RepositorySource.AlrezaPhoto, TenantHelper.GetAlrezaPhotoProvider(TenantContext.Code), InstallId.ToString()));
 
             // Setup Photo Center, authentication setup with global settings
-            CloudProvider.GetProvider(RepositorySource.Alreza).SetCredentials(Helpers.Settings.PhotoCenterUsername, Helpers.Settings.PhotoCenterPassword);
+            CloudProvider.GetProvider(RepositorySource.AlrezaPhoto).SetCredentials(Helpers.Settings.PhotoCenterUsername, Helpers.Settings.PhotoCenterPassword);
             // Media sees the providers only after they and their credentials are set up.
             Media.CloudProviders = CloudProvider;
         }
@@ -414,7 +416,7 @@ namespace Mobile
             var telemetryService = Container.GetInstance<ITelemetryService>();
 
             // Must rebuild config service on the spot due to Install ID not pre-created
-            var configService = new ConfigService(serviceApi, GetApiDetails(ApiService.Config), telemetryService);
+            var configService = new ConfigService(serviceApi, GetApiDetails(ApiService.Settings), telemetryService);
             var response = await configService.GetSettings(ClientDetails);
 
             // The early return also leaves _lastSettingUpdate unchanged, so the next RefreshData
@@ -485,7 +487,7 @@ namespace Mobile
             var productService = Container.GetInstance<IProductService>();
             // The service is a singleton, so API and client details are set again on every sync to
             // pick up the current environment, tenant and InstallId.
-            productService.SetApiDetails(GetApiDetails(ApiService.Product));
+            productService.SetApiDetails(GetApiDetails(ApiService.Products));
             productService.SetClientDetails(ClientDetails);
 
             // Set catalogue ID for product and templates

@@ -16,6 +16,8 @@ using Attribute = Bradetec.Libraries.Common.Models.Product.Attribute;
 
 namespace Mobile.Tests
 {
+    using Localization = Bradetec.Libraries.Common.Models.Localization;
+
     public class CommonTests
     {
         static Product ProductWith(Dictionary<string, string> specifications, double? plainPrice = null)

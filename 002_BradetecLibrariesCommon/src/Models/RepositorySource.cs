@@ -13,5 +13,7 @@ namespace Bradetec.Libraries.Common.Models
         Facebook = 5,
         TemplateAssets = 6,
         Instagram = 7,
+        Camera = 8,
+        Unknown = 9,
     }
 }

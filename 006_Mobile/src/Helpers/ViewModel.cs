@@ -23,6 +23,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Net.Http;
+using ObjectType = Bradetec.Libraries.TemplateRender.ObjectType;
 
 namespace Mobile.Helpers 
 {
@@ -41,7 +42,7 @@ namespace Mobile.Helpers
         /// Shared by every radio group that uses RadioCheckStatus, so only one radio button
         /// app-wide counts as checked.
         /// </summary>
-        public static RadioButton LastCheckedRadioButton { get; set; }
+        public static Controls.RadioButton LastCheckedRadioButton { get; set; }
 
         public static SelectableQuantity CurrentQuantity { get; set; }
         /// <summary>
@@ -149,7 +150,7 @@ namespace Mobile.Helpers
         /// </summary>
         public static void RadioCheckStatus(object sender, EventArgs e)
         {
-            RadioButton radioButton = (RadioButton)sender;
+            Controls.RadioButton radioButton = (Controls.RadioButton)sender;
             //Prevent clicking selected radio to unselect
             //https://forums.xamarin.com/discussion/7146/help-with-radio-buttons
             if (radioButton.Value == false)
@@ -171,9 +172,9 @@ namespace Mobile.Helpers
             // Missing specifications default to 0.
             float widthInches = product.Specifications.GetFloat(SpecificationKey.Width, 0);
             float heightInches = product.Specifications.GetFloat(SpecificationKey.Height, 0);
-            float innerMarginInches = product.Specifications.GetFloat(SpecificationKey.InnerMargin, 0);
-            float outerMarginInches = product.Specifications.GetFloat(SpecificationKey.OuterMargin, 0);
-            float border = product.Specifications.GetFloat(SpecificationKey.Border, 0);
+            float innerMarginInches = product.Specifications.GetFloat(SpecificationKey.BleedX, 0);
+            float outerMarginInches = product.Specifications.GetFloat(SpecificationKey.BleedY, 0);
+            float border = product.Specifications.GetFloat(SpecificationKey.Wrap, 0);
 
             // Border decides the layout. Zero builds a print template with margins, and anything
             // else builds a wrap template that ignores both margins.
@@ -210,7 +211,7 @@ namespace Mobile.Helpers
             // load failure is logged and the item is still created.
             foreach (TemplateObject ob in useTemplate.Objects)
             {
-                if (ob.Placeholder != true && ob.Type == ObjectType.Image)
+                if (ob.Placeholder != true && ob.Type == ObjectType.TOT_IMAGE)
                 {
                     TemplateImage fi = (TemplateImage)ob;
                     try
@@ -262,7 +263,7 @@ namespace Mobile.Helpers
                     try
                     {
                         // Prints load at print size and everything else at screen size.
-                        await ti.LoadPhoto(prints ? MediaSize.Print : MediaSize.Screen);
+                        await ti.LoadPhoto(prints ? MediaSize.Full : MediaSize.Screen);
                     }
                     catch (Exception ex)
                     {
@@ -292,7 +293,7 @@ namespace Mobile.Helpers
 
             // Individual products never swap, and neither does a square photo or a square
             // template. Any other orientation mismatch swaps.
-            if (product.Specifications.GetBool(SpecificationKey.Individual)) return false;
+            if (product.Specifications.GetBool(SpecificationKey.FixedOrientation)) return false;
             if (src == Orientation.Square) return false;
             if (dst == Orientation.Square) return false;
             return src != dst;
@@ -311,7 +312,7 @@ namespace Mobile.Helpers
                     deviceMedia.AcquireThumbnail(photo, type);
                 }
 
-                return await photo.GetBytesAsync(MediaSize.Print);
+                return await photo.GetBytesAsync(MediaSize.Full);
             }
             catch (Exception ex)
             {
@@ -563,12 +564,12 @@ namespace Mobile.Helpers
                     {
                         // Fetches a thumbnail when none exists or when the existing one is not
                         // high-definition.
-                        if (print.FirstPhoto.ThumbnailBytes == null || !(print.FirstPhoto.ThumbType == ThumbnailType.HighDef))
-                            print.FirstPhoto.ThumbnailBytes = await GetThumbnailBytes(print.FirstPhoto, ThumbnailType.HighDef);
+                        if (print.FirstPhoto.ThumbnailBytes == null || !(print.FirstPhoto.ThumbType == ThumbnailType.ThumbMini))
+                            print.FirstPhoto.ThumbnailBytes = await GetThumbnailBytes(print.FirstPhoto, ThumbnailType.ThumbMini);
 
                         try
                         {
-                            await ti.LoadPhoto(MediaSize.Print);
+                            await ti.LoadPhoto(MediaSize.Full);
                         }
                         catch (Exception ex)
                         {

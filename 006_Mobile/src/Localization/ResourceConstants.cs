@@ -12,8 +12,8 @@ namespace Mobile.Localization
             {
                 return new Dictionary<Bradetec.Libraries.Common.Enumerations.FulfillmentDate, string>
                 {
-                    { Bradetec.Libraries.Common.Enumerations.FulfillmentDate.By, Resx.AppResources.By },
-                    { Bradetec.Libraries.Common.Enumerations.FulfillmentDate.Between, Resx.AppResources.Between }
+                    { Bradetec.Libraries.Common.Enumerations.FulfillmentDate.Single, Resx.AppResources.By },
+                    { Bradetec.Libraries.Common.Enumerations.FulfillmentDate.Range, Resx.AppResources.Between }
                 };
             }
         }

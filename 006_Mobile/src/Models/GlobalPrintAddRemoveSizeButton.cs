@@ -1,6 +1,5 @@
 using Bradetec.Libraries.Common.Models.Product;
 using Mobile.Localization.Resx;
-using Mobile.WebServices;
 
 namespace Mobile.Models
 {

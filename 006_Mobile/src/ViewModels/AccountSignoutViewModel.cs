@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Input;
-using Bradetec.Libraries.Common.CloudProviders.Interfaces;
 using Bradetec.Libraries.Common.Models;
 using Bradetec.Libraries.Localization;
 using Bradetec.Libraries.Telemetry.Interfaces;
@@ -46,7 +45,7 @@ namespace Mobile.ViewModels
                     Name = PhotoCenterImageSourceName,
                     Description = "Alreza source",
                     Thumbnail = "costcologo.png",
-                    RepositorySource = RepositorySource.PhotoCenter
+                    RepositorySource = RepositorySource.AlrezaPhoto
                 },
                 new ImageSourceItem()
                 {
@@ -60,7 +59,7 @@ namespace Mobile.ViewModels
                     Name = Localization.Resx.AppResources.GooglePhotos,
                     Description = "Google Photos source",
                     Thumbnail = "googlephotoslogo.png",
-                    RepositorySource = RepositorySource.GooglePhotos
+                    RepositorySource = RepositorySource.GooglePhoto
                 }
             };
 
@@ -68,8 +67,8 @@ namespace Mobile.ViewModels
             // reference, so they must be taken before the setup below removes items. A removed
             // item stays referenced here.
             FacebookImageSource = ImageSources.Find(fb => fb.RepositorySource == RepositorySource.Facebook);
-            GoogleImageSource = ImageSources.Find(gp => gp.RepositorySource == RepositorySource.GooglePhotos);
-            PhotocenterImageSource = ImageSources.Find(pc => pc.RepositorySource == RepositorySource.PhotoCenter);
+            GoogleImageSource = ImageSources.Find(gp => gp.RepositorySource == RepositorySource.GooglePhoto);
+            PhotocenterImageSource = ImageSources.Find(pc => pc.RepositorySource == RepositorySource.AlrezaPhoto);
             // Matched by Name because it is the only entry built without a RepositorySource.
             AllAccountsImageSource = ImageSources.Find(all => all.Name == Localization.Resx.AppResources.AllAccounts);
 
@@ -237,7 +236,7 @@ namespace Mobile.ViewModels
             if (!GooglePhotosSignedIn)
                 return true;
 
-            var successful = await App.CloudProvider.GetProvider(RepositorySource.GooglePhotos).DeleteRepoToken();
+            var successful = await App.CloudProvider.GetProvider(RepositorySource.GooglePhoto).DeleteRepoToken();
             GooglePhotosSignedIn = !successful;
 
             return successful;
@@ -248,7 +247,7 @@ namespace Mobile.ViewModels
             if (!PhotoCenterSignedIn)
                 return true;
 
-            var successful = await App.CloudProvider.GetProvider(RepositorySource.PhotoCenter).DeleteRepoToken();
+            var successful = await App.CloudProvider.GetProvider(RepositorySource.AlrezaPhoto).DeleteRepoToken();
             PhotoCenterSignedIn = !successful;
 
             if (successful)
@@ -257,7 +256,7 @@ namespace Mobile.ViewModels
                 Settings.PhotoCenterUsername = string.Empty;
                 Settings.PhotoCenterPassword = string.Empty;
 
-                App.CloudProvider.GetProvider(RepositorySource.PhotoCenter).ResetCredentials();
+                App.CloudProvider.GetProvider(RepositorySource.AlrezaPhoto).ResetCredentials();
 
                 // Matching pages are copied into a separate list first, so the navigation stack is
                 // not changed while the Where query enumerates it.

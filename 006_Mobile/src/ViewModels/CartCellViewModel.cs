@@ -1,6 +1,5 @@
 using System;
 using Bradetec.Libraries.Common.Enumerations;
-using Bradetec.Libraries.Common.Managers;
 using Bradetec.Libraries.Common.Models.Product;
 using Mobile.Models;
 using Mobile.Services.Cart;
@@ -58,7 +57,7 @@ namespace Mobile.ViewModels
 
         public string ProductTitle => _mPrint == null ? string.Empty : _mPrint.Product.Type.GetLocalization("TitleSingular", App.CultureInfo.Name);
 
-        public bool IsGlossy => FinishType == FinishType.Glossy;
+        public bool IsGlossy => FinishType == FinishType.Gloss;
 
         public bool NotGlossy => !IsGlossy;
 

@@ -49,13 +49,13 @@ namespace Mobile.ViewModels
                     TelemtryService.TrackEvent("AlbumSource", new Dictionary<string, string> {
                                 { "Source", "Facebook" }, { "UserId", App.InstallId.ToString() } });
                     break;
-                case RepositorySource.GooglePhotos:
-                    AlbumRepo = App.CloudProvider.GetProvider(RepositorySource.GooglePhotos);
+                case RepositorySource.GooglePhoto:
+                    AlbumRepo = App.CloudProvider.GetProvider(RepositorySource.GooglePhoto);
                     TelemtryService.TrackEvent("AlbumSource", new Dictionary<string, string> {
                                 { "Source", "GooglePhotos" }, { "UserId", App.InstallId.ToString() } });
                     break;
-                case RepositorySource.PhotoCenter:
-                    AlbumRepo = App.CloudProvider.GetProvider(RepositorySource.PhotoCenter);
+                case RepositorySource.AlrezaPhoto:
+                    AlbumRepo = App.CloudProvider.GetProvider(RepositorySource.AlrezaPhoto);
                     TelemtryService.TrackEvent("AlbumSource", new Dictionary<string, string> {
                                 { "Source", "PhotoCenter" }, { "UserId", App.InstallId.ToString() } });
                     break;
@@ -82,7 +82,7 @@ namespace Mobile.ViewModels
                 case RepositorySource.Facebook:
                     AuthService = App.FacebookAuthService;
                     break;
-                case RepositorySource.GooglePhotos:
+                case RepositorySource.GooglePhoto:
                     AuthService = App.GooglePhotoAuthService;
                     break;
             }
@@ -173,8 +173,8 @@ namespace Mobile.ViewModels
                     //Do nothing
                     break;
                 case RepositorySource.Facebook:
-                case RepositorySource.PhotoCenter:                
-                case RepositorySource.GooglePhotos:
+                case RepositorySource.AlrezaPhoto:                
+                case RepositorySource.GooglePhoto:
                     //Ok to get all albums, photos for cloud based repos
                     album.Photos = await AlbumRepo.GetPhotosForAlbum(album);
                     // An album with no photos keeps its previous KeyPhoto.

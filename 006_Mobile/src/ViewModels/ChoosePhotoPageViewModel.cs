@@ -608,10 +608,10 @@ namespace Mobile.ViewModels
 
         private TemplateSize GetProductSize()
         {
-            var trimW = App.WorkingProduct.Specifications.GetFloat(SpecificationKey.TrimWidth);
-            var trimH = App.WorkingProduct.Specifications.GetFloat(SpecificationKey.TrimHeight);
-            var bleedW = App.WorkingProduct.Specifications.GetFloat(SpecificationKey.BleedWidth);
-            var bleedH = App.WorkingProduct.Specifications.GetFloat(SpecificationKey.BleedHeight);
+            var trimW = App.WorkingProduct.Specifications.GetFloat(SpecificationKey.Width);
+            var trimH = App.WorkingProduct.Specifications.GetFloat(SpecificationKey.Height);
+            var bleedW = App.WorkingProduct.Specifications.GetFloat(SpecificationKey.BleedX);
+            var bleedH = App.WorkingProduct.Specifications.GetFloat(SpecificationKey.BleedY);
             // The product size includes bleed; for example, trim 4 and bleed 0.25 give 4.25.
             var w = trimW + bleedW;
             var h = trimH + bleedH;

@@ -347,21 +347,21 @@ namespace Mobile.ViewModels
         /// </summary>
         async Task ContinueTapped()
         {
-            if (_product.AdditionalInfo.ContainsKey(SpecificationKey.EnvelopeAddress.ToString()))
-                _product.AdditionalInfo.Remove(SpecificationKey.EnvelopeAddress.ToString());
+            if (_product.AdditionalInfo.ContainsKey(SpecificationKey.ReturnAddress.ToString()))
+                _product.AdditionalInfo.Remove(SpecificationKey.ReturnAddress.ToString());
 
             if (_useBlank)
             {
                 // Blank stores an empty string under the key rather than leaving the key out.
-                _product.AdditionalInfo.Add(SpecificationKey.EnvelopeAddress.ToString(), string.Empty);
+                _product.AdditionalInfo.Add(SpecificationKey.ReturnAddress.ToString(), string.Empty);
             }
             else if (_useSaved)
             {
-                _product.AdditionalInfo.Add(SpecificationKey.EnvelopeAddress.ToString(), AddressToEnvelopeString(await _accountService.GetAccountInfo()));
+                _product.AdditionalInfo.Add(SpecificationKey.ReturnAddress.ToString(), AddressToEnvelopeString(await _accountService.GetAccountInfo()));
             }
             else
             {
-                _product.AdditionalInfo.Add(SpecificationKey.EnvelopeAddress.ToString(), AddressToEnvelopeString(ReturnAddress));
+                _product.AdditionalInfo.Add(SpecificationKey.ReturnAddress.ToString(), AddressToEnvelopeString(ReturnAddress));
             }
 
             // ReturnAddress is stored on the product even when blank or saved was chosen.
@@ -377,10 +377,10 @@ namespace Mobile.ViewModels
         /// </summary>
         async Task SaveTapped()
         {
-            if (_product.AdditionalInfo.ContainsKey(SpecificationKey.EnvelopeAddress.ToString()))
-                _product.AdditionalInfo.Remove(SpecificationKey.EnvelopeAddress.ToString());
+            if (_product.AdditionalInfo.ContainsKey(SpecificationKey.ReturnAddress.ToString()))
+                _product.AdditionalInfo.Remove(SpecificationKey.ReturnAddress.ToString());
 
-            _product.AdditionalInfo.Add(SpecificationKey.EnvelopeAddress.ToString(), AddressToEnvelopeString(ReturnAddress));
+            _product.AdditionalInfo.Add(SpecificationKey.ReturnAddress.ToString(), AddressToEnvelopeString(ReturnAddress));
             _product.ReturnAddress = ReturnAddress;
 
 

@@ -1,5 +1,6 @@
 using Bradetec.Libraries.Common.Interfaces;
 using Bradetec.Libraries.Common.Models;
+using Mobile.Helpers;
 using Mobile.Localization.Resx;
 using Mobile.Services;
 using Mobile.Models;
@@ -78,14 +79,14 @@ namespace Mobile.ViewModels
                     Name = PhotoCenterImageSourceName(),
                     Description = "Alreza",
                     Thumbnail = "costcologo.png",
-                    RepositorySource = RepositorySource.Alreza
+                    RepositorySource = RepositorySource.AlrezaPhoto
                 },
                 new ImageSourceItem()
                 {
                     Name = AppResources.GooglePhotos,
                     Description = "Google Photos",
                     Thumbnail = "googlephotoslogo.png",
-                    RepositorySource = RepositorySource.GooglePhotos
+                    RepositorySource = RepositorySource.GooglePhoto
                 },
                 new ImageSourceItem()
                 {
@@ -188,7 +189,7 @@ namespace Mobile.ViewModels
 
         private void GetGoogleAvailability()
         {
-            var result = ImageSources.Find(gl => gl.RepositorySource == RepositorySource.GooglePhotos);
+            var result = ImageSources.Find(gl => gl.RepositorySource == RepositorySource.GooglePhoto);
             if (!Settings.ImageProviderGoogle)
             {
                 ImageSources.Remove(result);
@@ -197,7 +198,7 @@ namespace Mobile.ViewModels
 
         private void GetPhotoCenterAvailability()
         {
-            var result = ImageSources.Find(pc => pc.RepositorySource == RepositorySource.Alreza);
+            var result = ImageSources.Find(pc => pc.RepositorySource == RepositorySource.AlrezaPhoto);
 
             if (!Settings.ImageProviderPhotoCenter)
             {

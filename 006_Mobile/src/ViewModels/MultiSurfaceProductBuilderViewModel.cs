@@ -6,7 +6,6 @@ using System.Reflection;
 using System.Threading.Tasks;
 using System.Windows.Input;
 using Bradetec.Libraries.Common.Enumerations;
-using Bradetec.Libraries.Common.Models.Common;
 using Bradetec.Libraries.Common.Models.Content;
 using Bradetec.Libraries.Common.Models.Extensions;
 using Bradetec.Libraries.Common.Models.Product;
@@ -17,17 +16,16 @@ using Mobile.Extensions;
 using Mobile.Helpers;
 using Mobile.Localization.Resx;
 using Mobile.Models;
-using Mobile.Models.Interfaces;
-using Mobile.Renderers.CustomViews;
 using Mobile.Services;
 using Mobile.Services.Cart;
 using Mobile.Services.FontFamily;
 using Mobile.Services.Project;
-using Mobile.ViewModels.Base;
+using MvvmHelpers;
 using Mobile.Views;
 using Mobile.Views.SubViews;
 using SkiaSharp;
 using SkiaSharp.Views.Forms;
+using ObjectType = Bradetec.Libraries.TemplateRender.ObjectType;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 using Environment = System.Environment;
@@ -823,11 +821,11 @@ namespace Mobile.ViewModels
 
             switch (templateObject.Type)
             {
-                case ObjectType.Photo:
+                case ObjectType.TOT_IMAGE:
                     var tImage = (TemplateImage)templateObject;
                     return tImage.Photo == null;
 
-                case ObjectType.Text:
+                case ObjectType.TOT_TEXT:
                     var tText = (TemplateText)templateObject;
                     return tText.UserText == null;
                     
@@ -880,7 +878,7 @@ namespace Mobile.ViewModels
             Print.ProductThemeDescription = _selectedTheme.Name;
             Print.ProductThemeSkuModifier = _selectedTheme.SkuModifier;
             // strips out the textholder objects from the template
-            templateTextObjects = Template.GetObjectByType(ObjectType.Text);
+            templateTextObjects = Template.GetObjectByType(ObjectType.TOT_TEXT);
 
             if (_selectedTheme.PageUrls.Length != 0)
             {
@@ -903,7 +901,7 @@ namespace Mobile.ViewModels
             // first.
             foreach (var template in Print.Templates)
             {
-                foreach (var templateText in template.GetObjectByType(ObjectType.Text))
+                foreach (TemplateText templateText in template.GetObjectByType(ObjectType.TOT_TEXT))
                 {
                     TemplateHelper.SetDefaultUserText(templateText,
                         App.WorkingProduct.Type.GetDescription("DefaultUserText",
@@ -969,11 +967,11 @@ namespace Mobile.ViewModels
 
                 DrawOnCanvas(canvas, surface);
 
-                SetCropWarningViews?.Invoke(Template.GetObjectByType(ObjectType.Text));
+                SetCropWarningViews?.Invoke(Template.GetObjectByType(ObjectType.TOT_TEXT));
 
-                SetLowResolutionWarningViews?.Invoke(Template.GetObjectByType(ObjectType.Photo));
+                SetLowResolutionWarningViews?.Invoke(Template.GetObjectByType(ObjectType.TOT_IMAGE));
 
-                BuildEntry?.Invoke(Template.GetObjectByType(ObjectType.Text));
+                BuildEntry?.Invoke(Template.GetObjectByType(ObjectType.TOT_TEXT));
 
                 if (!IsLowResCheckedOnAppearing)
                 {
@@ -1062,7 +1060,7 @@ namespace Mobile.ViewModels
         {
             foreach (TemplateObject tempObj in Template.Objects)
             {
-                if (tempObj.Type == ObjectType.Photo || tempObj.Type == ObjectType.Text)
+                if (tempObj.Type == ObjectType.TOT_IMAGE || tempObj.Type == ObjectType.TOT_TEXT)
                 {
                     if (Template.SelectedObject == tempObj)
                     {
@@ -1135,7 +1133,7 @@ namespace Mobile.ViewModels
         /// </summary>
         private void OnMove(SKTouchEventArgs e)
         {
-            if (Template.SelectedObject == null || Template.SelectedObject.Type != ObjectType.Photo)
+            if (Template.SelectedObject == null || Template.SelectedObject.Type != ObjectType.TOT_IMAGE)
             {
                 return;
             }
@@ -1268,7 +1266,7 @@ namespace Mobile.ViewModels
                 return;
             }
 
-            if (Template.SelectedObject.Type == ObjectType.Text)
+            if (Template.SelectedObject.Type == ObjectType.TOT_TEXT)
             {
                 if (e.ActionType == SKTouchAction.Pressed)
                 {
@@ -1282,7 +1280,7 @@ namespace Mobile.ViewModels
                     }
                 }
             }
-            else if (Template.SelectedObject.Type == ObjectType.Photo)
+            else if (Template.SelectedObject.Type == ObjectType.TOT_IMAGE)
             {
                 TemplateImage photoObj = Template.SelectedObject as TemplateImage;
                 // The low-resolution popup appears at most once per instance while the flag stays
@@ -1338,7 +1336,7 @@ namespace Mobile.ViewModels
         public int GetPreviousFontColorIndex()
         {
             if (GetSelectedTemplateObject() is TemplateText tText
-                && tText.Type == ObjectType.Text)
+                && tText.Type == ObjectType.TOT_TEXT)
             {
                 return tText.CurrentFontColorIndex;
             }
@@ -1351,7 +1349,7 @@ namespace Mobile.ViewModels
             if (Object == null) return;
             Template.ChangeSelectedObject(Object);
             ChangeTheControlForSelectedObj();
-            if (Template.SelectedObject.Type == ObjectType.Photo)
+            if (Template.SelectedObject.Type == ObjectType.TOT_IMAGE)
             {
                 // Tapping a placeholder that already holds a photo does not open the picker; the
                 // photo stays editable by pan and pinch.
@@ -1367,7 +1365,7 @@ namespace Mobile.ViewModels
                     await Navigation.PushAsync(new ImageSourcePage(ChoosePhotoActions.ChoosePhotosForMultiSurfaceProduct));
                 }
             }
-            else if (Template.SelectedObject.Type == ObjectType.Text)
+            else if (Template.SelectedObject.Type == ObjectType.TOT_TEXT)
             {
                 if (Template.SelectedObject.Contains(point))
                 {
@@ -1397,7 +1395,7 @@ namespace Mobile.ViewModels
         private void SetAvailableFontColorsWhenThemeIsChanged()
         {
             IList<TemplateObject> tTextObjs =
-                Template.GetObjectByType(ObjectType.Text);
+                Template.GetObjectByType(ObjectType.TOT_TEXT);
 
             foreach (TemplateObject tObj in tTextObjs)
             {
@@ -1703,7 +1701,7 @@ namespace Mobile.ViewModels
                 var obj = tab;
                 switch (obj)
                 {
-                    case ProductOperation.Color:
+                    case ProductOperation.ThemeColor:
                         break;
                 }
             }
@@ -1723,7 +1721,7 @@ namespace Mobile.ViewModels
 
         public async Task UpdateTemplateText()
         {
-            if (Template.SelectedObject.Type != ObjectType.Text)
+            if (Template.SelectedObject.Type != ObjectType.TOT_TEXT)
             {
                 return;
             }
@@ -1752,7 +1750,7 @@ namespace Mobile.ViewModels
             isWarningVisible = templateText.IsTextCropped();
             CanvasView?.InvalidateSurface();
             ToggleWarningsForSelectedTemplateObject?.Invoke(Template.SelectedObject, isWarningVisible);
-            if (Template.SelectedObject.Type == ObjectType.Text)
+            if (Template.SelectedObject.Type == ObjectType.TOT_TEXT)
             {
                 if (IsCropWarningDisplayed == false)
                 {
@@ -1768,13 +1766,13 @@ namespace Mobile.ViewModels
         }
 
         /// <summary>
-        /// With nothing selected, this looks for a tab for ObjectType.Post. The control view
+        /// With nothing selected, this looks for a tab for ObjectType.TOT_DONTCARE. The control view
         /// changes only when a tab for the type exists.
         /// </summary>
         public void ChangeTheControlForSelectedObj()
         {
             ObjectType operationProductOperationType = Template.SelectedObject == null
-                ? ObjectType.Post
+                ? ObjectType.TOT_DONTCARE
                 : Template.SelectedObject.Type;
 
             if (ProductOperationTabs.Any(x => x.OperationForObjectType == operationProductOperationType))
@@ -1792,7 +1790,7 @@ namespace Mobile.ViewModels
 
         /// <summary>
         /// Tapping the tab that already matches the selection does nothing. Otherwise the first
-        /// placeholder of that type is selected; for Post tabs non-placeholder objects also
+        /// placeholder of that type is selected; for TOT_DONTCARE tabs non-placeholder objects also
         /// qualify.
         /// </summary>
         private async Task OnFlowItemTapped()
@@ -1809,13 +1807,13 @@ namespace Mobile.ViewModels
             if (Template.Objects.Any(x => x.Type == SelectedProductOperationTab.OperationForObjectType))
             {
                 var objForTappedControl = Template.Objects.Where(x => 
-                    (x.Placeholder || SelectedProductOperationTab.OperationForObjectType == ObjectType.Post) 
+                    (x.Placeholder || SelectedProductOperationTab.OperationForObjectType == ObjectType.TOT_DONTCARE) 
                     && x.Type == SelectedProductOperationTab.OperationForObjectType).First();
 
                 Template.ChangeSelectedObject(objForTappedControl);
             }
 
-            if (SelectedProductOperationTab.OperationForObjectType.Equals(ObjectType.Text))
+            if (SelectedProductOperationTab.OperationForObjectType.Equals(ObjectType.TOT_TEXT))
             {
                 Template.ChangeSelectedObject(Template.GetFirstTextPlaceholder());
                 if (string.IsNullOrEmpty(EntryText))
@@ -1850,9 +1848,9 @@ namespace Mobile.ViewModels
                 (SelectedProductOperationTab.Operations
                      .Contains(ProductOperation.EditText) ||
                  SelectedProductOperationTab.Operations
-                     .Contains(ProductOperation.WriteText) || 
+                     .Contains(ProductOperation.FontFamily) || 
                  SelectedProductOperationTab.Operations
-                    .Contains(ProductOperation.FontSizeAndColor)))
+                    .Contains(ProductOperation.FontSize)))
             {
                 builderControlsView.FontColorStack.IsVisible = true;
                 builderControlsView.FontSizeStack.IsVisible = IsFontSizeControlVisible;
@@ -1866,9 +1864,9 @@ namespace Mobile.ViewModels
                 (SelectedProductOperationTab.Operations
                      .Contains(ProductOperation.EditText) ||
                  SelectedProductOperationTab.Operations
-                     .Contains(ProductOperation.WriteText) ||
+                     .Contains(ProductOperation.FontFamily) ||
                   SelectedProductOperationTab.Operations
-                    .Contains(ProductOperation.FontSizeAndColor)))
+                    .Contains(ProductOperation.FontSize)))
             {
                 builderControlsView.FontFamilyStack.IsVisible = true;
                 builderControlsView.FontSizeStack.IsVisible = IsFontSizeControlVisible;
@@ -1879,7 +1877,7 @@ namespace Mobile.ViewModels
 
             }
 
-            if (SelectedProductOperationTab.Operations.Contains(ProductOperation.ChooseCornerType))
+            if (SelectedProductOperationTab.Operations.Contains(ProductOperation.CornerType))
             {
                 // The corner choice is hidden when the theme offers one corner type or none.
                 if (_selectedTheme.CornerType.Count() <= 1)
@@ -1909,7 +1907,7 @@ namespace Mobile.ViewModels
 
         public async void ReplacePhoto()
         {
-            if (Template.SelectedObject != null && Template.SelectedObject.Type == ObjectType.Photo)
+            if (Template.SelectedObject != null && Template.SelectedObject.Type == ObjectType.TOT_IMAGE)
             {
                 App.MultSurfaceProductTemplateImageForLowResChecking = (TemplateImage)Template.SelectedObject;
                 await Navigation.PushAsync(new ImageSourcePage(ChoosePhotoActions.ChoosePhotosForMultiSurfaceProduct));
@@ -1997,7 +1995,7 @@ namespace Mobile.ViewModels
 
         private bool TypeIsTemplateBackground(TemplateObject templateObject)
         {
-            return templateObject.Type == ObjectType.Photo && !templateObject.Placeholder;
+            return templateObject.Type == ObjectType.TOT_IMAGE && !templateObject.Placeholder;
         }
 
         public async Task FontFamilyButtonTapped()
@@ -2033,14 +2031,14 @@ namespace Mobile.ViewModels
         private void HandleCropWarningWhenSurfaceChanged()
         {
             TurnOffWarning?.Invoke();
-            foreach (TemplateObject templateObject in Template.GetObjectByType(ObjectType.Text))
+            foreach (TemplateObject templateObject in Template.GetObjectByType(ObjectType.TOT_TEXT))
             {
                 TemplateText templateText = templateObject as TemplateText;
                 bool isWarningVisible = templateText.IsTextCropped();
                 ToggleWarningsForSelectedTemplateObject?.Invoke(templateObject, isWarningVisible);
             }
             
-            foreach (TemplateObject templateObject in Template.GetObjectByType(ObjectType.Photo))
+            foreach (TemplateObject templateObject in Template.GetObjectByType(ObjectType.TOT_IMAGE))
             {
                 TemplateImage templateImage = templateObject as TemplateImage;
                 bool isWarningVisible = templateImage.ResolutionWarningPresent;
@@ -2053,7 +2051,7 @@ namespace Mobile.ViewModels
         /// </summary>
         public async Task CheckForTemplatePhotoLowResOnAppearing()
         {
-            List<TemplateObject> templateObjects = Template.GetObjectByType(ObjectType.Photo);
+            List<TemplateObject> templateObjects = Template.GetObjectByType(ObjectType.TOT_IMAGE);
             if (templateObjects.Count <= 0)
             {
                 return;
@@ -2154,7 +2152,7 @@ namespace Mobile.ViewModels
             foreach (var template in Print.Templates)
             {
                 IList<TemplateImage> backgrounds = template.Objects
-                    .Where(x => x.Type == ObjectType.Photo && !x.Placeholder).Cast<TemplateImage>().ToList();
+                    .Where(x => x.Type == ObjectType.TOT_IMAGE && !x.Placeholder).Cast<TemplateImage>().ToList();
                 if (backgrounds.Any(x => x.GetImage() == null))
                 {
                     return true;
@@ -2171,7 +2169,7 @@ namespace Mobile.ViewModels
             foreach (var template in Print.Templates)
             {
                 IList<TemplateImage> backgrounds = template.Objects
-                    .Where(x => x.Type == ObjectType.Photo && x.Placeholder).Cast<TemplateImage>().ToList();
+                    .Where(x => x.Type == ObjectType.TOT_IMAGE && x.Placeholder).Cast<TemplateImage>().ToList();
                 if (backgrounds.Any(x => x.GetImage() == null && x.Photo != null))
                 {
                     return true;
@@ -2220,7 +2218,7 @@ namespace Mobile.ViewModels
         /// </summary>
         private async Task LoadPlaceholderImages(Bradetec.Libraries.TemplateRender.Template template)
         {
-            IList<TemplateImage> images = template.GetObjectByType(ObjectType.Photo).Cast<TemplateImage>().ToList();
+            IList<TemplateImage> images = template.GetObjectByType(ObjectType.TOT_IMAGE).Cast<TemplateImage>().ToList();
             foreach (var image in images)
             {
                 if (image.Photo == null)
@@ -2313,7 +2311,7 @@ namespace Mobile.ViewModels
             await Task.Run(() =>
             {
                 ProductOperationTabs = new ObservableRangeCollection<ProductOperationTab>();
-                IList<TemplateObject> templateImages = Template.GetObjectByType(ObjectType.Photo);
+                IList<TemplateObject> templateImages = Template.GetObjectByType(ObjectType.TOT_IMAGE);
                 bool templateHasPhotos = templateImages != null ? templateImages.Count > 0 : false;
                 if (templateHasPhotos)
                 {
@@ -2323,7 +2321,7 @@ namespace Mobile.ViewModels
                 {
                     ProductOperationTabs.Add(ProductOperationTab.CreateDesignOperationTab(AppResources.Design));
                 }
-                IList<TemplateObject> templateText = Template.GetObjectByType(ObjectType.Text);
+                IList<TemplateObject> templateText = Template.GetObjectByType(ObjectType.TOT_TEXT);
                 bool templateHasText = templateText != null ? templateText.Count > 0 : false;
                 if (templateHasText)
                 {

@@ -15,6 +15,7 @@ using Xamarin.Forms;
 namespace Mobile.ViewModels
 {
 	using Mobile.Enumerations;
+	using MultiSurfaceBuilderEnums = Mobile.Enumerations.MultiSurfaceBuilderEnums;
 	using Mobile.Helpers;
 
 	/// <summary>

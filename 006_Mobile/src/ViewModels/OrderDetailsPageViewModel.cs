@@ -5,6 +5,7 @@ using Mobile.Helpers;
 using Mobile.Localization.Resx;
 using Mobile.Models;
 using Mobile.Services.Order;
+using Mobile.Services.Tenant;
 using Mobile.Views;
 using Mobile.WorkerThreads;
 using MvvmHelpers;

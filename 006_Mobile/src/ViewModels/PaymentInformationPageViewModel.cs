@@ -1,5 +1,4 @@
 using Mobile.Models;
-using Mobile.Utilities.Navigation.Payment;
 using Mobile.Views;
 using System.Threading.Tasks;
 

@@ -89,8 +89,8 @@ namespace Mobile.ViewModels
                     // Credentials are set on the provider first; HasRepoToken then reports whether
                     // they produced a token. Email is trimmed both here and when stored, so the
                     // two match. The password is kept exactly as typed.
-                    App.CloudProvider.GetProvider(Bradetec.Libraries.Common.Models.RepositorySource.Application).SetCredentials(Email.Trim(), Password);
-                    bool loginSuccessful = await App.CloudProvider.GetProvider(Bradetec.Libraries.Common.Models.RepositorySource.Application).HasRepoToken();
+                    App.CloudProvider.GetProvider(Bradetec.Libraries.Common.Models.RepositorySource.AlrezaPhoto).SetCredentials(Email.Trim(), Password);
+                    bool loginSuccessful = await App.CloudProvider.GetProvider(Bradetec.Libraries.Common.Models.RepositorySource.AlrezaPhoto).HasRepoToken();
                     if (loginSuccessful)
                     {
                         // Settings are written only after the token check succeeds.

@@ -9,10 +9,7 @@ using System.Linq;
 using Bradetec.Libraries.Common.Models.Content;
 using Forms9Patch;
 using Bradetec.Libraries.TemplateRender;
-using Bradetec.Libraries.ServiceApi.Manager;
 using Mobile.Views;
-using Mobile.Utilities;
-using Bradetec.Libraries.Caching.Services;
 using Bradetec.Libraries.Telemetry.Interfaces;
 
 namespace Mobile.ViewModels

@@ -2,18 +2,15 @@ using Bradetec.Libraries.Common.Models.Content;
 using Bradetec.Libraries.Common.Models.Extensions;
 
 using Mobile.Controls;
-using Mobile.ExtensionMethods;
 using Mobile.Helpers;
 using Mobile.Localization.Resx;
 using Mobile.Models;
-using Mobile.Models.Content;
 using Mobile.Models.Functions;
 using Mobile.Services;
 using Mobile.Services.Content;
 using Mobile.Services.FontFamily;
 using Mobile.Views;
 using Mobile.Views.SubViews;
-using Mobile.Views.SubViews.FilterThemeControl;
 
 using MvvmHelpers;
 

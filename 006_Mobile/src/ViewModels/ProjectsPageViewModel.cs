@@ -7,12 +7,12 @@ namespace Mobile.ViewModels
     using Bradetec.Libraries.Caching;
     using Bradetec.Libraries.Common.Models.Content;
     using Bradetec.Libraries.Common.Models.Product;
-    using Bradetec.Libraries.Common.Models.Theme;
     using Bradetec.Libraries.Localization;
     using Bradetec.Libraries.TemplateRender;
     using DLToolkit.Forms.Controls;
     using MvvmHelpers;
     using Mobile.Enumerations;
+    using MultiSurfaceBuilderEnums = Mobile.Enumerations.MultiSurfaceBuilderEnums;
     using Mobile.Localization.Resx;
     using Mobile.Models;
     using Mobile.Models.Functions;

@@ -5,7 +5,6 @@ using System.Windows.Input;
 using Bradetec.Libraries.Common.Extensions;
 using Bradetec.Libraries.Common.Models.Extensions;
 using Bradetec.Libraries.Localization;
-using Bradetec.Libraries.ServiceApi.Models.v1.Response.Product;
 using Bradetec.Libraries.Telemetry.Interfaces;
 using Mobile.Helpers;
 using Mobile.Localization.Resx;
@@ -210,7 +209,7 @@ namespace Mobile.ViewModels
                 SelectableQuantities.Add(new SelectableQuantity
                 {
                     Quantity = i.ToString(),
-                    Price = MPrint.Product.GetCost(CostQueryType.Total, i, false),
+                    Price = PriceCalculator.GetCost(MPrint.Product, CostQueryType.TotalCost, i, false),
                     SelectedText = AppResources.AccessibilityNotSelected
                 });
             }
@@ -232,8 +231,8 @@ namespace Mobile.ViewModels
             // Get basic cost for the minimum order quantity
             var minimumPrice = cardItem.ThemeMinQTY;
             var minIncrement = cardItem.StepQuantity;
-            var firstSetPrice = cardItem.Product.GetCost(CostQueryType.Total, minimumPrice, false);
-            var secondSetPrice = cardItem.Product.GetCost(CostQueryType.Total, minimumPrice + minIncrement, false);
+            var firstSetPrice = PriceCalculator.GetCost(cardItem.Product, CostQueryType.TotalCost, minimumPrice, false);
+            var secondSetPrice = PriceCalculator.GetCost(cardItem.Product, CostQueryType.TotalCost, minimumPrice + minIncrement, false);
 
             string setPriceFormatted = App.TenantContext.FormatPrice(secondSetPrice - firstSetPrice);
 

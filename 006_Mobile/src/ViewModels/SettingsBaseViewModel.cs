@@ -114,7 +114,7 @@ namespace Mobile.ViewModels
 
             if (Mobile.Helpers.Settings.ImageProviderGoogle)
             {
-                GooglePhotosSignedIn = await App.CloudProvider.GetProvider(RepositorySource.GooglePhotos).HasRepoToken();
+                GooglePhotosSignedIn = await App.CloudProvider.GetProvider(RepositorySource.GooglePhoto).HasRepoToken();
             }
         }
 
@@ -124,7 +124,7 @@ namespace Mobile.ViewModels
 
             if (Mobile.Helpers.Settings.ImageProviderPhotoCenter)
             {
-                PhotoCenterSignedIn = await App.CloudProvider.GetProvider(RepositorySource.PhotoCenter).HasRepoToken();
+                PhotoCenterSignedIn = await App.CloudProvider.GetProvider(RepositorySource.AlrezaPhoto).HasRepoToken();
             }
         }
 

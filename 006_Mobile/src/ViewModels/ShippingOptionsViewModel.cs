@@ -8,7 +8,6 @@ using Mobile.Models;
 using Mobile.Services;
 using Mobile.Services.Account;
 using Mobile.Services.Cart;
-using Mobile.Services.TenantUtilities;
 using Mobile.ViewModels;
 using Mobile.Views;
 using SimpleInjector;

@@ -6,6 +6,7 @@ using Bradetec.Libraries.Common.Models.Shipping;
 using Bradetec.Libraries.Telemetry.Interfaces;
 using MvvmHelpers;
 using MvvmHelpers.Commands;
+using Command = Xamarin.Forms.Command;
 using Mobile.Helpers;
 using Mobile.Localization;
 using Mobile.Localization.Resx;
@@ -15,7 +16,6 @@ using Mobile.Services.Cart;
 using Mobile.Services.Order;
 using Mobile.Services.Promo;
 using Mobile.Views;
-using Mobile.Views.Cart;
 using Rg.Plugins.Popup.Services;
 using System;
 using System.Collections.Generic;
@@ -26,7 +26,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Input;
 using Xamarin.Forms;
-using static Mobile.Helpers.DeviceSpecific;
 using static Mobile.Helpers.Settings;
 
 namespace Mobile.ViewModels
@@ -336,7 +335,7 @@ namespace Mobile.ViewModels
                         // codes.
                         foreach (var discount in AppliedDiscounts)
                         {
-                            if (discount.PromoCodeType == PromoCodeType.Balance)
+                            if (discount.PromoCodeType == PromoCodeType.CreditBalance)
                             {
                                 discount.HasBalance = true;
                             }
@@ -401,7 +400,7 @@ namespace Mobile.ViewModels
                         AppliedDiscounts.AddRange(result.AppliedPromoCodes, NotifyCollectionChangedAction.Add);
                         foreach (var discount in AppliedDiscounts)
                         {
-                            if (discount.PromoCodeType == PromoCodeType.Balance)
+                            if (discount.PromoCodeType == PromoCodeType.CreditBalance)
                             {
                                 discount.HasBalance = true;
                             }
@@ -561,7 +560,7 @@ namespace Mobile.ViewModels
         public void UpdatePrices(OrderViewModel order)
         {
             PromoEntryVisible = false; // Decision made not to show promo after order is placed
-            var orderData = JALVIBEXOrderHelper.Deserialize(order.OrderData, OrderFormat.internalOrder);
+            var orderData = JALVIBEXOrderHelper.Deserialize(order.OrderData, OrderFormat.Unknown);
 
             if (orderData == null) return;
 

@@ -72,7 +72,7 @@ namespace Mobile.Views
             {
                 var productBlock1 = new ProductBlock();
                 productBlock1.ProductImage =
-                    p.Images.GetProductImagePath(ProductImageType.Header, App.CultureInfo.Name, p.SmallPreviewImageFileName);
+                    p.Images.GetProductImagePath(ProductImageType.Banner, App.CultureInfo.Name, p.SmallPreviewImageFileName);
 
                 productBlock1.ProductTitle = p.GetLocalization("Title", App.CultureInfo.Name);
                 productBlock1.ProductType = p.Name;
@@ -126,14 +126,14 @@ namespace Mobile.Views
                 // Built after the final price is set, so the id matches the price shown.
                 productBlock1.StyleId = $"AppLandingPage-{productBlock1.ProductTitle}{productBlock1.ProductPrice}";
 
-                if (displayType == ProductDisplayType.Wide)
+                if (displayType == ProductDisplayType.DoubleColumn)
                 {
                     productBlock1.SetWideText(tieredPriceFormat);
                 }
 
                 productBlock1.BindingContext = productBlock1;
 
-                if (displayType == ProductDisplayType.Normal)
+                if (displayType == ProductDisplayType.SingleColumn)
                 {
                     ProductTypes.Children.Add(productBlock1, x, y);
                     x += 1;

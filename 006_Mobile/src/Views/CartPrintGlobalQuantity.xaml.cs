@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Bradetec.Libraries.Common.ExtensionMethods;
 using Bradetec.Libraries.Common.Models.Product;
 using Bradetec.Libraries.Telemetry.Interfaces;
 using Mobile.Controls;
-using Mobile.ExtensionMethods;
 using Mobile.Helpers;
 using Mobile.Localization.Resx;
 using Mobile.Models;

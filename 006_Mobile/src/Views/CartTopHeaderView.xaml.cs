@@ -3,7 +3,6 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using Mobile.Helpers;
 using Mobile.Models;
-using Bradetec.Libraries.Common.Models.ShoppingCart;
 
 namespace Mobile.Views
 {

@@ -25,7 +25,7 @@ namespace Mobile.Views
 		public ChoosePhotoActions ChoosePhotoAction { get { return _choosePhotoAction; } }
 		private ChoosePhotoActions _choosePhotoAction = ChoosePhotoActions.ProductEdit;
 		public string PCUploadAlbumName = string.Empty;
-		private readonly RepositorySource _repositorySource = RepositorySource.DeviceGallery;
+		private readonly RepositorySource _repositorySource = RepositorySource.Device;
 		private bool _authEventsSet = false;
 		public ChooseAlbumPage(RepositorySource repositorySource, ChoosePhotoActions choosePhotoAction = ChoosePhotoActions.ProductEdit)
 		{
@@ -58,7 +58,7 @@ namespace Mobile.Views
 			try
 			{
 				SetActivityIndicator(true);
-				if (_repositorySource != RepositorySource.DeviceGallery)
+				if (_repositorySource != RepositorySource.Device)
 				{
 					// For cloud sources the login prompt depends only on whether a repository
 					// token exists, not on how many albums came back; a valid token with zero
@@ -70,7 +70,7 @@ namespace Mobile.Views
 						{
 							//Cannot load photos display login for source
 
-							case RepositorySource.PhotoCenter:
+							case RepositorySource.AlrezaPhoto:
 								{
 									PhotoCenterLoginPage = new PhotoCenterLoginModalPage();
 									PhotoCenterLoginPage.OnAuthLoginComplete += LoginPage_OnAuthLoginComplete;
@@ -80,7 +80,7 @@ namespace Mobile.Views
 
 									break;
 								}
-							case RepositorySource.Google:
+							case RepositorySource.GooglePhoto:
 							case RepositorySource.Facebook:
 								{
 									ChooseAlbumPageVM.SetupAuthService();
@@ -149,7 +149,7 @@ namespace Mobile.Views
 
 					switch (_repositorySource)
 					{
-						case RepositorySource.DeviceGallery:
+						case RepositorySource.Device:
 						{
 							// Abort any active renders for the album when moving to the next screen --
 							//    if the page is not popped then it causes app instability
@@ -158,8 +158,8 @@ namespace Mobile.Views
 							break;
 						}
 						case RepositorySource.Facebook:
-						case RepositorySource.Google:
-						case RepositorySource.PhotoCenter:
+						case RepositorySource.GooglePhoto:
+						case RepositorySource.AlrezaPhoto:
 						{
 							// So we don't have attempted loads on photos we cannot show
 							App.ThumbnailRenderThread.AbortAllRenders();
@@ -253,7 +253,7 @@ namespace Mobile.Views
 			// Sources without a case keep the title set in XAML.
 			switch (_repositorySource)
 			{
-				case RepositorySource.DeviceGallery:
+				case RepositorySource.Device:
 				{
 					Title = Localization.Resx.AppResources.DevicePhotos;
 					break;
@@ -263,12 +263,12 @@ namespace Mobile.Views
 					Title = Localization.Resx.AppResources.Facebook;
 					break;
 				}
-				case RepositorySource.Google:
+				case RepositorySource.GooglePhoto:
 				{
 					Title = Localization.Resx.AppResources.GooglePhotos;
 					break;
 				}
-				case RepositorySource.PhotoCenter:
+				case RepositorySource.AlrezaPhoto:
 				{
 					Title = Localization.Resx.AppResources.AlrezaPhotoCenter;
 					break;

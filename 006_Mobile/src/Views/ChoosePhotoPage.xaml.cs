@@ -15,7 +15,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using static Bradetec.Libraries.Common.Models.Product;
+using Bradetec.Libraries.Common.Models.Product;
 
 namespace Mobile.Views
 {

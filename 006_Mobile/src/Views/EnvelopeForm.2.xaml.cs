@@ -2,7 +2,6 @@ using Mobile.Behaviors;
 using Mobile.Effects;
 using Mobile.Localization;
 using Mobile.Models;
-using Mobile.Utilities;
 using Mobile.ViewModels;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
@@ -10,9 +9,17 @@ using CheckBox = Mobile.Controls.CheckBox;
 
 namespace Mobile.Views
 {
-	[XamlCompilation(XamlCompilationOptions.Compile)]
 	public partial class EnvelopeForm : ContentPage
 	{
+		// The views that InitializeComponent builds.
+		private ToolbarItem CartToolbarItem;
+		private Label BlankEnvelopeLabel, UseShippingAddressLabel, NameLabel, AddressLabel, CityLabel, StateLabel, ZipLabel;
+		private Entry Name, Address, City, ZipCode;
+		private Picker State;
+		private Image DropdownArrow;
+		private ScrollView FormScrollView;
+		private Button EnvelopeActionButton;
+
 		public EnvelopeForm()
 		{
 			InitializeComponent();

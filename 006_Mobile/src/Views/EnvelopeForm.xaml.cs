@@ -4,6 +4,7 @@ using Bradetec.Libraries.Common.Models;
 using Bradetec.Libraries.Common.Models.Content;
 using Bradetec.Libraries.Telemetry;
 using Mobile.Enumerations;
+using MultiSurfaceBuilderEnums = Mobile.Enumerations.MultiSurfaceBuilderEnums;
 using Mobile.Localization.Resx;
 using Mobile.Models;
 using Mobile.Services.Tenant;
@@ -40,7 +41,7 @@ namespace Mobile.Views
             State.ItemsSource = _viewModel.Regions;
 
             // Countries other than Canada and the USA keep the labels and keyboards set in XAML.
-            if (App.CountryCode == CountryCode.CAN)
+            if (App.CountryCode == CountryCode.CA)
             {
                 StateLabel.Text = AppResources.Province;
                 AutomationProperties.SetName(State, AppResources.Province);
@@ -51,7 +52,7 @@ namespace Mobile.Views
                 // keyboard instead of a numeric one.
                 ZipCode.Keyboard = Keyboard.Create(KeyboardFlags.CapitalizeCharacter);
             }
-            else if (App.CountryCode == CountryCode.USA)
+            else if (App.CountryCode == CountryCode.US)
             {
                 StateLabel.Text = AppResources.State;
                 AutomationProperties.SetName(State, AppResources.State);

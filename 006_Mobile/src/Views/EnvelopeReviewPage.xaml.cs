@@ -1,6 +1,5 @@
 using System;
 using Bradetec.Libraries.Common.Models.Content;
-using Bradetec.Libraries.Common.Models.Content.ProductTypes.PrintCategories;
 using Bradetec.Libraries.Common.Models.Extensions;
 using Mobile.Enumerations.MultiSurfaceBuilderEnums;
 using Mobile.Localization.Resx;
@@ -55,12 +54,12 @@ namespace Mobile.Views
             BindingContext = new EnvelopeReviewPageViewModel(currentTheme, product, _multiSurfaceBuilderState);
             _product = product;
 
-            if (!string.IsNullOrWhiteSpace(product.AdditionalInfo[SpecificationKey.AddressLines.ToString()]))
+            if (!string.IsNullOrWhiteSpace(product.AdditionalInfo[SpecificationKey.ReturnAddress.ToString()]))
             {
                 // The stored value must hold at least three '|'-separated parts, because indexes 0
                 // to 2 are read without a length check and fewer parts throw. A null or
                 // whitespace-only value leaves all three lines empty.
-                var addressLines = product.AdditionalInfo[SpecificationKey.AddressLines.ToString()].Split('|');
+                var addressLines = product.AdditionalInfo[SpecificationKey.ReturnAddress.ToString()].Split('|');
                 _addressLine1 = addressLines[0];
                 _addressLine2 = addressLines[1];
                 _addressLine3 = addressLines[2];

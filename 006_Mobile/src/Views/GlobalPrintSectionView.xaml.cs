@@ -38,11 +38,11 @@ namespace Mobile.Views
 
 			// The second surface segment reads Matte in Canada and Lustre in the US. Any other
 			// country keeps the empty text set in the XAML.
-			if (App.CountryCode.Equals(CountryCode.Ca))
+			if (App.CountryCode.Equals(CountryCode.CA))
 			{
 				SurfaceTypeLustre.Text = AppResources.SurfaceTypeMatte;
 			}
-			else if (App.CountryCode.Equals(CountryCode.Us))
+			else if (App.CountryCode.Equals(CountryCode.US))
 			{
 				SurfaceTypeLustre.Text = AppResources.SurfaceTypeLustre;
 			}
@@ -101,7 +101,7 @@ namespace Mobile.Views
 			// Initialize Global Surface Setting
 			if (_cartService.CurrentCart.PrintFinish == FinishType.Gloss || _cartService.CurrentCart.PrintFinish == FinishType.Matte )
 			{
-				// Gloss or Matte selects the second segment; any other finish, Satin included,
+				// Gloss or Matte selects the second segment; any other finish, Lustre included,
 				// falls through to the first.
 				SegmentSurface.SelectIndex(1);
 			}
@@ -203,10 +203,10 @@ namespace Mobile.Views
 		void SegControlSurface_ValueChanged(object sender, Forms9Patch.SegmentedControlEventArgs e)
 		{
 			FinishType surfaceType = GetMatteOrLustureType(App.TenantContext.Code);
-			// Segment 0 is Satin. Segment 1 is Matte for Mirefen and Gloss for every other
+			// Segment 0 is Lustre. Segment 1 is Matte for Mirefen and Gloss for every other
 			// retailer, which is the mapping that InitializeGlobalPrintPropertySettings reads
 			// back.
-			surfaceType = e.Index == 0 ? FinishType.Satin : surfaceType;
+			surfaceType = e.Index == 0 ? FinishType.Lustre : surfaceType;
 
 			if (surfaceType != _cartService.CurrentCart.PrintFinish)
 			{

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using Bradetec.Libraries.Common.Models;
-using Bradetec.Libraries.Lang;
 using Bradetec.Libraries.Telemetry.Interfaces;
 using Mobile.Helpers;
 using Mobile.Localization.Resx;
@@ -67,7 +66,7 @@ namespace Mobile.Views
 				var serverStorageMessage = true;
 
 				//IBX-723; Google uploads will only work if the user uploads to Google Cloud
-				if (source.RepositorySource == RepositorySource.Google)
+				if (source.RepositorySource == RepositorySource.GooglePhoto)
 				{
 					serverStorageMessage = await DisplayAlert(string.Empty, AppResources.GoogleServerUploadMessage,
 						AppResources.Agree, AppResources.Disagree);

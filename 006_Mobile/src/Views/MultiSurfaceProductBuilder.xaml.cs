@@ -4,6 +4,7 @@ using Bradetec.Libraries.Telemetry.Interfaces;
 using DLToolkit.Forms.Controls;
 using Mobile.Controls;
 using Mobile.Enumerations.MultiSurfaceBuilderEnums;
+using MultiSurfaceBuilderEnums = Mobile.Enumerations.MultiSurfaceBuilderEnums;
 using Mobile.Helpers;
 using Mobile.Localization.Resx;
 using Mobile.Services;
@@ -314,11 +315,11 @@ namespace Mobile.Views
 
                     if (_entry is Entry)
                     {
-                        ((Entry)_entry).SetEntryAbsoluteLayoutBounds(rectBounds.ToXamarinRect());
+                        ViewHelper.SetEntryAbsoluteLayoutBounds((Entry)_entry, rectBounds.ToXamarinRect());
                     }
                     else if (_entry is Editor)
                     {
-                        ((Editor)_entry).SetEditorAbsoluteLayoutBounds(rectBounds.ToXamarinRect());
+                        ViewHelper.SetEditorAbsoluteLayoutBounds((Editor)_entry, rectBounds.ToXamarinRect());
                     }
                 }
                 else
@@ -327,7 +328,7 @@ namespace Mobile.Views
 
                     // Only text objects marked MultiLine get an Editor. Every other object gets a
                     // single-line Entry.
-                    if (templateObject.Type == ObjectType.Text)
+                    if (templateObject.Type == ObjectType.TOT_TEXT)
                     {
                         if (((TemplateText)(templateObject)).MultiLine)
                         {
@@ -341,7 +342,7 @@ namespace Mobile.Views
 
                         // Entries start hidden and become visible in FocusedEvent.
                         cleanTextBox.IsVisible = false;
-                        cleanTextBox.SetEntryAbsoluteLayoutBounds(rectBounds.ToXamarinRect());
+                        ViewHelper.SetEntryAbsoluteLayoutBounds(cleanTextBox, rectBounds.ToXamarinRect());
                         // Removing each handler before adding it keeps exactly one subscription
                         // even if this box is ever passed through here again.
                         cleanTextBox.Focused -= FocusedEvent;
@@ -541,7 +542,7 @@ namespace Mobile.Views
         public void SetupTemplateInAccessibilityTree(IList<TemplateObject> templateObjects)
         {
             var photoPlaceholdersAndText = templateObjects
-            .Where(x => (x.Type == ObjectType.Image || x.Type == ObjectType.Text) && x.Placeholder); //Photo and text is grouped together since they are both used for templates
+            .Where(x => (x.Type == ObjectType.TOT_IMAGE || x.Type == ObjectType.TOT_TEXT) && x.Placeholder); //Photo and text is grouped together since they are both used for templates
 
             foreach (var templateObject in photoPlaceholdersAndText)
             {
@@ -561,13 +562,13 @@ namespace Mobile.Views
                 AbsoluteLayout.SetLayoutFlags(photoView, AbsoluteLayoutFlags.None);
                 photoView.SetValue(AutomationProperties.IsInAccessibleTreeProperty, true);
 
-                if (templateObject.Type == ObjectType.Image && templateObject.Placeholder)
+                if (templateObject.Type == ObjectType.TOT_IMAGE && templateObject.Placeholder)
                 {
                     photoView.SetValue(AutomationProperties.NameProperty, AppResources.AccessibilityPhotoPlaceholderName);
                     photoView.SetValue(AutomationProperties.HelpTextProperty, AppResources.AccessibilityPhotoPlaceholderHelp);
                 }
 
-                if (templateObject.Type == ObjectType.Text && templateObject.Placeholder)
+                if (templateObject.Type == ObjectType.TOT_TEXT && templateObject.Placeholder)
                 {
                     photoView.SetValue(AutomationProperties.NameProperty, AppResources.AccessibilityTextPlaceholderName);
                     photoView.SetValue(AutomationProperties.HelpTextProperty, AppResources.AccessibilityTextPlaceholderHelp);
@@ -682,7 +683,7 @@ namespace Mobile.Views
         {
             // Mirefen uses its own wording for the crop warning, as GetCropWarningMessage does
             // for DisplayCropWarning.
-            if (App.TenantContext.Code == Tenant.RetailerCode.Mirefen)
+            if (App.TenantContext.Code == Services.Tenant.RetailerCode.Mirefen)
             {
                 await _dialogService.BubblePopUp(AppResources.AlternateMultiSurfaceCropWarning, sender as View);
             }
@@ -710,7 +711,7 @@ namespace Mobile.Views
 
         private string GetCropWarningMessage()
         {
-            if (App.TenantContext.Code == Tenant.RetailerCode.Mirefen)
+            if (App.TenantContext.Code == Services.Tenant.RetailerCode.Mirefen)
             {
                 return AppResources.AlternateMultiSurfaceCropWarning;
             }

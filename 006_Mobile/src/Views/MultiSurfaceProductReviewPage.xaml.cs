@@ -6,6 +6,7 @@ using Mobile.Services.Tenant;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using Mobile.Enumerations;
+using MultiSurfaceBuilderEnums = Mobile.Enumerations.MultiSurfaceBuilderEnums;
 
 namespace Mobile.Views
 {

@@ -2,7 +2,6 @@ namespace Mobile.Views
 {
     using Mobile.Converters;
     using Mobile.Helpers;
-    using Mobile.Messages;
     using Mobile.ViewModels;
     using Xamarin.Forms.Xaml;
 

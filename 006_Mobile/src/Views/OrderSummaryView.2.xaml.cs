@@ -5,7 +5,7 @@ using Xamarin.Forms.Internals;
 
 namespace Mobile.Views {
     public partial class OrderSummaryView : ContentView {
-        private sealed partial class en {
+        private sealed partial class OrderItemTemplateLoader {
             internal object LoadDataTemplate() {
                 var viewCell = new ViewCell();
                 var nameScope = new NameScope();
@@ -107,7 +107,7 @@ namespace Mobile.Views {
                 var estimatedTimeHeader = new Label();
                 // The name is registered in the cell's own scope, so each row created from this
                 // template can reuse the same name without a clash.
-                nameScope.RegisterName("EstimatedTimeHeader", estimatedTimeHeader);
+                ((INameScope)nameScope).RegisterName("EstimatedTimeHeader", estimatedTimeHeader);
                 // A StyleId that is already set is kept, so the name is only a fallback.
                 if (estimatedTimeHeader.StyleId == null) estimatedTimeHeader.StyleId = "EstimatedTimeHeader";
                 estimatedTimeHeader.FontAttributes = FontAttributes.Bold;
@@ -121,7 +121,7 @@ namespace Mobile.Views {
                 statusLayout.Children.Add(estimatedTimeHeader);
 
                 var estimatedTimeBody = new Label();
-                nameScope.RegisterName("EstimatedTimeBody", estimatedTimeBody);
+                ((INameScope)nameScope).RegisterName("EstimatedTimeBody", estimatedTimeBody);
                 if (estimatedTimeBody.StyleId == null) estimatedTimeBody.StyleId = "EstimatedTimeBody";
                 estimatedTimeBody.Style = (Style)FindResource("SmallFontStyles");
                 estimatedTimeBody.SetBinding(Label.TextProperty, "EstimatedTimeBodyText");

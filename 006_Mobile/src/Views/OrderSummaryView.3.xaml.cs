@@ -7,7 +7,7 @@ namespace Mobile.Views
 {
 	public partial class OrderSummaryView
 	{
-		private sealed class SummaryItemTemplate
+		private sealed class DiscountTemplateLoader
 		{
 			internal object[] parentValues;
 			internal OrderSummaryView root;

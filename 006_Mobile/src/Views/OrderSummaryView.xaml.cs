@@ -8,12 +8,9 @@ using Bradetec.Libraries.Caching;
 using Bradetec.Libraries.Common;
 using Bradetec.Libraries.Localization;
 
-using Mobile.Base;
 using Mobile.Behaviors;
-using Mobile.DAL;
 using Mobile.Effects;
 using Mobile.Helpers;
-using Mobile.Messages;
 using Mobile.ViewModels;
 
 namespace Mobile.Views
@@ -21,6 +18,36 @@ namespace Mobile.Views
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class OrderSummaryView : ContentView
     {
+        #region Elements
+
+        // The views that InitializeComponent builds.
+        private ListView orderList;
+        private CollectionView collectionView;
+        private Grid EntryField;
+        private Entry entry;
+        private Label SubTotalLabel, shiplabel, PromoCodeHeading, TaxLabel, TotalLabel;
+        private Label SubTotal, shipvalue, PromoCodeApplied, Tax, Total;
+        private Span ShippingMethod, TaxRate;
+
+        // The names the order details page uses for them.
+        public Label PromoCodeTitle => PromoCodeHeading;
+        public Label PromoCodeText => PromoCodeApplied;
+        public Grid EntryContainer => EntryField;
+        public Label SubTotalText => SubTotal;
+        public Label TaxText => Tax;
+        public Label Shiplabel => shiplabel;
+        public Label ShipText => shipvalue;
+        public Span OrderShippingMethodText => ShippingMethod;
+        public Label TotalText => Total;
+
+        private sealed partial class OrderItemTemplateLoader
+        {
+            internal object[] parentValues;
+            internal OrderSummaryView root;
+        }
+
+        #endregion
+
         #region Overriden Methods
 
         public OrderSummaryView()
@@ -119,7 +146,7 @@ namespace Mobile.Views
                 parentValues = new object[] { orderItemTemplate, orderList, content, this },
                 root = this
             };
-            orderItemTemplate.LoadTemplate = orderItemLoader.LoadDataTemplate;
+            orderItemTemplate = new DataTemplate(orderItemLoader.LoadDataTemplate);
             orderList.ItemTemplate = orderItemTemplate;
             content.Children.Add(orderList);
 
@@ -352,7 +379,7 @@ namespace Mobile.Views
                 parentValues = new object[] { discountTemplate, collectionView, promoStack, EntryField, content, this },
                 root = this
             };
-            discountTemplate.LoadTemplate = discountLoader.LoadDataTemplate;
+            discountTemplate = new DataTemplate(discountLoader.LoadDataTemplate);
             collectionView.ItemTemplate = discountTemplate;
             promoStack.Children.Add(collectionView);
 
@@ -385,6 +412,34 @@ namespace Mobile.Views
         private static T Resource<T>(string key)
         {
             return (T)Application.Current.Resources[key];
+        }
+
+        #endregion
+
+        #region Discount Events
+
+        /// <summary>
+        /// The help button of a discount with a balance (a gift card) shows that balance.
+        /// </summary>
+        private void ImageButton_OnClicked(object sender, EventArgs e)
+        {
+            if (BindingContext is VerifyOrderPageViewModel viewModel && sender is BindableObject row)
+            {
+                viewModel.SelectedItem = row.BindingContext as Models.PromoCode;
+                viewModel.ShowBalanceCommand.Execute(null);
+            }
+        }
+
+        /// <summary>
+        /// "Remove" on a discount row takes that promo code off the order.
+        /// </summary>
+        private void TapGestureRecognizer_OnTapped(object sender, EventArgs e)
+        {
+            if (BindingContext is VerifyOrderPageViewModel viewModel && sender is BindableObject row)
+            {
+                viewModel.SelectedItem = row.BindingContext as Models.PromoCode;
+                viewModel.RemovePromoCodeCommand.Execute(null);
+            }
         }
 
         #endregion

@@ -2,7 +2,6 @@ using System;
 using System.Threading.Tasks;
 using Bradetec.Libraries.TemplateRender;
 using Mobile.Helpers;
-using Mobile.HubServiceReference;
 using Mobile.Localization.Resx;
 using Mobile.Services.Account;
 using Rg.Plugins.Popup.Extensions;

@@ -94,7 +94,7 @@ namespace Mobile.Views {
             // App.WorkingProduct must be set before this view is built.
             ProductType currentProductType = App.WorkingProduct.Type;
 
-            List<Localization> availableButtonsToPress = currentProductType.Attributes.GetLocalizations(LocalizationKey.ActionsMenu.ToString(), App.CultureInfo.Name);
+            List<Localization> availableButtonsToPress = currentProductType.Attributes.GetLocalizations(LocalizationKey.Operation.ToString(), App.CultureInfo.Name).ToList();
 
             Dictionary<ProductOperation, string> availableProductOptions = availableButtonsToPress.ConvertToProductOperations();
 
@@ -103,7 +103,7 @@ namespace Mobile.Views {
             DisableAllOperations();
             foreach (KeyValuePair<ProductOperation, string> operationType in availableProductOptions) {
                 switch (operationType.Key) {
-                    case ProductOperation.Rotate:
+                    case ProductOperation.RotatePhoto:
                         RotateControlStack.IsVisible = true;
                         // The label takes the product's localised menu text in place of the XAML
                         // translation.
@@ -115,22 +115,22 @@ namespace Mobile.Views {
                         ReplaceControlWrapper.Text = operationType.Value;
                         break;
 
-                    case ProductOperation.Orientation:
+                    case ProductOperation.ChangeOrientation:
                         OrientationControlStack.IsVisible = true;
                         OrientationControlWrapper.Text = operationType.Value;
                         break;
 
-                    case ProductOperation.Color:
+                    case ProductOperation.ChangeColor:
                         ColorControlStack.IsVisible = true;
                         ColorControlWrapper.Text = operationType.Value;
                         break;
 
-                    case ProductOperation.Wrap:
+                    case ProductOperation.ChangeWrap:
                         WrapControlStack.IsVisible = true;
                         WrapControlWrapper.Text = operationType.Value;
                         break;
 
-                    case ProductOperation.Size:
+                    case ProductOperation.ChangeSize:
                         SizeControlStack.IsVisible = true;
                         SizeControlWrapper.Text = operationType.Value;
                         break;

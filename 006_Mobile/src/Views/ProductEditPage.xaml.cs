@@ -8,9 +8,6 @@ using Bradetec.Libraries.Common.Models;
 using Bradetec.Libraries.Common.Models.Extensions;
 using Bradetec.Libraries.Common.Models.Order;
 using Bradetec.Libraries.Common.Models.Product;
-using Bradetec.Libraries.Common.Models.Tax;
-using Bradetec.Libraries.Common.Enums;
-using Bradetec.Libraries.Common.API.JALVIBEX;
 using Bradetec.Libraries.Telemetry.Interfaces;
 using Mobile.Extensions;
 using Mobile.Helpers;
@@ -18,13 +15,13 @@ using Mobile.Models;
 using Mobile.Services.Cart;
 using Mobile.Controls;
 using Bradetec.Libraries.TemplateRender;
-using Bradetec.Libraries.TemplateRender.Extensions;
 using ViewModel = Mobile.Helpers.ViewModel;
 using Xamarin.Essentials;
 using Xamarin.Forms.Xaml;
 using SkiaSharp;
 using SerialRect = Bradetec.Libraries.TemplateRender.TemplateRect;
 using SerialPoint = Bradetec.Libraries.TemplateRender.TemplatePoint;
+using Label = Xamarin.Forms.Label;
 using SkiaSharp.Views.Forms;
 using Mobile.ViewModels;
 using Xamarin.Forms;
@@ -157,7 +154,7 @@ namespace Mobile.Views
             }
             try
             {
-                await ti.LoadPhoto(MediaSize.ProductSize);
+                await ti.LoadPhoto(MediaSize.Full);
             }
             catch (Exception e)
             {
@@ -453,7 +450,7 @@ namespace Mobile.Views
                     _rectBounds = rectBounds;
 
                     _viewModel.UseTemplate.SetDeviceRes((SerialRect)rectBounds, false);
-                    _viewModel.UseTemplate.Render(draw: true, clear: false);
+                    _viewModel.UseTemplate.Render(true, false);
 
                     var resWidth = _viewModel.UsePhoto.GetWidth();
                     var resHeight = _viewModel.UsePhoto.GetHeight();
@@ -595,7 +592,7 @@ namespace Mobile.Views
                             var dp = new TemplateSize (delta2.X / bounds.Width * 10000,
 									delta2.Y / (bounds.Height) * 10000);
                             if(_viewModel.UseTemplate!=null && _viewModel.UseTemplate.SelectedObject != null)
-                                if (_viewModel.UseTemplate.SelectedObject.Type == ObjectType.Image)
+                                if (_viewModel.UseTemplate.SelectedObject.Type == ObjectType.TOT_IMAGE)
                                     ((TemplateImage)_viewModel.UseTemplate.SelectedObject).MoveCrop(dp);
                         }
                     }
@@ -617,7 +614,7 @@ namespace Mobile.Views
                             var zoomMotion = pinchDistance / _lastPinchDistance;
                             if (_viewModel.UseTemplate.SelectedObject != null)
                             {
-                                if (_viewModel.UseTemplate.SelectedObject.Type == ObjectType.Image)
+                                if (_viewModel.UseTemplate.SelectedObject.Type == ObjectType.TOT_IMAGE)
                                     ((TemplateImage)_viewModel.UseTemplate.SelectedObject).ScaleZoom(zoomMotion);
                             }
                         }
@@ -752,11 +749,11 @@ namespace Mobile.Views
             {
                 WrapType wrapType = _viewModel.UseTemplate.CurrentWrap;
                 string wrapBefore = wrapType.ToString();
-                // Wrap cycles None → Border → Mirro → None. Any other value is passed back
+                // Wrap cycles None → White → Image → None. Any other value is passed back
                 // unchanged.
-                if (wrapType == WrapType.None) wrapType = WrapType.Border;
-                else if (wrapType == WrapType.Border) wrapType = WrapType.Mirro;
-                else if (wrapType == WrapType.Mirro) wrapType = WrapType.None;   
+                if (wrapType == WrapType.None) wrapType = WrapType.White;
+                else if (wrapType == WrapType.White) wrapType = WrapType.Image;
+                else if (wrapType == WrapType.Image) wrapType = WrapType.None;   
                 _viewModel.UseTemplate.ChangeWrap(wrapType);
 
                 HeaderStack.SetProductOption(wrapType);

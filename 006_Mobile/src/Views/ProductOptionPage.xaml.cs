@@ -85,7 +85,7 @@ namespace Mobile.Views
                 }
                 var displayType = item.Attributes.GetDisplayType(App.CultureInfo.Name);
                 var displayTypeEN = item.Attributes.GetDisplayType("EN");
-                productBlock.ProductImage = item.Images.GetProductImagePath(ProductImageType.SmallPng, App.CultureInfo.Name, item.Images.FirstOrDefault().FileName);
+                productBlock.ProductImage = item.Images.GetProductImagePath(ProductImageType.ProductOption, App.CultureInfo.Name, item.Images.FirstOrDefault().FileName);
                 productBlock.ProductTitle = item.GetDescription("ShortDescription", App.CultureInfo.Name);
                 productBlock.ProductType = item.Type.Name;
                 productBlock.Type = item.Type;
@@ -95,7 +95,7 @@ namespace Mobile.Views
                 productBlock.BindingContext = productBlock;
                 productBlock.SetValue(AutomationProperties.HelpTextProperty, Localization.Resx.AppResources.GeneralSelectionHelpText);
 
-                if (displayType == ProductDisplayType.OneThird)
+                if (displayType == ProductDisplayType.SingleColumn)
                 {
                     Grid.Children.Add(productBlock, column, row);
                     column += 1;

@@ -1,23 +1,14 @@
 using Bradetec.Libraries.Common.Models.Content;
-using Bradetec.Libraries.TemplateRender.Core;
 using Mobile.ViewModels;
 using Mobile.ViewModels.GreetingCardsExtendedView;
-using Mobile.Services.Messages;
 using System.Linq;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using Mobile.Helpers;
-using Mobile.ViewModels.CardShopViews;
-using Mobile.Models.Post;
-using Mobile.Templates.Cards;
 using PanCardView.Controls;
 using PanCardView;
-using Mobile.DataHandlers.Utilities;
-using Mobile.Models.Cards.ProductThemes;
 using Mobile.Views.SubViews;
-using Mobile.Services.Analytics;
 using Mobile.Services.Tenant;
-using Mobile.Services.StoreResource;
 
 namespace Mobile.Views {
     [XamlCompilation(XamlCompilationOptions.Compile)]

@@ -7,7 +7,6 @@ using Mobile.Services.Project;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using Mobile.Services;
-using Mobile.Models.Artwork;
 using Xamarin.Essentials;
 using Mobile.Helpers;
 

@@ -57,7 +57,7 @@ namespace Mobile.Views
             {
                 SetActivityIndicator(true, false);
 
-                var isAuthenticated = await App.CloudProvider.GetProvider(RepositorySource.PhotoCenter).HasRepoToken();
+                var isAuthenticated = await App.CloudProvider.GetProvider(RepositorySource.AlrezaPhoto).HasRepoToken();
                 if (!isAuthenticated)
                 {
                     // Trigger Authentication if necessary

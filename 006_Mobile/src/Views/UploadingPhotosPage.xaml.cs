@@ -7,6 +7,7 @@ using Bradetec.Libraries.Common.Enumerations;
 using Bradetec.Libraries.Common.Helpers;
 using Bradetec.Libraries.Common.Models;
 using Bradetec.Libraries.Common.Models.Extensions;
+using Bradetec.Libraries.Common.Repositories;
 using Bradetec.Libraries.Telemetry.Interfaces;
 using Microsoft.WindowsAzure.Storage.Blob;
 using Mobile.Helpers;
@@ -63,7 +64,7 @@ namespace Mobile.Views
                 
                 // One token serves both the photo assets and the album request blob for this
                 // attempt.
-                var blobSASToken = await App.CloudProvider.GetProvider(RepositorySource.PhotoCenter).GetBlobStorageSASForUpload(App.GetInstallId().ToString());
+                var blobSASToken = await App.CloudProvider.GetProvider(RepositorySource.AlrezaPhoto).GetBlobStorageSASForUpload(App.GetInstallId().ToString());
                 if (blobSASToken == null)
                 {
                     throw new Exception("Failed to retrieve the blob storage token for photo center uploads");
@@ -102,11 +103,11 @@ namespace Mobile.Views
                     }
                 }
 
-                var uploadAlbumPhotosRequestBody = App.CloudProvider.GetProvider(RepositorySource.PhotoCenter).GetUploadAlbumRequest(AlbumName, pcPhotos);
+                var uploadAlbumPhotosRequestBody = App.CloudProvider.GetProvider(RepositorySource.AlrezaPhoto).GetUploadAlbumRequest(AlbumName, pcPhotos);
 
-                var orderFormat = OrderFormat.INF;
+                var orderFormat = OrderFormat.Json;
                 // The album request goes to UploadDestination under UploadSasToken, separate from
-                // AssetDestination, which holds the photos. Its name is a fresh GUID plus the INF
+                // AssetDestination, which holds the photos. Its name is a fresh GUID plus the JSON
                 // extension.
                 var uploadPath = OrderUploadService.BuildPath(blobSASToken.UploadDestination, Guid.NewGuid().ToString() + OrderFormatHelper.GetExtension(orderFormat), blobSASToken.UploadSasToken);
 
@@ -121,7 +122,7 @@ namespace Mobile.Views
             }
             catch (Exception ex)
             {
-                var albums = await App.CloudProvider.GetProvider(RepositorySource.PhotoCenter).GetAll();
+                var albums = await App.CloudProvider.GetProvider(RepositorySource.AlrezaPhoto).GetAll();
                 // A failure can still leave the album created, for example when the album request
                 // blob was written but a later step threw. Finding an album with the same display
                 // name therefore counts the attempt as complete.
@@ -171,7 +172,7 @@ namespace Mobile.Views
                 var blob = new CloudBlockBlob(new Uri(blobUrl));
                 blob.Properties.ContentType = "image/jpg";
 
-                var bytes = await photo.GetBytesAsync(MediaSize.Large);
+                var bytes = await photo.GetBytesAsync(MediaSize.Full);
 
                 using (var msWrite = new System.IO.MemoryStream(bytes))
                 {

@@ -13,8 +13,6 @@ using Mobile.Services.Cart;
 using Mobile.Services.Order;
 using Mobile.Services.Tenant;
 using Bradetec.Libraries.Telemetry.Interfaces;
-using Bradetec.Libraries.TemplateRender.Models;
-using Bradetec.Libraries.TemplateRender.Models.Orders;
 
 using Xamarin.Essentials;
 using Xamarin.Forms;

@@ -884,7 +884,7 @@ namespace Bradetec.Libraries.Common.Models.Extensions
 			return JsonConvert.SerializeObject(order);
 		}
 
-		public static string Serialize(JALVIBEXOrder order, OrderFormat orderFormat)
+		public static string Serialize(this JALVIBEXOrder order, OrderFormat orderFormat)
 		{
 			if (orderFormat == OrderFormat.Json)
 				return JALVIBEXOrderHelper.SerializeJson(order);

@@ -52,6 +52,12 @@ namespace Bradetec.Libraries.Common.Models.Extensions
         Foil,
         OptionalMask,
         PrintableAtStore,
-        ShipToHomeTierSku
+        ShipToHomeTierSku,
+        // Order item details the app sends: the product's material, photo source and producer,
+        // and the page count of a multi-page item.
+        Material,
+        SourceOption,
+        Producer,
+        TotalPages
     }
 }

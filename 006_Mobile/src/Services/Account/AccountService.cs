@@ -2,7 +2,6 @@ using System;
 using System.Threading.Tasks;
 using Bradetec.Libraries.Common.Helpers;
 using Mobile.Models;
-using Mobile.WebServices;
 
 namespace Mobile.Services.Account
 {

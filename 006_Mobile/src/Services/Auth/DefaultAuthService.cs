@@ -1,4 +1,3 @@
-using Mobile.WebServices;
 using Xamarin.Auth;
 
 namespace Mobile.Services.Auth

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Mobile.WebServices;
 using Xamarin.Auth;
 
 namespace Mobile.Services.Auth

@@ -4,9 +4,7 @@ using System.Collections.Generic;
 using Bradetec.Libraries.Common.Models.Api;
 using Bradetec.Libraries.Common.Helpers;
 using Bradetec.Libraries.ServiceApi.Interfaces;
-using Bradetec.Libraries.ServiceApi.Exceptions;
 using Bradetec.Libraries.Telemetry.Interfaces;
-using Bradetec.Libraries.Common.Models.ShippingEstimator;
 
 namespace Mobile.Services.Config
 {

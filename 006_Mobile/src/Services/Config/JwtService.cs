@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Mobile.Statics;
 using Bradetec.Libraries.ServiceApi.Interfaces;
 using Bradetec.Libraries.ServiceApi;
 using Bradetec.Libraries.Common.Models.Api;
@@ -27,7 +26,7 @@ namespace Mobile.Services.Config
 
 
                 string result = await _serviceApi.PostJson(
-                    App.GetApiDetails(ApiService.GetJwt),clientDetails);
+                    App.GetApiDetails(ApiService.GenerateJwt),clientDetails);
 
                 // Null is returned both for an empty result and after an error, so callers cannot
                 // tell which occurred.

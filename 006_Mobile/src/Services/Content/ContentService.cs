@@ -2,19 +2,15 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using Mobile.Statics;
 using Mobile.Models;
-using Mobile.Constants;
 using Mobile.Helpers;
 using Mobile.Models.Functions;
 using Bradetec.Libraries.ServiceApi;
 using Bradetec.Libraries.ServiceApi.Enumerations;
-using Bradetec.Libraries.ServiceApi.Exceptions;
 using Bradetec.Libraries.Telemetry.Interfaces;
 using Bradetec.Libraries.Common.Helpers;
 using Newtonsoft.Json;
 using Bradetec.Libraries.Common.Models.Shipping;
-using Bradetec.Libraries.Common.Models.CA;
 using Bradetec.Libraries.Common.Models.Content;
 
 namespace Mobile.Services.Content
@@ -33,7 +29,7 @@ namespace Mobile.Services.Content
             try
             {
                 // Failures from the post and from deserializing both end up in the catch below.
-                string result = await _serviceApi.PostJson(App.GetApiDetails(ApiService.GetContent), request);
+                string result = await _serviceApi.PostJson(App.GetApiDetails(ApiService.ContentCategories), request);
 
                 // A body of "null" deserializes to a null list, which is still wrapped in a
                 // non-null result.
@@ -67,7 +63,7 @@ namespace Mobile.Services.Content
         {
             try
             {
-                string result = await _serviceApi.PostJson(App.GetApiDetails(ApiService.GetContentThemes), request);
+                string result = await _serviceApi.PostJson(App.GetApiDetails(ApiService.ContentThemes), request);
 
                 IList<Theme> themes = JsonConvert.DeserializeObject<IList<Theme>>(result);
 
@@ -102,7 +98,7 @@ namespace Mobile.Services.Content
         {
             try
             {
-                string result = await _serviceApi.PostJson(App.GetApiDetails(ApiService.ValidateThemes), request);
+                string result = await _serviceApi.PostJson(App.GetApiDetails(ApiService.ContentValidation), request);
 
                 // This endpoint's body maps directly onto the response type rather than onto a
                 // list.

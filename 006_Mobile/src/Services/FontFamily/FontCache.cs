@@ -4,8 +4,6 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using System.Net.Http;
 using Xamarin.Essentials;
-using Mobile.Factories;
-using Bradetec.Libraries.TemplateRender.Interfaces;
 
 namespace Mobile.Services.FontFamily
 {

@@ -6,8 +6,6 @@ using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
 using System.Threading.Tasks;
-using Bradetec.Libraries.Caching.Enumerations;
-using Bradetec.Libraries.Caching.Interfaces;
 using Bradetec.Libraries.Common.Enumerations;
 using Bradetec.Libraries.Common.Helpers;
 using Bradetec.Libraries.Common.Models;
@@ -16,6 +14,7 @@ using Bradetec.Libraries.Common.Models.Extensions;
 using Bradetec.Libraries.Common.Models.Order;
 using Bradetec.Libraries.Common.Models.Product;
 using Bradetec.Libraries.Common.Models.Promo;
+using Bradetec.Libraries.Common.Repositories;
 using Bradetec.Libraries.ServiceApi.Enumerations;
 using Bradetec.Libraries.ServiceApi.Interfaces;
 using Bradetec.Libraries.TemplateRender;
@@ -28,16 +27,17 @@ using Mobile.Models.Functions;
 using Newtonsoft.Json;
 using Xamarin.Forms;
 using JalvibexStrings = Bradetec.Libraries.Localization.JalvibexStrings;
-using Color = Bradetec.Libraries.Common.Models.Color;
 using Orientation = Bradetec.Libraries.Common.Enumerations.Orientation;
 using SpecificationKey = Bradetec.Libraries.Common.Models.Extensions.SpecificationKey;
 using Template = Bradetec.Libraries.TemplateRender.Template;
-using Mobile.Models.Address;
 using ITelemetryService = Bradetec.Libraries.Telemetry.Interfaces.ITelemetryService;
 using Mobile.Services.Config;
 
 namespace Mobile.Services.Order
 {
+    using Product = Bradetec.Libraries.Common.Models.Product.Product;
+    using ObjectType = Bradetec.Libraries.TemplateRender.ObjectType;
+
     internal class OrderUploadService : IOrderUploadService
     {
         /// <summary>
@@ -98,7 +98,7 @@ namespace Mobile.Services.Order
             try
             {
                 var token = await _configService.GetToken(App.MobileApp.ClientDetails);
-                var result = await _serviceApi.PostJson(App.GetApiDetails(ApiService.StartOrder), req, token).ConfigureAwait(false);
+                var result = await _serviceApi.PostJson(App.GetApiDetails(ApiService.OrderStarter), req, token).ConfigureAwait(false);
  
                 return JsonConvert.DeserializeObject<StartOrderResult>(result);
             }
@@ -209,7 +209,7 @@ namespace Mobile.Services.Order
                 photosInfo.Add(photoInfo);
             }
 
-            _uploadAlbumPhotosRequestBody = App.CloudProvider.GetProvider(RepositorySource.AlrezaMobilePortrait2X1).GetUploadAlbumRequest(sor.OrderId, photosInfo);
+            _uploadAlbumPhotosRequestBody = App.CloudProvider.GetProvider(RepositorySource.AlrezaPhoto).GetUploadAlbumRequest(sor.OrderId, photosInfo);
         }
 
         private async Task UploadOrderPhotosToPhotoCenter(StartOrderResult orderResult)
@@ -217,7 +217,7 @@ namespace Mobile.Services.Order
             // Nothing is sent to the photo center while PhotosUploaded is empty.
             if (PhotosUploaded.Count > 0)
             {
-                var orderFormat = OrderFormat.JSON;
+                var orderFormat = OrderFormat.Json;
                 var uploadPath = BuildAlrezaPhotoCenterUploadPath(orderResult, orderResult.OrderId, orderFormat);
                 var serializedCPCUpload = JsonConvert.SerializeObject(_uploadAlbumPhotosRequestBody);
                 var orderBlob = new CloudBlockBlob(new Uri(uploadPath));
@@ -232,7 +232,7 @@ namespace Mobile.Services.Order
 
         private async Task SubmitPhoto(Photo photo, StartOrderResult sor)
         {
-            var bytes = await photo.GetBytesAsync();
+            var bytes = await photo.GetBytesAsync(MediaSize.Full);
             var assetPath = BuildAssetPath(sor, photo.GetFileName());
             var photoBlob = new CloudBlockBlob(new Uri(assetPath));
             var validate = ShouldValidateUpload(sor.AssetSasToken);
@@ -298,7 +298,7 @@ namespace Mobile.Services.Order
         #region Order
         private async Task SubmitOrder(JALVIBEXOrder order, StartOrderResult orderResult)
         {            
-            var orderFormat = OrderFormat.JSON;
+            var orderFormat = OrderFormat.Json;
             var orderPath = BuildOrderPath(orderResult, order.OrderInformation.ID, orderFormat);
             var serializedOrder = order.Serialize(orderFormat);
             var orderBlob = new CloudBlockBlob(new Uri(orderPath));
@@ -434,12 +434,12 @@ namespace Mobile.Services.Order
 
         private static void AddOrderSpecifics(JALVIBEXOrder order, MobileCart cart)
         {
-            AddOrderSpecific(order, SpecificationKey.UploadImagesToPhotoCenter, cart.UploadImagesToPhotoCenter);
+            AddOrderSpecific(order, SpecificationKey.UploadOrderImagesToCPC, cart.UploadImagesToPhotoCenter);
 
             if (cart.IsShipToHome())
             {
-                AddOrderSpecific(order,SpecificationKey.DeclinesUspsSuggestedAddress, !cart.ContinueWithEnteredAddress);
-                AddOrderSpecific(order,SpecificationKey.DeclinesUspsEnteredAddress, !cart.ContinueWithSuggestedAddress);
+                AddOrderSpecific(order,SpecificationKey.UsedOriginalAddress, !cart.ContinueWithEnteredAddress);
+                AddOrderSpecific(order,SpecificationKey.ValidAddress, !cart.ContinueWithSuggestedAddress);
             }
         }
 
@@ -508,7 +508,7 @@ namespace Mobile.Services.Order
             return item;
         }
 
-        private static PaymentType GetPaymentType(MobileCart cart) => cart.IsShipToHome() ? PaymentType.ShipToHome : PaymentType.Mobile;
+        private static PaymentType GetPaymentType(MobileCart cart) => cart.IsShipToHome() ? PaymentType.CreditCard : PaymentType.AtPickup;
 
         private static JALVIBEXOrderItem CreateItem(MobilePrint printItem, MobileCart cart, JALVIBEXOrder order)
         {
@@ -537,13 +537,13 @@ namespace Mobile.Services.Order
             };
 
             item.AddOption(product.Sku);
-            item.AddOption(SpecificationKey.Size, product);
+            item.AddOption(SpecificationKey.SizeForPrinter, product);
             item.AddOption(SpecificationKey.Material, product);
             item.AddOption(SpecificationKey.SourceOption, product);
             item.SetSpecific(SpecificationKey.Producer, product);
-            item.SetSpecific(SpecificationKey.Line, product.Type.Name);
-            item.SetSpecific(SpecificationKey.End, printItem.GetFulfillmentDate(FulfillmentDateType.End));
-            item.SetSpecific(SpecificationKey.Start, printItem.GetFulfillmentDate(FulfillmentDateType.Start));
+            item.SetSpecific(SpecificationKey.ProductType, product.Type.Name);
+            item.SetSpecific(SpecificationKey.FulfillmentDateMax, printItem.GetFulfillmentDate(FulfillmentDateType.Max));
+            item.SetSpecific(SpecificationKey.FulfillmentDateMin, printItem.GetFulfillmentDate(FulfillmentDateType.Min));
             
             if (printItem.IsProductTypePrint()) item.SetSpecific(SpecificationKey.Finish, printItem.FinishString);
             if (printItem.Product.Type.Attributes.IsMultiPage(App.CultureInfo.Name))
@@ -552,7 +552,7 @@ namespace Mobile.Services.Order
                     item.SetSpecific(SpecificationKey.TotalPages, printItem.AdditionalInfo[SpecificationKey.TotalPages.ToString()]);
             }
             
-            if (printItem.Border) item.AddOption(SpecificationKey.Border, product);
+            if (printItem.Border) item.AddOption(SpecificationKey.ImageBorders, product);
 
             // Discounts are matched to the print by Id. The copies are then re-keyed to this
             // item's GUID.
@@ -653,7 +653,7 @@ namespace Mobile.Services.Order
         private static void SetTemplateFulfillmentInfo(Template template, MobilePrint item, MobileCart cart)
         {
             template.FulfillmentType = item.FulfillmentType;
-            template.DueDate = item.GetFulfillmentDate(FulfillmentDateType.End);
+            template.DueDate = item.GetFulfillmentDate(FulfillmentDateType.Max);
         }
 
         private static JALVIBEXOrderItemImage GetNewOrderItemImage(StartOrderResult sor, MobilePrint print, Template templateItem)
@@ -665,8 +665,8 @@ namespace Mobile.Services.Order
                 RelativeQuantity = print.RelativeQuantity,
                 OriginalFilename = TemplateHelper.GetOriginalFileName(templateItem),
                 DisplayFilename = TemplateHelper.GetOriginalFileName(templateItem),
-                ResolutionWarning = templateItem.Objects.Any(x => x.Type == ObjectType.Image && ((TemplateImage)x).ResolutionWarningPresent),
-                CropWarning = templateItem.Objects.Any(x => x.Type == ObjectType.Image && ((TemplateImage)x).CroppedWarningPresent),
+                ResolutionWarning = templateItem.Objects.Any(x => x.Type == ObjectType.TOT_IMAGE && ((TemplateImage)x).ResolutionWarningPresent),
+                CropWarning = templateItem.Objects.Any(x => x.Type == ObjectType.TOT_IMAGE && ((TemplateImage)x).CroppedWarningPresent),
             };
 
             return image;

@@ -199,7 +199,7 @@ namespace Mobile.Views.SubViews
         {
             try
             {
-                string result = await _serviceApi.PostJson(App.GetApiDetails(ApiService.VerifyAddress), addressRequest);
+                string result = await _serviceApi.PostJson(App.GetApiDetails(ApiService.AddressVerification), addressRequest);
 
                 return JsonConvert.DeserializeObject<VerifyAddressResponse>(result);
             }

@@ -68,25 +68,25 @@ namespace Mobile.Views.SubViews
 					case ProductOperation.RotatePhoto:
 						RotateControl.IsVisible = true;
 						break;
-					case ProductOperation.ChangePhoto:
+					case ProductOperation.ReplacePhoto:
 						ReplaceControl.IsVisible = true;
 						break;
 					case ProductOperation.ChangeColor:
 						ColorView.IsVisible = true;
 						break;
-					case ProductOperation.ChangeCornerType:
+					case ProductOperation.CornerType:
 						CornerType.IsVisible = true;
 						break;
 					case ProductOperation.EditText:
 						EditTextControl.IsVisible = true;
 						break;
-					case ProductOperation.ChangeFontFamily:
+					case ProductOperation.FontFamily:
 						FontFamilyControl.IsVisible = true;
 						break;
-					case ProductOperation.ChangeFontColor:
+					case ProductOperation.FontColor:
 						FontColorControl.IsVisible = true;
 						break;
-					case ProductOperation.ChangeFontSize:
+					case ProductOperation.FontSize:
 						FontSizeControl.IsVisible = true;
 						break;
 				}

@@ -3,7 +3,6 @@ using System.Linq;
 using Mobile.Views;
 using System.Threading.Tasks;
 using Mobile.ViewModels;
-using Mobile.Controllers;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

@@ -11,8 +11,6 @@ using Xamarin.Essentials;
 using System;
 using System.Security.Cryptography.X509Certificates;
 using Mobile.Controls;
-using Mobile.Classes;
-using Mobile.ViewModels.SubViewModels;
 
 namespace Mobile.Views.SubViews
 {

@@ -37,7 +37,7 @@ namespace Mobile.Views.SubViews
 
 
             int ii = 0;
-            foreach (string SortingTitle in FilterSelection_testdata_.SortingOptions.SortingTitle)
+            foreach (string SortingTitle in Models.FilterSelection_testdata_.SortingOptions.SortingTitle)
             {
                 ExpandableListElement eleSortOption = new ExpandableListElement(SortingTitle);
                 AvailableSortOptions.Add(eleSortOption);

@@ -1,0 +1,7 @@
+namespace Mobile.Models.Functions
+{
+    public class OrderDetailsResponse
+    {
+        public OrderDetails Order { get; set; }
+    }
+}

@@ -1,0 +1,21 @@
+using Bradetec.Libraries.Common.Models.Api;
+
+namespace Mobile.Models
+{
+    /// <summary>
+    /// Start-order request: the client details and the order id, empty for a new order.
+    /// </summary>
+    public class StartOrderRequest : ClientDetails
+    {
+        public string OrderId { get; set; } = string.Empty;
+
+        public StartOrderRequest(ClientDetails clientDetails)
+        {
+            ClientId = clientDetails.ClientId;
+            Tenant = clientDetails.Tenant;
+            Culture = clientDetails.Culture;
+            Platform = clientDetails.Platform;
+            Version = clientDetails.Version;
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace Mobile
+{
+    /// <summary>
+    /// A state or province: its postal code (e.g. "ON") and its name.
+    /// </summary>
+    public class Region
+    {
+        public string Code { get; set; }
+        public string Name { get; set; }
+    }
+}

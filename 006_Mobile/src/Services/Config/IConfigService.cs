@@ -1,0 +1,10 @@
+using System.Threading.Tasks;
+using Bradetec.Libraries.Common.Models.Api;
+
+namespace Mobile.Services.Config
+{
+    public interface IConfigService
+    {
+        Task<ConfigResponseModel> GetSettings(ClientDetails clientDetails);
+    }
+}

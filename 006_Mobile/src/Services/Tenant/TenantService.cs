@@ -1,0 +1,6 @@
+namespace Mobile.Services.Tenant
+{
+    public class TenantService : ITenantService
+    {
+    }
+}

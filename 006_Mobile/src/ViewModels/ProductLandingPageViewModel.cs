@@ -1,0 +1,44 @@
+using System.Windows.Input;
+using Bradetec.Libraries.Common.Models.Extensions;
+using Bradetec.Libraries.Common.Models.Product;
+using Mobile.Interfaces;
+using Xamarin.Forms;
+
+namespace Mobile.ViewModels
+{
+    /// <summary>
+    /// The landing page of the working product type: its picture and description, and the start of
+    /// a new product. Photo books are made in the native book editor; every other type goes on to
+    /// its categories, themes or photo sources.
+    /// </summary>
+    public class ProductLandingPageViewModel : BaseViewModel
+    {
+        public ProductLandingPageViewModel(INavigation navigation)
+        {
+            Navigation = navigation;
+            ProductType = App.WorkingProduct?.Type;
+            GoToProductEditPageCommand = new Command(GoToProductEditPage);
+        }
+
+        public ProductType ProductType { get; set; }
+
+        public string Title => ProductType?.GetLocalization("Title", App.CultureInfo.Name);
+
+        public string Description => ProductType?.GetDescription("Description", App.CultureInfo.Name);
+
+        public string ProductImage => ProductType?.Images.GetProductImagePath(ProductImageType.ProductPreview, App.CultureInfo.Name, ProductType.SmallPreviewImageFileName);
+
+        public ICommand GoToProductEditPageCommand { get; }
+
+        public void GoToProductEditPage()
+        {
+            if (ProductType.IsType(ProductType.PhotoBook))
+            {
+                // A new book has no id yet.
+                DependencyService.Get<INativePages>().EditPhotobook(0);
+                return;
+            }
+            GoToNextPageDependingOnProductType(ProductType, Title);
+        }
+    }
+}

@@ -1,0 +1,416 @@
+// Stands in for the phone's display and touch screen: it reads the page on top (navigation and
+// modal stacks, side menu, popups) and prints its title, toolbar, texts, buttons, entries and
+// numbered list items; taps, typing and list picks go to the same elements a finger would reach.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using System.Text;
+using DLToolkit.Forms.Controls;
+using Rg.Plugins.Popup.Services;
+using Xamarin.Forms;
+
+namespace MobileHost
+{
+    public sealed class Screen
+    {
+        static readonly ConditionalWeakTable<object, View> ItemViews = new ConditionalWeakTable<object, View>();
+
+        readonly List<string> _lines = new List<string>();
+        readonly List<(string Text, Action Tap)> _targets = new List<(string, Action)>();
+        readonly List<(string Text, Action Tap)> _items = new List<(string, Action)>();
+        readonly List<(string Name, Element Field)> _fields = new List<(string, Element)>();
+
+        /// <summary>The page the user sees: side menu when open, else the top modal or the main chain's current page.</summary>
+        public static Page TopPage()
+        {
+            var app = Application.Current;
+            if (app?.MainPage == null)
+                return null;
+            var modal = app.MainPage.Navigation.ModalStack.LastOrDefault();
+            return Leaf(modal ?? app.MainPage);
+        }
+
+        /// <summary>Pages shown from root to leaf, as a platform lays them out.</summary>
+        public static IEnumerable<Page> Chain(Page page)
+        {
+            while (page != null)
+            {
+                yield return page;
+                switch (page)
+                {
+                    case FlyoutPage flyout:
+                        if (flyout.Flyout != null)
+                            foreach (var p in Chain(flyout.Flyout))
+                                yield return p;
+                        page = flyout.Detail;
+                        break;
+                    case IPageContainer<Page> container:
+                        page = container.CurrentPage;
+                        break;
+                    default:
+                        page = null;
+                        break;
+                }
+            }
+        }
+
+        static Page Leaf(Page page) => VisiblePath(page).Last();
+
+        /// <summary>The pages from root to leaf that the user sees: the open side menu hides the detail.</summary>
+        static IEnumerable<Page> VisiblePath(Page page)
+        {
+            while (page != null)
+            {
+                yield return page;
+                switch (page)
+                {
+                    case FlyoutPage flyout:
+                        page = flyout.IsPresented ? flyout.Flyout : flyout.Detail;
+                        break;
+                    case IPageContainer<Page> container:
+                        page = container.CurrentPage;
+                        break;
+                    default:
+                        page = null;
+                        break;
+                }
+            }
+        }
+
+        public static FlyoutPage Menu()
+        {
+            var app = Application.Current;
+            if (app?.MainPage == null || app.MainPage.Navigation.ModalStack.Count > 0)
+                return null;
+            return Chain(app.MainPage).OfType<FlyoutPage>().FirstOrDefault();
+        }
+
+        /// <summary>Reads the screen; afterwards Text, Tap, Pick and Type act on what was read.</summary>
+        public void Read()
+        {
+            _lines.Clear();
+            _targets.Clear();
+            _items.Clear();
+            _fields.Clear();
+            var page = TopPage();
+            if (page == null)
+            {
+                _lines.Add("(no page)");
+                return;
+            }
+            var popup = PopupNavigation.Instance.PopupStack.LastOrDefault();
+            _lines.Add("== " + (Blank(page.Title) ? page.GetType().Name : page.Title) + " ==");
+            var app = Application.Current;
+            var nav = Chain(app.MainPage.Navigation.ModalStack.LastOrDefault() ?? app.MainPage).OfType<NavigationPage>().LastOrDefault();
+            if (nav != null && nav.Navigation.NavigationStack.Count > 1)
+                _lines.Add("stack: " + string.Join(" > ", nav.Navigation.NavigationStack.Select(Name)));
+            if (app.MainPage.Navigation.ModalStack.Count > 0)
+                _lines.Add("modal: " + string.Join(" > ", app.MainPage.Navigation.ModalStack.Select(Name)));
+            var menu = Menu();
+            if (menu != null)
+                _lines.Add(menu.IsPresented ? "menu: open (back closes it)" : "menu: closed (menu opens it)");
+            var toolbar = VisiblePath(app.MainPage.Navigation.ModalStack.LastOrDefault() ?? app.MainPage)
+                .SelectMany(p => p.ToolbarItems).Where(t => !Blank(t.Text) || !Blank(t.AutomationId)).ToList();
+            if (toolbar.Count > 0 && popup == null)
+            {
+                _lines.Add("toolbar: " + string.Join("  ", toolbar.Select(t => "[" + (Blank(t.Text) ? t.AutomationId : t.Text) + "]")));
+                foreach (var item in toolbar)
+                {
+                    var menuItem = item;
+                    _targets.Add((Blank(item.Text) ? item.AutomationId : item.Text, () => ((IMenuItemController)menuItem).Activate()));
+                }
+            }
+            _lines.Add("");
+            if (popup != null)
+            {
+                _lines.Add("-- popup: " + Name(popup) + " --");
+                Walk(popup, null);
+            }
+            else
+                Walk(page, null);
+        }
+
+        public string Text => string.Join(Environment.NewLine, _lines);
+
+        /// <summary>Taps the button, toolbar item, tappable text or list cell showing text (exact match first, then a part).</summary>
+        public bool Tap(string text)
+        {
+            var target = Find(_targets, text);
+            if (target == null)
+                return false;
+            target();
+            return true;
+        }
+
+        public bool Pick(int number)
+        {
+            if (number < 1 || number > _items.Count)
+                return false;
+            _items[number - 1].Tap();
+            return true;
+        }
+
+        public bool Type(string field, string text)
+        {
+            var found = _fields.FirstOrDefault(f => Same(f.Name, field)).Field ?? _fields.FirstOrDefault(f => Part(f.Name, field)).Field;
+            switch (found)
+            {
+                case InputView input:
+                    input.Text = text;
+                    return true;
+                default:
+                    return false;
+            }
+        }
+
+        static Action Find(List<(string Text, Action Tap)> targets, string text) =>
+            targets.FirstOrDefault(t => Same(t.Text, text)).Tap ?? targets.FirstOrDefault(t => Part(t.Text, text)).Tap;
+
+        static bool Same(string a, string b) => a != null && string.Equals(a.Trim(), b.Trim(), StringComparison.OrdinalIgnoreCase);
+
+        static bool Part(string a, string b) => a != null && a.IndexOf(b.Trim(), StringComparison.OrdinalIgnoreCase) >= 0;
+
+        static bool Blank(string s) => string.IsNullOrWhiteSpace(s);
+
+        static string Name(Page page) => Blank(page.Title) ? page.GetType().Name : page.Title;
+
+        static string OneLine(string s) => s == null ? null : string.Join(" / ", s.Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries).Select(l => l.Trim())).Trim();
+
+        /// <summary>
+        /// Walks the visual tree; cell is the list cell being read (its texts go on one numbered
+        /// line, and a tap on them taps the row unless a button or tap gesture is nearer).
+        /// </summary>
+        void Walk(Element element, List<string> cell)
+        {
+            if (element is VisualElement visual && !visual.IsVisible)
+                return;
+            var add = cell != null ? (Action<string>)cell.Add : text => _lines.Add("  " + text);
+            switch (element)
+            {
+                case Label label:
+                    var labelText = OneLine(label.FormattedText?.ToString() ?? label.Text);
+                    if (Blank(labelText))
+                        return;
+                    var labelTap = TapFor(label);
+                    add(labelTap != null && cell == null ? labelText + "  (tap)" : labelText);
+                    if (labelTap != null)
+                        _targets.Add((labelText, labelTap));
+                    return;
+                case Button button:
+                    var buttonText = OneLine(button.Text);
+                    if (Blank(buttonText))
+                        buttonText = button.AutomationId;
+                    add("[ " + buttonText + " ]" + (button.IsEnabled ? "" : " (disabled)"));
+                    if (button.IsEnabled)
+                        _targets.Add((buttonText, button.SendClicked));
+                    return;
+                case ImageButton imageButton:
+                    var imageText = !Blank(imageButton.AutomationId) ? imageButton.AutomationId : (imageButton.Source as FileImageSource)?.File ?? "image";
+                    add("[ " + imageText + " ]");
+                    if (imageButton.IsEnabled)
+                        _targets.Add((imageText, imageButton.SendClicked));
+                    return;
+                case Entry entry:
+                    Field(entry, entry.Placeholder, entry.IsPassword && !Blank(entry.Text) ? new string('*', entry.Text.Length) : entry.Text, add);
+                    return;
+                case Editor editor:
+                    Field(editor, editor.Placeholder, editor.Text, add);
+                    return;
+                case SearchBar search:
+                    Field(search, search.Placeholder, search.Text, add);
+                    return;
+                case Picker picker:
+                    add((Blank(picker.Title) ? "choose" : picker.Title) + ": " + (picker.SelectedItem != null ? picker.ItemDisplayBinding == null ? picker.SelectedItem.ToString() : picker.Items.ElementAtOrDefault(picker.SelectedIndex) : "-"));
+                    return;
+                case Switch toggle:
+                    add("switch " + (toggle.IsToggled ? "on" : "off") + (Blank(toggle.AutomationId) ? "" : " " + toggle.AutomationId));
+                    return;
+                case CheckBox check:
+                    add((check.IsChecked ? "[x]" : "[ ]") + (Blank(check.AutomationId) ? "" : " " + check.AutomationId));
+                    return;
+                case ActivityIndicator busy:
+                    if (busy.IsRunning)
+                        add("(loading...)");
+                    return;
+                case WebView web:
+                    add("web page: " + ((web.Source as UrlWebViewSource)?.Url ?? "(html)"));
+                    return;
+                case FlowListView flow:
+                    WalkFlowList(flow);
+                    return;
+                case ListView list:
+                    WalkList(list);
+                    return;
+                case ItemsView items:
+                    WalkItems(items);
+                    return;
+            }
+            if (element is View view && cell == null && TapFor(view) is Action viewTap && view is Layout && !Descendants(view).Any(HasText))
+            {
+                // A tappable picture or shape without text: name it by AutomationId or class.
+                var name = Blank(view.AutomationId) ? view.GetType().Name : view.AutomationId;
+                add("[ " + name + " ]");
+                _targets.Add((name, viewTap));
+            }
+            foreach (var child in ((IElementController)element).LogicalChildren.ToList())
+                Walk(child, cell);
+        }
+
+        void Field(Element field, string placeholder, string value, Action<string> add)
+        {
+            var name = !Blank(placeholder) ? placeholder : !Blank(field.AutomationId) ? field.AutomationId : field.GetType().Name;
+            add(name + ": \"" + (value ?? "") + "\"" + (field is VisualElement v && !v.IsEnabled ? " (disabled)" : ""));
+            _fields.Add((name, field));
+            if (!Blank(field.AutomationId) && field.AutomationId != name)
+                _fields.Add((field.AutomationId, field));
+        }
+
+        static bool HasText(Element e) =>
+            e is Label l && !Blank(l.Text ?? l.FormattedText?.ToString()) || e is Button;
+
+        static IEnumerable<Element> Descendants(Element e)
+        {
+            foreach (var child in ((IElementController)e).LogicalChildren)
+            {
+                yield return child;
+                foreach (var d in Descendants(child))
+                    yield return d;
+            }
+        }
+
+        /// <summary>The tap a finger on element would give: its own or the nearest enclosing tap gesture, within the page or cell.</summary>
+        static Action TapFor(Element element)
+        {
+            for (var e = element; e != null && !(e is Page) && !(e is Cell); e = e.Parent)
+            {
+                if (!(e is View v) || !v.IsEnabled)
+                    continue;
+                var taps = v.GestureRecognizers.OfType<TapGestureRecognizer>().Where(t => t.NumberOfTapsRequired <= 1).ToList();
+                if (taps.Count > 0)
+                    return () => taps.ForEach(t => t.SendTapped(v));
+            }
+            return null;
+        }
+
+        void AddItem(List<string> texts, Action tap)
+        {
+            var text = string.Join(" | ", texts.Where(t => !Blank(t)));
+            _items.Add((text, tap));
+            _lines.Add("  " + _items.Count + ". " + text);
+            foreach (var t in texts.Where(t => !Blank(t) && !t.StartsWith("[ ", StringComparison.Ordinal)))
+                _targets.Add((t, tap));
+        }
+
+        void WalkList(ListView list)
+        {
+            WalkHeader(list.Header);
+            var cells = ((ITemplatedItemsView<Cell>)list).TemplatedItems;
+            for (var i = 0; i < cells.Count; i++)
+            {
+                var cell = cells[i];
+                var index = i;
+                var texts = new List<string>();
+                switch (cell)
+                {
+                    case TextCell text:
+                        texts.Add(OneLine(text.Text));
+                        texts.Add(OneLine(text.Detail));
+                        break;
+                    case SwitchCell toggle:
+                        texts.Add(OneLine(toggle.Text) + (toggle.On ? " (on)" : " (off)"));
+                        break;
+                    case EntryCell entryCell:
+                        texts.Add(OneLine(entryCell.Label) + ": \"" + entryCell.Text + "\"");
+                        break;
+                    case ViewCell viewCell when viewCell.View != null:
+                        Walk(viewCell.View, texts);
+                        break;
+                }
+                if (!cell.IsEnabled)
+                    continue;
+                AddItem(texts, () => list.NotifyRowTapped(index, cell));
+            }
+            WalkHeader(list.Footer);
+        }
+
+        void WalkHeader(object header)
+        {
+            if (header is View view)
+                Walk(view, null);
+            else if (header is string text && !Blank(text))
+                _lines.Add("  " + OneLine(text));
+        }
+
+        void WalkFlowList(FlowListView flow)
+        {
+            var rows = ((ITemplatedItemsView<Cell>)flow).TemplatedItems;
+            for (var i = 0; i < rows.Count; i++)
+            {
+                if (!(rows[i] is ViewCell row) || !(row.View is Layout<View> columns))
+                    continue;
+                foreach (var view in columns.Children.ToList())
+                {
+                    var texts = new List<string>();
+                    Walk(view, texts);
+                    var item = view.BindingContext;
+                    var column = view;
+                    AddItem(texts, () => flow.FlowPerformTap(column, item));
+                }
+            }
+        }
+
+        /// <summary>CollectionView and kin draw their items only on a platform: the screen builds each item's view from the template once.</summary>
+        void WalkItems(ItemsView items)
+        {
+            WalkHeader((items as StructuredItemsView)?.Header);
+            var source = items.ItemsSource as IEnumerable;
+            if (source != null)
+            {
+                foreach (var item in source)
+                {
+                    if (item == null)
+                        continue;
+                    var view = ItemViews.GetValue(item, key => CreateItemView(items, key));
+                    var texts = new List<string>();
+                    Walk(view, texts);
+                    var selected = item;
+                    AddItem(texts, () => Select(items, selected, view));
+                }
+            }
+            WalkHeader((items as StructuredItemsView)?.Footer);
+        }
+
+        static View CreateItemView(ItemsView items, object item)
+        {
+            var template = items.ItemTemplate;
+            if (template is DataTemplateSelector selector)
+                template = selector.SelectTemplate(item, items);
+            var content = template?.CreateContent();
+            var view = content as View ?? (content as ViewCell)?.View ?? new Label { Text = item.ToString() };
+            view.BindingContext = item;
+            view.Parent = items;
+            return view;
+        }
+
+        static void Select(ItemsView items, object item, View view)
+        {
+            var tap = TapFor(view);
+            if (tap != null)
+                tap();
+            if (items is SelectableItemsView selectable)
+            {
+                if (selectable.SelectionMode == SelectionMode.Single)
+                    selectable.SelectedItem = item;
+                else if (selectable.SelectionMode == SelectionMode.Multiple)
+                {
+                    if (selectable.SelectedItems.Contains(item))
+                        selectable.SelectedItems.Remove(item);
+                    else
+                        selectable.SelectedItems.Add(item);
+                }
+            }
+        }
+    }
+}
