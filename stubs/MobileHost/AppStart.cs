@@ -1,9 +1,6 @@
-// Stands in for the Android head's MainActivity.OnCreate: registers the platform's own services and
-// loads new App(Platform.Android, region, staging); the splash page then runs InitApp.
-using Bradetec.Libraries.Common.Interfaces;
-using Bradetec.Libraries.Localization;
+// Stands in for the Android head's MainActivity.OnCreate: LoadApplication(new App(Platform.Android,
+// region, staging)); the splash page then runs InitApp.
 using Mobile;
-using Mobile.Interfaces;
 using Xamarin.Forms;
 
 namespace MobileHost
@@ -12,9 +9,6 @@ namespace MobileHost
     {
         static partial void CreateApp(string region, bool staging, ref Application app)
         {
-            DependencyService.Register<INativePages, NativePages>();
-            DependencyService.Register<ILocalize, Localize>();
-            DependencyService.Register<IDeviceMedia, DeviceMedia>();
             app = new App(Bradetec.Libraries.Common.Enumerations.Platform.Android, region, staging);
         }
     }

@@ -9,6 +9,9 @@ using System.Security.Cryptography;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
+using Bradetec.Libraries.Common.Interfaces;
+using Bradetec.Libraries.Localization;
+using Mobile.Interfaces;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 
@@ -31,7 +34,8 @@ namespace MobileHost
         public static event EventHandler<Uri> UriOpened;
 
         /// <summary>
-        /// Sets Xamarin.Forms up as the Android platform's Forms.Init does. Safe to call more than once.
+        /// Sets Xamarin.Forms up as the Android platform's Forms.Init does and registers the head's
+        /// own services (INativePages, ILocalize, IDeviceMedia). Safe to call more than once.
         /// </summary>
         public static void Init()
         {
@@ -47,6 +51,9 @@ namespace MobileHost
                 Ticker.SetDefault(new HostTicker());
                 DependencyService.Register<ISystemResourcesProvider, HostResourcesProvider>();
                 Registrar.RegisterAll(new[] { typeof(ExportFontAttribute) });
+                DependencyService.Register<INativePages, NativePages>();
+                DependencyService.Register<ILocalize, Localize>();
+                DependencyService.Register<IDeviceMedia, DeviceMedia>();
             }
         }
 

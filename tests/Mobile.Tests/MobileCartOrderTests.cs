@@ -188,7 +188,7 @@ namespace Mobile.Tests
 
             Assert.Equal("/api/Orders", path);
             Assert.Equal("Cosus", (string)body["Tenant"]);
-            Assert.Equal(App.InstallId.ToString(), (string)body["ClientId"]);
+            Assert.Equal(App.MobileApp.ClientDetails.ClientId.ToString(), (string)body["ClientId"]);
             var order = Assert.Single(orders);
             Assert.Equal(("R100", 2, "http://127.0.0.1/p.jpg"), (order.OrderId, order.Status, order.PreviewPath));
             Assert.Equal(new DateTime(2026, 1, 2, 10, 0, 0, DateTimeKind.Utc), order.CreationDateTime.ToUniversalTime());

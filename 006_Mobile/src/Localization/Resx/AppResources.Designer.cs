@@ -163,6 +163,7 @@ namespace Mobile.Localization.Resx
         public static string NoSavedAddressMsg => ResourceManager.GetString("NoSavedAddressMsg", Culture);
         public static string NoServiceMessagebody => ResourceManager.GetString("NoServiceMessagebody", Culture);
         public static string NoThemeResults => ResourceManager.GetString("NoThemeResults", Culture);
+        public static string NotProcessed => ResourceManager.GetString("NotProcessed", Culture);
         public static string NumPhotosFourPlus => ResourceManager.GetString("NumPhotosFourPlus", Culture);
         public static string NumPhotosNone => ResourceManager.GetString("NumPhotosNone", Culture);
         public static string NumPhotosOne => ResourceManager.GetString("NumPhotosOne", Culture);

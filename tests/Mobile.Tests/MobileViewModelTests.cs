@@ -1,0 +1,323 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Threading;
+using System.Threading.Tasks;
+using Bradetec.Libraries.Common.Enumerations;
+using Bradetec.Libraries.Common.Models.Content;
+using Bradetec.Libraries.Common.Models.Product;
+using Bradetec.Libraries.Localization;
+using Mobile;
+using Mobile.Enumerations.MultiSurfaceBuilderEnums;
+using Mobile.Models;
+using Mobile.Services;
+using Mobile.Services.Cart;
+using Mobile.Services.Tenant;
+using Mobile.ViewModels;
+using Mobile.ViewModels.GreetingCardsExtendedView;
+using Mobile.Views.SubViews;
+using MvvmHelpers;
+using Xamarin.Forms;
+using Xamarin.Forms.Internals;
+using Xunit;
+
+namespace Mobile.Tests
+{
+    /// <summary>
+    /// The phone app's view models as its pages use them: theme sorting and filtering, the cart's
+    /// quantities and totals, the theme preview's surfaces and colours, and the envelope form.
+    /// </summary>
+    [Collection(MobileApp.Name)]
+    public class MobileViewModelTests
+    {
+        public MobileViewModelTests()
+        {
+            MobileApp.Start();
+        }
+
+        static Theme NewTheme(string name, int orientation, int photos, int daysOld, int popularity) => new Theme
+        {
+            Id = name,
+            Name = name,
+            Orientation = orientation,
+            NumberOfPhotos = photos,
+            DateAdded = DateTime.Today.AddDays(-daysOld),
+            PopularityIndex = popularity,
+            Types = new[] { new ThemeOptions { ThemeColor = "#FFFFFF", CoverImages = new[] { name + ".png" } } }
+        };
+
+        static readonly Theme[] Themes =
+        {
+            NewTheme("Birch", 1, 2, 30, 3),
+            NewTheme("Aspen", 0, 1, 10, 1),
+            NewTheme("Cedar", 1, 4, 20, 2),
+            NewTheme("Dogwood", 1, 1, 5, 4)
+        };
+
+        static ProductThemePageViewModel ThemePage()
+        {
+            var vm = new ProductThemePageViewModel(new TestNavigation(), new TestLoadingPage(), "Card", 1, 1);
+            vm.ContentThemes.Clear();
+            vm.ContentThemesSearching.Clear();
+            vm.ContentThemes.AddRange(Themes);
+            vm.ContentThemesSearching.AddRange(Themes);
+            return vm;
+        }
+
+        [Theory]
+        [InlineData(SortingOptionEnum.AtoZ, "Aspen,Birch,Cedar,Dogwood")]
+        [InlineData(SortingOptionEnum.ZtoA, "Dogwood,Cedar,Birch,Aspen")]
+        [InlineData(SortingOptionEnum.NewtoOld, "Dogwood,Aspen,Cedar,Birch")]
+        [InlineData(SortingOptionEnum.OldtoNew, "Birch,Cedar,Aspen,Dogwood")]
+        [InlineData(SortingOptionEnum.MostPopular, "Aspen,Cedar,Birch,Dogwood")]
+        public void Themes_are_sorted_by_the_chosen_option(SortingOptionEnum option, string expected)
+        {
+            var vm = ThemePage();
+
+            vm.ThemeSortViewContinueTapped.Execute(new SortSelect { Value = option });
+
+            Assert.Equal(expected, string.Join(",", vm.ContentThemes.Select(t => t.Name)));
+        }
+
+        [Fact]
+        public void Theme_filters_match_any_option_of_a_group_and_every_group()
+        {
+            var vm = ThemePage();
+            var filters = new FilterThemeControl().Filters;
+            foreach (var filter in filters)
+            {
+                filter.isSelected = (filter.ContentThemePropertyType == FilterSelect.Orientation && filter.Value == 1)
+                    || (filter.ContentThemePropertyType == FilterSelect.NumberOfPhotos && (filter.Value == 1 || filter.Value == 2));
+            }
+
+            vm.OpenFilteringOptionsCommand.Execute(new StackLayout());
+            vm.ThemeFilterViewContinueTappedCommand.Execute(filters);
+
+            Assert.Equal(new[] { "Birch", "Dogwood" }, vm.ContentThemes.Select(t => t.Name));
+            Assert.True(vm.IsFilterHolderVisible);
+        }
+
+        static MobilePrint Card(int quantity) => new MobilePrint
+        {
+            Product = new Product
+            {
+                Id = "7",
+                Sku = "CARD5X7",
+                Type = new ProductType { Id = 7, Name = "Card" },
+                Pricings = new List<Pricing> { new Pricing { Price = 0.5 } }
+            },
+            ThemeMinQTY = 25,
+            StepQuantity = 25,
+            MinQTY = quantity,
+            RelativeQuantity = quantity,
+            PreviousQuantity = quantity.ToString()
+        };
+
+        [Fact]
+        public void Quantity_popup_offers_steps_from_the_minimum_and_applies_the_chosen_one()
+        {
+            var print = Card(25);
+            var vm = new QuantityPopupPageViewModel(new TestNavigation(), print);
+
+            Assert.Equal("25", vm.SelectableQuantities.First().Quantity);
+            Assert.Equal("1000", vm.SelectableQuantities.Last().Quantity);
+            Assert.Equal(40, vm.SelectableQuantities.Count);
+
+            vm.SelectedItem = vm.SelectableQuantities.Single(q => q.Quantity == "100");
+            vm.SetSelectedItemCommand.Execute(null);
+            vm.ApplyCommand.Execute(null);
+
+            Assert.Equal(100, print.RelativeQuantity);
+            Assert.Equal(100, print.MinQTY);
+            Assert.Equal("100", print.PreviousQuantity);
+        }
+
+        [Fact]
+        public async Task Cart_page_lists_prints_apart_and_shows_the_sub_total()
+        {
+            var cartService = App.Container.GetInstance<ICartService>();
+            await cartService.Clear();
+            var print = Card(3);
+            print.Product.Type = new ProductType { Id = 1, Name = ProductType.Print };
+            await cartService.AddToCart(print);
+            await cartService.AddToCart(Card(25));
+            var vm = new CartLandingPageViewModel(new TestNavigation());
+
+            vm.UpdateTotals();
+
+            Assert.Single(vm.GetPrintItems());
+            Assert.True(vm.ProductsVisible);
+            Assert.Equal(28, vm.CurrentCart.TotalItemsInCart);
+            Assert.EndsWith(App.TenantContext.FormatPrice(vm.CurrentCart.SubTotal), vm.CartSubTotal);
+            await cartService.Clear();
+        }
+
+        [Fact]
+        public void Preview_shows_the_cover_of_the_chosen_surface_and_colour()
+        {
+            var theme = NewTheme("Maple", 1, 1, 0, 0);
+            theme.Types = new[]
+            {
+                new ThemeOptions { ThemeColor = "#FF0000", CoverImages = new[] { "red-front.png", "red-inside.png" } },
+                new ThemeOptions { ThemeColor = "#0000FF", CoverImages = new[] { "blue-front.png", "blue-inside.png" } }
+            };
+            var wrappers = new ObservableRangeCollection<ThemeWrapper>(new[] { NewTheme("Oak", 0, 1, 0, 0), theme }
+                .Select(t => new ThemeWrapper { ThemeId = t.Id, Theme = t, ThemeTitle = t.Name }));
+            var swipe = new SwipableContainerViewModel(wrappers);
+            var vm = new ProductPreviewPageViewModel(new TestNavigation(), theme) { SwipableContainerViewModel = swipe };
+            vm.GetSelectedTheme += swipe.GetSelectedTheme;
+
+            swipe.SelectedTheme = wrappers[1];
+            vm.ChangeSurfaceCommand.Execute(1);
+            vm.ColorRadioButtonClickedCommand.Execute(1);
+
+            Assert.Equal("blue-inside.png", wrappers[1].CoverImage);
+            Assert.Equal("2/2", swipe.CurrentIndex);
+            Assert.Equal("Maple", swipe.Title);
+        }
+
+        [Theory]
+        [InlineData(false, null)]
+        [InlineData(true, "1 Main St")]
+        public void Envelope_form_starts_from_the_saved_address_only_in_review(bool review, string street)
+        {
+            var print = Card(25);
+            print.ReturnAddress = new Account { FirstName = "Ann", LastName = "Lee", Street = "1 Main St", City = "Springfield", State = "IL", ZipCode = "62701" };
+            var state = review ? MultiSurfaceBuilderState.Review : MultiSurfaceBuilderState.Normal;
+
+            var vm = new EnvelopeViewModel(NewTheme("Elm", 1, 1, 0, 0), print, state);
+
+            Assert.Equal(street, string.IsNullOrEmpty(vm.Street) ? null : vm.Street);
+            Assert.True(vm.UseBlank);
+        }
+
+        [Fact]
+        public void Envelope_form_refuses_the_saved_address_when_none_is_saved_and_shades_a_blank_envelope()
+        {
+            var vm = new EnvelopeViewModel(NewTheme("Elm", 1, 1, 0, 0), Card(25), MultiSurfaceBuilderState.Normal);
+
+            vm.UseSavedCommand.Execute(true);
+            Assert.False(vm.UseSaved);
+
+            vm.UseBlankCommand.Execute(false);
+            Assert.Equal(Color.White, vm.EntryBackground);
+            vm.UseBlankCommand.Execute(true);
+            Assert.Equal((Color)Application.Current.Resources["ColorSecondary"], vm.EntryBackground);
+        }
+    }
+
+    /// <summary>
+    /// One app for the whole test run. App.Container takes its registrations once, so they are
+    /// made through the cart and order tests' start-up when those tests are in the run; the app's
+    /// resources (App.xaml) are loaded into an App whose constructor, which would register them
+    /// again, is not run.
+    /// </summary>
+    public static class MobileApp
+    {
+        public const string Name = "ServiceApi";
+        static readonly Lazy<App> Instance = new Lazy<App>(Create, LazyThreadSafetyMode.ExecutionAndPublication);
+
+        public static App Start() => Instance.Value;
+
+        static App Create()
+        {
+            Device.PlatformServices = new TestPlatformServices();
+            Device.Info = new TestDeviceInfo();
+            Device.SetIdiom(TargetIdiom.Phone);
+            DependencyService.Register<ISystemResourcesProvider, TestSystemResources>();
+            DependencyService.Register<ILoadingPageService, TestLoadingPage>();
+            DependencyService.Register<ILocalize, TestLocalize>();
+
+            const BindingFlags hidden = BindingFlags.NonPublic | BindingFlags.Static;
+            var cartOrderStart = typeof(MobileApp).Assembly.GetType("Mobile.Tests.MobileCartOrderTests")?.GetField("Started", hidden)?.GetValue(null) as Lazy<bool>;
+            if (cartOrderStart != null)
+                Assert.True(cartOrderStart.Value);
+            else if (App.Container.GetCurrentRegistrations().Length == 0)
+                typeof(App).GetMethod("SetupDependencyContainer", hidden).Invoke(null, null);
+
+            var app = (App)RuntimeHelpers.GetUninitializedObject(typeof(App));
+            typeof(Application).GetConstructor(Type.EmptyTypes).Invoke(app, null);
+            typeof(App).GetMethod("InitializeComponent", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(app, null);
+            App.CultureInfo ??= new CultureInfo("en-US");
+            App.TenantContext ??= new TenantContext { Code = RetailerCode.Cosus, Culture = App.CultureInfo };
+            App.MobileApp ??= app;
+            return app;
+        }
+    }
+
+    class TestSystemResources : ISystemResourcesProvider
+    {
+        public IResourceDictionary GetSystemResources() => new ResourceDictionary();
+    }
+
+    class TestLocalize : ILocalize
+    {
+        public CultureInfo GetCurrentCultureInfo() => new CultureInfo("en-US");
+        public void SetLocale(CultureInfo ci) { }
+    }
+
+    class TestLoadingPage : ILoadingPageService
+    {
+        public bool IsShowing { get; private set; }
+        public void InitLoadingPage(ContentPage loadingIndicatorPage) { }
+        public void ShowLoadingPage() => IsShowing = true;
+        public void HideLoadingPage() => IsShowing = false;
+    }
+
+    class TestNavigation : INavigation
+    {
+        readonly List<Page> _stack = new List<Page>();
+        public IReadOnlyList<Page> ModalStack => new List<Page>();
+        public IReadOnlyList<Page> NavigationStack => _stack;
+        public void InsertPageBefore(Page page, Page before) => _stack.Insert(_stack.IndexOf(before), page);
+        public Task<Page> PopAsync() => PopAsync(false);
+        public Task<Page> PopAsync(bool animated) { var page = _stack.LastOrDefault(); if (page != null) _stack.Remove(page); return Task.FromResult(page); }
+        public Task<Page> PopModalAsync() => Task.FromResult<Page>(null);
+        public Task<Page> PopModalAsync(bool animated) => Task.FromResult<Page>(null);
+        public Task PopToRootAsync() => PopToRootAsync(false);
+        public Task PopToRootAsync(bool animated) { _stack.RemoveRange(1, Math.Max(0, _stack.Count - 1)); return Task.CompletedTask; }
+        public Task PushAsync(Page page) => PushAsync(page, false);
+        public Task PushAsync(Page page, bool animated) { _stack.Add(page); return Task.CompletedTask; }
+        public Task PushModalAsync(Page page) => Task.CompletedTask;
+        public Task PushModalAsync(Page page, bool animated) => Task.CompletedTask;
+        public void RemovePage(Page page) => _stack.Remove(page);
+    }
+
+    class TestPlatformServices : IPlatformServices
+    {
+        public bool IsInvokeRequired => false;
+        public OSAppTheme RequestedTheme => OSAppTheme.Light;
+        public string RuntimePlatform => Device.Android;
+        public void BeginInvokeOnMainThread(Action action) => action();
+        public Ticker CreateTicker() => new TestTicker();
+        public Assembly[] GetAssemblies() => AppDomain.CurrentDomain.GetAssemblies();
+        public string GetHash(string input) => input.GetHashCode().ToString("x");
+        public string GetMD5Hash(string input) => GetHash(input);
+        public Color GetNamedColor(string name) => Color.Default;
+        public double GetNamedSize(NamedSize size, Type targetElementType, bool useOldSizes) => 14;
+        public SizeRequest GetNativeSize(VisualElement view, double widthConstraint, double heightConstraint) => new SizeRequest(new Size(100, 40));
+        public Task<Stream> GetStreamAsync(Uri uri, CancellationToken cancellationToken) => Task.FromResult<Stream>(new MemoryStream());
+        public IIsolatedStorageFile GetUserStoreForApplication() => throw new NotSupportedException();
+        public void OpenUriAction(Uri uri) { }
+        public void QuitApplication() { }
+        public void StartTimer(TimeSpan interval, Func<bool> callback) { }
+    }
+
+    class TestTicker : Ticker
+    {
+        protected override void EnableTimer() { }
+        protected override void DisableTimer() { }
+    }
+
+    class TestDeviceInfo : DeviceInfo
+    {
+        public override Size PixelScreenSize => new Size(1080, 1920);
+        public override Size ScaledScreenSize => new Size(360, 640);
+        public override double ScalingFactor => 3;
+    }
+}
