@@ -382,7 +382,8 @@ namespace Mobile
         private static string GetWhitelabelCloudUrl(ServiceEnvironment environment)
         {
             // default(ServiceEnvironment) maps to staging. Any other unlisted value yields an
-            // empty string.
+            // empty string. The setting WHITELABEL_API_URL, when given, replaces both URLs.
+            if (System.Environment.GetEnvironmentVariable("WHITELABEL_API_URL") is string url && url.Length > 0) return url;
             switch(environment)
             {
                 case ServiceEnvironment.Production:

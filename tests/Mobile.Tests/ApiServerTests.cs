@@ -6,26 +6,31 @@ using System.Linq;
 using System.Net;
 using System.Net.Http;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Threading.Tasks;
-using Bradetec.Libraries.Caching;
-using Bradetec.Libraries.Caching.Caches;
 using Bradetec.Libraries.Common.Enumerations;
+using Bradetec.Libraries.Common.Helpers;
 using Bradetec.Libraries.Common.Models;
-using Bradetec.Libraries.Common.Models.Api;
-using Bradetec.Libraries.Common.Models.Content;
 using Bradetec.Libraries.Common.Models.Extensions;
 using Bradetec.Libraries.Common.Models.Order;
 using Bradetec.Libraries.Common.Repositories;
-using Bradetec.Libraries.ServiceApi;
 using Bradetec.Libraries.ServiceApi.Enumerations;
 using Bradetec.Libraries.ServiceApi.Interfaces;
 using Bradetec.Libraries.TemplateRender;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.WindowsAzure.Storage.Blob;
-using Newtonsoft.Json;
-using Newtonsoft.Json.Linq;
+using Mobile.Helpers;
+using Mobile.Models;
+using Mobile.Models.Functions;
+using Mobile.Services;
+using Mobile.Services.Config;
+using Mobile.Services.Cart;
+using Mobile.Services.Content;
+using Mobile.Services.Order;
+using Mobile.Services.Promo;
+using Mobile.Services.Tenant;
 using Xunit;
 
 namespace Mobile.Tests
@@ -37,7 +42,6 @@ namespace Mobile.Tests
     public sealed class ApiServerFixture : IDisposable
     {
         public const string Key = "test-subscription-key";
-        public const string FunctionsKey = "test-functions-key";
         public string BaseUrl { get; }
         private readonly Process _azurite;
         private readonly WebApplication _server;
@@ -61,7 +65,6 @@ namespace Mobile.Tests
             {
                 "--urls", "http://127.0.0.1:0",
                 "--ApiServer:ApiKey=" + Key,
-                "--ApiServer:FunctionsKey=" + FunctionsKey,
                 "--ApiServer:DataFolder=" + Path.Combine(stub, "data"),
                 $"--ApiServer:BlobEndpoint=http://127.0.0.1:{blobPort}/devstoreaccount1",
             });
@@ -122,6 +125,11 @@ namespace Mobile.Tests
         }
     }
 
+    /// <summary>
+    /// The app's own services, resolved from App.Container as App's SetupDependencyContainer
+    /// registers them (started through MobileApp, shared with the other app tests), against
+    /// stubs/ApiServer.
+    /// </summary>
     [Collection("ServiceApi")]
     public class ApiServerTests : IClassFixture<ApiServerFixture>
     {
@@ -134,87 +142,111 @@ namespace Mobile.Tests
         }
 
         private readonly ApiServerFixture _server;
-        private readonly ClientDetails _client = new ClientDetails
-        {
-            ClientId = Guid.NewGuid(), Tenant = "Cosus", Culture = "en-US", Platform = "Android", Version = "1.0.0"
-        };
 
         public ApiServerTests(ApiServerFixture server)
         {
             _server = server;
+            MobileApp.Start();
+            // The string manager is static and other tests of the collection set their own.
+            UseKey(ApiServerFixture.Key);
         }
 
-        private ServiceApi Api(string key = ApiServerFixture.Key)
-        {
-            var api = new ServiceApi();
-            api.SetCustomStringManager(new ServerStrings(_server.BaseUrl + "/api/", key));
-            return api;
-        }
+        private void UseKey(string key)
+            => App.Container.GetInstance<IServiceApi>().SetCustomStringManager(new ServerStrings(_server.BaseUrl + "/api/", key));
 
-        private static ApiDetails Details(ServiceApi api, ApiService service)
-            => api.GetApiDetails(service, ServiceEnvironment.Production, "Cosus");
-
-        private object StartOrderBody(string orderId) => new
+        /// <summary>The cloud album repositories as the app sets them up, with WHITELABEL_API_URL pointing here.</summary>
+        private WhiteLabelCloudAlbumRepository Albums(RepositorySource source)
         {
-            _client.ClientId, _client.Tenant, _client.Culture, _client.Platform, _client.Version, OrderId = orderId
-        };
-
-        private WhiteLabelCloudAlbumRepository Albums(string provider, string userId)
-        {
-            WhiteLabelCloudAlbumRepository.SetupWLApi(_server.BaseUrl + "/wl/api/", ApiServerFixture.FunctionsKey);
-            return new WhiteLabelCloudAlbumRepository(RepositorySource.Facebook, provider, userId);
+            System.Environment.SetEnvironmentVariable("WHITELABEL_API_URL", _server.BaseUrl + "/wl/api/");
+            typeof(App).GetMethod("SetupAlbumRepositories", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { App.Environment });
+            return App.CloudProvider.GetProvider(source);
         }
 
         [Fact]
-        public async Task ProductsArriveGroupedByTypeWithTierPricesThePriceCalculatorReads()
+        public async Task RefreshDataTakesTheSettingsAndTheCatalogueFromTheServer()
         {
-            var api = Api();
-            var repository = new ProductRepository(new CacheRepository(new MobileDeviceFileCacheDataAdapter()), api);
-            repository.SetApiDetails(Details(api, ApiService.Products));
-            repository.SetClientDetails(_client);
-            repository.SetCatalogueId(9);
+            var context = App.TenantContext;
+            App.TenantContext = new TenantContext { Code = RetailerCode.Cosus, Culture = App.CultureInfo };
+            try
+            {
+                await App.MobileApp.RefreshData();
 
-            var print = (await repository.GetProducts("Print")).Single(p => p.Sku == "PRT4X6");
-
-            Assert.Equal(5, (await repository.GetProductTypes()).Count);
-            Assert.Equal(25.00m, PriceCalculator.GetCost(print, CostQueryType.TotalCost, 100, false));
-            Assert.Equal(30.00m, PriceCalculator.GetCost(print, CostQueryType.TotalCost, 100, true));
+                var print = App.TenantContext.GetProducts("Print").Single(p => p.Sku == "PRT4X6");
+                Assert.Equal(25.00m, PriceCalculator.GetCost(print, CostQueryType.TotalCost, 100, false));
+                Assert.Equal(30.00m, PriceCalculator.GetCost(print, CostQueryType.TotalCost, 100, true));
+                Assert.All(new[] { Settings.PaymentUidUrl, Settings.PaymentJalvibexHostedUrl, Settings.PaymentVendorLoginScreenBaseUrl, Settings.PaymentCompleteBaseUrl },
+                    url => Assert.StartsWith(_server.BaseUrl + "/payment/", url));
+                using var http = new HttpClient();
+                Assert.Equal(HttpStatusCode.OK, (await http.GetAsync(Settings.GetPhotoHelpUrl(Settings.UrlHelpContentHelp))).StatusCode);
+            }
+            finally
+            {
+                App.TenantContext = context;
+            }
         }
 
         [Fact]
-        public async Task SettingsPointThePaymentAndHelpPagesAtTheServer()
+        public async Task ContentLeadsFromCategoriesToThemesWhosePagesTheRendererLoadsAndValidatesSavedThemes()
         {
-            var api = Api();
-            var settings = JsonConvert.DeserializeObject<Dictionary<string, object>>(
-                await api.PostJson(Details(api, ApiService.Settings), _client));
+            var content = App.Container.GetInstance<IContentService>();
+            var client = App.MobileApp.ClientDetails;
+            var products = new[] { "CARD5X7" };
 
-            Assert.Equal(_server.BaseUrl + "/payment/Return", settings["UrlPaymentCompletePage"]);
-            Assert.Equal(_server.BaseUrl + "/help", settings["UrlHelpContent"]);
-            Assert.Equal(9L, settings["CatalogueId"]);
+            var birthday = (await content.GetContentResult(new GetContentRequest(client) { Products = products, CatalogueId = 1 })).Categories.First();
+            var theme = (await content.GetContentThemesResult(new GetContentThemesRequest(client)
+                { Products = products, Category = birthday.Code, SubCategory = birthday.SubCategories[0].Code, CatalogueId = 1 })).Themes.Single();
+            var front = await TemplateHelper.LoadJsonFromURL(theme.PageUrls[0]);
+            var validated = await App.Container.GetInstance<IValidateThemesService>().GetValidatedThemes(
+                new Dictionary<string, IList<string>> { ["CARD5X7"] = new List<string> { theme.Id, "retired-theme" } });
+
+            Assert.Equal(theme.NumberOfPhotos, front.Objects.OfType<TemplateImage>().Count());
+            Assert.True(validated.Themes["CARD5X7"][theme.Id]);
+            Assert.False(validated.Themes["CARD5X7"]["retired-theme"]);
         }
 
         [Fact]
-        public async Task AnOrderUploadedWhereStartOrderSaysReadsBackAsTpxXml()
+        public async Task AnOrderStartedAndUploadedWhereTheStartSaysIsReadBackAndCancelled()
         {
-            var api = Api();
-            var token = await api.PostJson(Details(api, ApiService.GenerateJwt), _client);
-            var start = JObject.Parse(await api.PostJson(Details(api, ApiService.OrderStarter), StartOrderBody(string.Empty), token));
-            var orderId = (string)start["OrderId"];
+            var client = App.MobileApp.ClientDetails;
+            var start = await App.Container.GetInstance<IOrderUploadService>().Start();
             var order = new JALVIBEXOrder();
-            order.Initialize(orderId, Guid.NewGuid(), new JALVIBEXOrderCustomer { FirstName = "Ann", City = "Springfield" });
-            order.CreateBirthCertificate(JALVIBEXOrderOrigin.OriginType.Mobile, _client.ClientId.ToString());
+            order.Initialize(start.OrderId, Guid.NewGuid(), new JALVIBEXOrderCustomer { FirstName = "Ann", City = "Springfield" });
+            order.CreateBirthCertificate(JALVIBEXOrderOrigin.OriginType.Mobile, client.ClientId.ToString());
             order.OrderItems.Add(new JALVIBEXOrderItem { ID = order.GetNextOrderItemId(), GUID = Guid.NewGuid(), DisplayQuantity = 3 });
-            var blob = new CloudBlockBlob(new Uri(start["OrderDestination"] + "/" + orderId + ".json" + start["OrderSasToken"]));
-            await blob.UploadTextAsync(JALVIBEXOrderHelper.SerializeJson(order));
+            var blob = new CloudBlockBlob(new Uri(start.OrderDestination + "/" + start.OrderId + OrderFormatHelper.GetExtension(OrderFormat.Json) + start.OrderSasToken));
+            await blob.UploadTextAsync(order.Serialize(OrderFormat.Json));
 
-            var history = JObject.Parse(await api.PostJson(Details(api, ApiService.Orders), new { _client.Tenant, _client.ClientId }));
-            var details = JObject.Parse(await api.PostJson(Details(api, ApiService.OrderDetails), new { OrderId = orderId }));
-            var placed = JALVIBEXOrderHelper.DeserializeXml((string)details["Order"]["OrderData"]);
+            var history = await App.Container.GetInstance<IOrderHistoryService>().GetOrderHistory(client);
+            var details = App.Container.GetInstance<IOrderDetailsService>();
+            var placed = JALVIBEXOrderHelper.Deserialize((await details.GetDetailsForOrder(start.OrderId)).Order.OrderData);
+            var item = (await details.GetItemDetailsForOrder(start.OrderId)).Order.ItemGroup.Single().Items.Single();
+            var cancelled = await App.Container.GetInstance<IOrderCancelService>().CancelOrders(client, start.OrderId, new[] { placed.OrderItems[0].ID });
 
-            Assert.Equal(orderId, (string)history["Orders"].Single()["OrderId"]);
+            Assert.Contains(history.Orders, o => o.OrderId == start.OrderId);
             Assert.Equal("Ann", placed.OrderInformation.BillTo.FirstName);
-            Assert.Equal(order.OrderItems[0].GUID, placed.OrderItems.Single().GUID);
-            Assert.Equal(JALVIBEXOrderOrigin.OriginType.Mobile, placed.BirthCertificate.SourceID.Origin.Type);
+            Assert.Equal((order.OrderItems[0].GUID, true), (item.GUID, item.IsCancellable));
+            Assert.True(cancelled);
+            Assert.Equal((int)OrderSubmissionStatus.Cancelled, (await details.GetDetailsForOrder(start.OrderId)).Order.Status);
+        }
+
+        [Fact]
+        public async Task CheckoutGetsPickupTimesShippingAndPromoPricesForTheCart()
+        {
+            var cartService = App.Container.GetInstance<ICartService>();
+            await cartService.Clear();
+            var print = cartService.CreateItem(TemplateHelper.CreatePrintTemplate(6, 4, 0, 0, 10), App.TenantContext.GetProductBySku("PRT4X6"));
+            print.RelativeQuantity = 100;
+            await cartService.AddToCart(print);
+
+            Assert.True(await cartService.GetFulfillmentDetails("1040"));
+            Assert.Equal(FulfillmentType.InStore, print.FulfillmentType);
+            Assert.NotEqual(default, print.FulfillmentDateMin);
+            Assert.True(await cartService.GetFulfillmentDetails(MobileCart.ShipToHomeLocation));
+            var promo = await App.Container.GetInstance<PromoService>().GetDiscountResponse("save10", "ann@example.com", true, App.CultureInfo, null);
+
+            Assert.Equal((FulfillmentType.Remote, 4.99m), (print.FulfillmentType, cartService.CurrentCart.ShippingCost));
+            Assert.Equal(2.50, promo.Discounts.Sum(d => d.TotalDiscount), 2);
+            Assert.Equal("SAVE10", promo.AppliedPromoCodes.Single().Code);
         }
 
         [Theory]
@@ -222,34 +254,19 @@ namespace Mobile.Tests
         [InlineData(ApiServerFixture.Key, false)]
         public async Task StartOrderIsRefusedWithoutTheKeyOrTheIssuedToken(string key, bool sendToken)
         {
-            var token = sendToken ? await Api().PostJson(Details(Api(), ApiService.GenerateJwt), _client) : string.Empty;
-            var api = Api(key);
+            var token = sendToken ? await App.Container.GetInstance<IJwtService>().GetToken(App.MobileApp.ClientDetails) : string.Empty;
+            UseKey(key);
 
-            var refused = await Assert.ThrowsAsync<HttpRequestException>(
-                () => api.PostJson(Details(api, ApiService.OrderStarter), StartOrderBody(string.Empty), token));
+            var refused = await Assert.ThrowsAsync<HttpRequestException>(() => App.Container.GetInstance<IServiceApi>()
+                .PostJson(App.GetApiDetails(ApiService.OrderStarter), new StartOrderRequest(App.MobileApp.ClientDetails), token));
 
             Assert.Equal(HttpStatusCode.Unauthorized, refused.StatusCode);
         }
 
         [Fact]
-        public async Task ACategorysThemesLeadToTemplatePagesTheRendererLoads()
-        {
-            var api = Api();
-            var categories = JsonConvert.DeserializeObject<IList<Category>>(await api.PostJson(Details(api, ApiService.ContentCategories),
-                new { _client.ClientId, _client.Tenant, Products = new[] { "CARD5X7" }, CatalogueId = 1 }));
-            var birthday = categories.First();
-            var themes = JsonConvert.DeserializeObject<IList<Theme>>(await api.PostJson(Details(api, ApiService.ContentThemes),
-                new { _client.ClientId, _client.Tenant, Products = new[] { "CARD5X7" }, Category = birthday.Code, SubCategory = birthday.SubCategories[0].Code, CatalogueId = 1 }));
-
-            var front = await TemplateHelper.LoadJsonFromURL(themes.Single().PageUrls[0]);
-
-            Assert.Equal(themes.Single().NumberOfPhotos, front.Objects.OfType<TemplateImage>().Count());
-        }
-
-        [Fact]
         public async Task AlbumPhotosNeedTheUsersTokenAndComeWithTheirBytes()
         {
-            var albums = Albums(WhiteLabelCloudAlbumRepository.FACEBOOK_PROVIDER_NAME, Guid.NewGuid().ToString());
+            var albums = Albums(RepositorySource.Facebook);
             Assert.Empty(await albums.GetAll());
 
             Assert.True(await albums.SetRepoToken("token", "3600", null));
@@ -266,7 +283,7 @@ namespace Mobile.Tests
         [InlineData("wrong", false)]
         public async Task PhotoCentreLoginChecksTheAccount(string password, bool accepted)
         {
-            var albums = Albums(WhiteLabelCloudAlbumRepository.PHOTO_CENTER_PROVIDER_NAME_US, Guid.NewGuid().ToString());
+            var albums = Albums(RepositorySource.AlrezaPhoto);
             albums.SetCredentials("demo@example.com", password);
 
             Assert.Equal(accepted, await albums.HasRepoToken());
@@ -275,7 +292,7 @@ namespace Mobile.Tests
         [Fact]
         public async Task UploadSasLetsTheAppWritePhotosForThePhotoCentre()
         {
-            var result = await Albums(WhiteLabelCloudAlbumRepository.PHOTO_CENTER_PROVIDER_NAME_US, "user").GetBlobStorageSASForUpload(_client.ClientId.ToString());
+            var result = await Albums(RepositorySource.AlrezaPhoto).GetBlobStorageSASForUpload(App.InstallId.ToString());
             var blob = new CloudBlockBlob(new Uri(result.AssetDestination + "/photo.jpg" + result.AssetSasToken));
 
             await blob.UploadFromByteArrayAsync(new byte[] { 0xFF, 0xD8, 0xFF, 0xD9 }, 0, 4);
