@@ -147,7 +147,6 @@ namespace ApiServer
                 Wire.Localization("TitleProductOption", type.Title, culture),
                 Wire.Localization("StartingPrice", "Starting at " + Money(lowest, culture), culture),
                 Wire.Localization("DefaultUserText", type.DefaultUserText, culture),
-                Wire.Localization("TieredPriceFormat", "{0} each", culture),
             };
             return new
             {

@@ -222,6 +222,8 @@ namespace MobileHost
                 .Concat(PopupNavigation.Instance.PopupStack).ToList();
             var gone = Shown.Where(p => !now.Contains(p)).Reverse().ToList();
             var come = now.Where(p => !Shown.Contains(p)).ToList();
+            foreach (var web in now.SelectMany(p => p.Descendants()).OfType<WebView>())
+                WebPages.Show(web);
             if (gone.Count == 0 && come.Count == 0)
                 return;
             Shown.Clear();
@@ -234,6 +236,8 @@ namespace MobileHost
                 page.Layout(new Rectangle(Point.Zero, HostPlatform.ScreenSize));
                 page.SendAppearing();
             }
+            foreach (var web in come.SelectMany(p => p.Descendants()).OfType<WebView>())
+                WebPages.Show(web);
         }
     }
 }

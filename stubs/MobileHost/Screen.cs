@@ -21,6 +21,7 @@ namespace MobileHost
         readonly List<(string Text, Action Tap)> _targets = new List<(string, Action)>();
         readonly List<(string Text, Action Tap)> _items = new List<(string, Action)>();
         readonly List<(string Name, Element Field)> _fields = new List<(string, Element)>();
+        string _lastLabel;
 
         /// <summary>The page the user sees: side menu when open, else the top modal or the main chain's current page.</summary>
         public static Page TopPage()
@@ -94,6 +95,7 @@ namespace MobileHost
             _targets.Clear();
             _items.Clear();
             _fields.Clear();
+            _lastLabel = null;
             var page = TopPage();
             if (page == null)
             {
@@ -193,6 +195,7 @@ namespace MobileHost
                     var labelText = OneLine(label.FormattedText?.ToString() ?? label.Text);
                     if (Blank(labelText))
                         return;
+                    _lastLabel = labelText;
                     var labelTap = TapFor(label);
                     add(labelTap != null && cell == null ? labelText + "  (tap)" : labelText);
                     if (labelTap != null)
@@ -236,6 +239,8 @@ namespace MobileHost
                     return;
                 case WebView web:
                     add("web page: " + ((web.Source as UrlWebViewSource)?.Url ?? "(html)"));
+                    foreach (var text in (WebPages.Text(web) ?? "(loading...)").Split('\n').Take(30))
+                        add("  " + text);
                     return;
                 case FlowListView flow:
                     WalkFlowList(flow);
@@ -260,7 +265,8 @@ namespace MobileHost
 
         void Field(Element field, string placeholder, string value, Action<string> add)
         {
-            var name = !Blank(placeholder) ? placeholder : !Blank(field.AutomationId) ? field.AutomationId : field.GetType().Name;
+            // A field without placeholder or AutomationId goes by the text above it.
+            var name = !Blank(placeholder) ? placeholder : !Blank(field.AutomationId) ? field.AutomationId : _lastLabel ?? field.GetType().Name;
             add(name + ": \"" + (value ?? "") + "\"" + (field is VisualElement v && !v.IsEnabled ? " (disabled)" : ""));
             _fields.Add((name, field));
             if (!Blank(field.AutomationId) && field.AutomationId != name)
