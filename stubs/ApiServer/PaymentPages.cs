@@ -1,5 +1,6 @@
 // Stands in for the payment vendor: the uid endpoint (uid in a response header), the hosted page that
-// leads to the vendor's card page, and the return URL with code=000 once the card is authorised. The
+// leads to the vendor's card page, and the return URL with code=000 once the card is authorised. A billing
+// service is not rebuilt: every card is declined (unpaid) unless a test sets Authorises. The
 // authorisation is kept on the blob store as the order's payment details.
 using System;
 using System.Globalization;
@@ -100,6 +101,9 @@ namespace ApiServer
             return Results.Content(Page("Card payment", html), "text/html");
         }
 
+        /// <summary>Set only by a test's own call; while false every card is declined.</summary>
+        public static bool Authorises { get; set; }
+
         /// <summary>Authorises the card (a Luhn-valid number with an expiry not in the past), stores the
         /// transaction as the order's payment details, closes the request and returns to the app's
         /// completion URL.</summary>
@@ -116,7 +120,7 @@ namespace ApiServer
 
             var number = new string((Field("cardNumber").Length > 0 ? Field("cardNumber") : "4111111111111111").Where(char.IsDigit).ToArray());
             var expiry = Field("expiry").Length > 0 ? Field("expiry") : "12/30";
-            if (!Luhn(number) || !NotExpired(expiry))
+            if (!Authorises || !Luhn(number) || !NotExpired(expiry))
                 return Results.Redirect($"/payment/Return?code=005&message=Declined&uID={pending.Uid}");
 
             var now = DateTime.UtcNow;
