@@ -250,9 +250,10 @@ namespace Mobile.Models
         /// </summary>
         public void RefreshTotals()
         {
-            foreach (var print in GetAllItems()) print.UnitPrice = GetUnitPrice(print);
+            var items = GetAllItems();
+            foreach (var print in items) print.UnitPrice = GetUnitPrice(print);
 
-            SubTotal = GetAllItems().Sum(GetTotalPrice);
+            SubTotal = items.Sum(p => p.UnitPrice * p.RelativeQuantity);
             var discounted = Math.Max(0, SubTotal - TotalDiscount);
             Tax = Math.Round(discounted * TaxRate + ShippingCost * ShippingTaxRate, 2, MidpointRounding.AwayFromZero);
             Total = discounted + ShippingCost + Tax;

@@ -9,13 +9,8 @@ namespace Mobile.Models
     {
         public string OrderId { get; set; } = string.Empty;
 
-        public StartOrderRequest(ClientDetails clientDetails)
+        public StartOrderRequest(ClientDetails clientDetails) : base(clientDetails)
         {
-            ClientId = clientDetails.ClientId;
-            Tenant = clientDetails.Tenant;
-            Culture = clientDetails.Culture;
-            Platform = clientDetails.Platform;
-            Version = clientDetails.Version;
         }
     }
 }

@@ -67,7 +67,7 @@ namespace Mobile.ViewModels
 
         public List<MobilePrint> GetPhotobookItems()
         {
-            return CurrentCart.GetAllItems().Where(p => string.Equals(p.ProductType, ProductType.PhotoBook, StringComparison.OrdinalIgnoreCase)).ToList();
+            return CurrentCart.GetItemsOfType(ProductType.PhotoBook);
         }
 
         public int GetPhotobookItemCount()
@@ -164,8 +164,7 @@ namespace Mobile.ViewModels
                 return;
             Device.BeginInvokeOnMainThread(async () =>
             {
-                foreach (var print in missing)
-                    await _cartService.RemoveSingleItem(print);
+                await _cartService.RemoveMultipleItems(missing);
                 UpdateTotals();
                 await Application.Current.MainPage.DisplayAlert(AppResources.ChoosePhotoPageAlertTitle, AppResources.RemoveImagesFromCart, AppResources.OK);
             });

@@ -7,16 +7,8 @@ namespace Bradetec.Libraries.Common.Models.Api
     {
         public int CatalogueId { get; set; }
 
-        public ProductRequestModel(ClientDetails clientDetails)
+        public ProductRequestModel(ClientDetails clientDetails) : base(clientDetails ?? new ClientDetails())
         {
-            if (clientDetails == null)
-                return;
-
-            ClientId = clientDetails.ClientId;
-            Tenant = clientDetails.Tenant;
-            Culture = clientDetails.Culture;
-            Platform = clientDetails.Platform;
-            Version = clientDetails.Version;
         }
     }
 }

@@ -10,13 +10,8 @@ namespace Mobile.Models.Functions
         public string[] Products { get; set; } = new string[0];
         public int CatalogueId { get; set; }
 
-        public GetContentRequest(ClientDetails clientDetails)
+        public GetContentRequest(ClientDetails clientDetails) : base(clientDetails)
         {
-            ClientId = clientDetails.ClientId;
-            Tenant = clientDetails.Tenant;
-            Culture = clientDetails.Culture;
-            Platform = clientDetails.Platform;
-            Version = clientDetails.Version;
         }
     }
 }

@@ -9,13 +9,8 @@ namespace Mobile.Models.Functions
     {
         public string OrderId { get; set; }
 
-        public OrderDetailsRequest(ClientDetails clientDetails, string orderId)
+        public OrderDetailsRequest(ClientDetails clientDetails, string orderId) : base(clientDetails)
         {
-            ClientId = clientDetails.ClientId;
-            Tenant = clientDetails.Tenant;
-            Culture = clientDetails.Culture;
-            Platform = clientDetails.Platform;
-            Version = clientDetails.Version;
             OrderId = orderId;
         }
     }

@@ -76,7 +76,6 @@ namespace Mobile.Services.Cart
             }
 
             CurrentCart = cart;
-            CurrentCart.SetupPrintGlobalQuantities();
             CurrentCart.RefreshTotals();
         }
 
@@ -186,7 +185,6 @@ namespace Mobile.Services.Cart
         public Task AddPrintsToCart(IEnumerable<MobilePrint> prints)
         {
             CurrentCart.InsertPrintItems(prints.Where(p => !CurrentCart.GetAllItems().Any(c => c.Id == p.Id)));
-            CurrentCart.SetupPrintGlobalQuantities();
             CurrentCart.RefreshTotals();
             return Task.CompletedTask;
         }
@@ -194,7 +192,6 @@ namespace Mobile.Services.Cart
         public async Task RemoveSingleItem(MobilePrint print)
         {
             CurrentCart.Remove(print);
-            CurrentCart.SetupPrintGlobalQuantities();
             CurrentCart.RefreshTotals();
             await Save();
         }
@@ -202,7 +199,6 @@ namespace Mobile.Services.Cart
         public async Task RemoveMultipleItems(IEnumerable<MobilePrint> prints)
         {
             foreach (var print in prints.ToList()) CurrentCart.Remove(print);
-            CurrentCart.SetupPrintGlobalQuantities();
             CurrentCart.RefreshTotals();
             await Save();
         }
@@ -255,7 +251,6 @@ namespace Mobile.Services.Cart
                     CurrentCart.Remove(print);
             }
 
-            CurrentCart.SetupPrintGlobalQuantities();
             CurrentCart.RefreshTotals();
             await Save();
         }
@@ -266,11 +261,7 @@ namespace Mobile.Services.Cart
         public async Task PerformGlobalSizeRemove(List<Product> sizes, bool refresh)
         {
             foreach (var size in sizes) CurrentCart.RemoveAllPrintsBySku(size);
-            if (refresh)
-            {
-                CurrentCart.SetupPrintGlobalQuantities();
-                CurrentCart.RefreshTotals();
-            }
+            if (refresh) CurrentCart.RefreshTotals();
             await Save();
         }
 
