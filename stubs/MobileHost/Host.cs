@@ -1,6 +1,6 @@
 // Stands in for the Android head's activity: it loads the application, shows its pages (appearing
-// and disappearing as they come and go, laid out on the phone screen), passes the back button on,
-// and runs the text screen's commands.
+// and disappearing as they come and go, laid out on the phone screen), shows their alerts and action
+// sheets, moves the input focus, passes the back button on, and runs the text screen's commands.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -8,15 +8,20 @@ using System.Linq;
 using System.Threading;
 using Rg.Plugins.Popup.Services;
 using Xamarin.Forms;
+using Xamarin.Forms.Internals;
 
 namespace MobileHost
 {
     public static class Host
     {
-        public const string Help = "commands: show | tap TEXT | type FIELD TEXT | pick N | back | menu | quit";
+        public const string Help = "commands: show | tap TEXT | type FIELD TEXT | pick N | swipe left|right | back | menu | quit";
 
         static readonly List<Page> Shown = new List<Page>();
         static volatile bool _quit;
+        static VisualElement _focused;
+
+        /// <summary>The alerts and action sheets (AlertArguments, ActionSheetArguments) open over the app, newest last.</summary>
+        public static readonly List<object> Dialogs = new List<object>();
 
         /// <summary>How long the app must stay quiet before the screen is printed; at most SettleTimeout is waited.</summary>
         public static TimeSpan Quiet = TimeSpan.FromMilliseconds(int.TryParse(Environment.GetEnvironmentVariable("MOBILEHOST_QUIET_MS"), out var ms) ? ms : 500);
@@ -42,6 +47,8 @@ namespace MobileHost
                 Console.Error.WriteLine(e);
             };
             ui.AfterWork += ShowPages;
+            MessagingCenter.Subscribe<Page, AlertArguments>(Dialogs, Page.AlertSignalName, (page, alert) => ui.Post(() => Dialogs.Add(alert)));
+            MessagingCenter.Subscribe<Page, ActionSheetArguments>(Dialogs, Page.ActionSheetSignalName, (page, sheet) => ui.Post(() => Dialogs.Add(sheet)));
 
             Application app = null;
             try
@@ -134,6 +141,9 @@ namespace MobileHost
                     var (field, text) = SplitField(rest);
                     screen.Read();
                     return field != null && screen.Type(field, text) ? null : "(no field " + field + ")";
+                case "swipe":
+                    screen.Read();
+                    return screen.Swipe(rest) ? null : "(nothing to swipe " + rest + ")";
                 case "menu":
                     var menu = Screen.Menu();
                     if (menu == null)
@@ -147,9 +157,19 @@ namespace MobileHost
             }
         }
 
-        /// <summary>The back button: the top popup, then the top modal page, then the open side menu, then the main page's own handling.</summary>
+        /// <summary>The back button: the open alert or action sheet (cancelled), the top popup, then the top modal page, then the open side menu, then the main page's own handling.</summary>
         static bool Back()
         {
+            var dialog = Dialogs.LastOrDefault();
+            if (dialog != null)
+            {
+                Dialogs.Remove(dialog);
+                if (dialog is AlertArguments alert)
+                    alert.SetResult(false);
+                else
+                    ((ActionSheetArguments)dialog).SetResult(((ActionSheetArguments)dialog).Cancel);
+                return true;
+            }
             var popup = PopupNavigation.Instance.PopupStack.LastOrDefault();
             if (popup != null)
             {
@@ -177,18 +197,38 @@ namespace MobileHost
 
         static readonly HashSet<Page> Attached = new HashSet<Page>();
 
-        /// <summary>What giving a page and its views native controls does: they become platform-enabled, and so do views added later.</summary>
+        /// <summary>What giving a page and its views native controls does: they become platform-enabled and can take focus, and so do views added later.</summary>
         static void Attach(Page page)
         {
             page.IsPlatformEnabled = true;
             foreach (var visual in page.Descendants().OfType<VisualElement>())
-                visual.IsPlatformEnabled = true;
+                Enable(visual);
             if (Attached.Add(page))
                 page.DescendantAdded += (s, e) =>
                 {
                     if (e.Element is VisualElement visual)
-                        visual.IsPlatformEnabled = true;
+                        Enable(visual);
                 };
+        }
+
+        static void Enable(VisualElement visual)
+        {
+            if (!visual.IsPlatformEnabled)
+                visual.FocusChangeRequested += (s, e) =>
+                {
+                    SetFocus(visual, e.Focus);
+                    e.Result = true;
+                };
+            visual.IsPlatformEnabled = true;
+        }
+
+        /// <summary>Gives element the input focus (the one focused before loses it) or takes it away, raising Focused and Unfocused.</summary>
+        public static void SetFocus(VisualElement element, bool focus)
+        {
+            if (focus && _focused != null && _focused != element)
+                SetFocus(_focused, false);
+            _focused = focus ? element : _focused == element ? null : _focused;
+            ((IVisualElementController)element).SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, focus);
         }
 
         static string Unquote(string s) => s.Length >= 2 && s[0] == '"' && s[s.Length - 1] == '"' ? s.Substring(1, s.Length - 2) : s;

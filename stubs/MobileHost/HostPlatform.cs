@@ -44,6 +44,9 @@ namespace MobileHost
                 if (Ui != null)
                     return;
                 Ui = new UiThread();
+                // DependencyService looks only in loaded assemblies; Xamarin.Forms.Xaml holds the
+                // resource loader that style sheets and XAML resources are read with.
+                Assembly.Load("Xamarin.Forms.Xaml");
                 Device.PlatformServices = new HostPlatformServices();
                 Device.Info = new HostDeviceInfo();
                 Device.SetIdiom(TargetIdiom.Phone);

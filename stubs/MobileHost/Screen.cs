@@ -1,6 +1,7 @@
 // Stands in for the phone's display and touch screen: it reads the page on top (navigation and
 // modal stacks, side menu, popups) and prints its title, toolbar, texts, buttons, entries and
-// numbered list items; taps, typing and list picks go to the same elements a finger would reach.
+// numbered list items, and the alert or action sheet open over it; taps, typing, list picks and swipes
+// go to the same elements a finger would reach.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -10,6 +11,7 @@ using System.Text;
 using DLToolkit.Forms.Controls;
 using Rg.Plugins.Popup.Services;
 using Xamarin.Forms;
+using Xamarin.Forms.Internals;
 
 namespace MobileHost
 {
@@ -21,6 +23,7 @@ namespace MobileHost
         readonly List<(string Text, Action Tap)> _targets = new List<(string, Action)>();
         readonly List<(string Text, Action Tap)> _items = new List<(string, Action)>();
         readonly List<(string Name, Element Field)> _fields = new List<(string, Element)>();
+        readonly List<View> _panned = new List<View>();
         string _lastLabel;
 
         /// <summary>The page the user sees: side menu when open, else the top modal or the main chain's current page.</summary>
@@ -95,6 +98,7 @@ namespace MobileHost
             _targets.Clear();
             _items.Clear();
             _fields.Clear();
+            _panned.Clear();
             _lastLabel = null;
             var page = TopPage();
             if (page == null)
@@ -113,6 +117,14 @@ namespace MobileHost
             var menu = Menu();
             if (menu != null)
                 _lines.Add(menu.IsPresented ? "menu: open (back closes it)" : "menu: closed (menu opens it)");
+            var dialog = Host.Dialogs.LastOrDefault();
+            if (dialog != null)
+            {
+                // An alert or action sheet is modal: only its buttons can be reached.
+                _lines.Add("");
+                Dialog(dialog);
+                return;
+            }
             var toolbar = VisiblePath(app.MainPage.Navigation.ModalStack.LastOrDefault() ?? app.MainPage)
                 .SelectMany(p => p.ToolbarItems).Where(t => !Blank(t.Text) || !Blank(t.AutomationId)).ToList();
             if (toolbar.Count > 0 && popup == null)
@@ -154,16 +166,92 @@ namespace MobileHost
             return true;
         }
 
+        /// <summary>
+        /// Types text into a field as a user does: it takes focus, gets the text, the keyboard's Enter
+        /// completes it and it loses focus. A picker chooses the item shown as text (or numbered text),
+        /// a slider is dragged to the value text.
+        /// </summary>
         public bool Type(string field, string text)
         {
             var found = _fields.FirstOrDefault(f => Same(f.Name, field)).Field ?? _fields.FirstOrDefault(f => Part(f.Name, field)).Field;
+            var controller = (IElementController)found;
             switch (found)
             {
                 case InputView input:
-                    input.Text = text;
+                    Host.SetFocus(input, true);
+                    controller.SetValueFromRenderer(InputView.TextProperty, text);
+                    if (input is Entry entry)
+                        entry.SendCompleted();
+                    else if (input is Editor editor)
+                        editor.SendCompleted();
+                    else if (input is SearchBar search)
+                        ((ISearchBarController)search).OnSearchButtonPressed();
+                    if (input.IsFocused)
+                        Host.SetFocus(input, false);
+                    return true;
+                case Picker picker:
+                    var index = int.TryParse(text, out var number) && number >= 1 && number <= picker.Items.Count ? number - 1
+                        : picker.Items.IndexOf(picker.Items.FirstOrDefault(i => Same(i, text)) ?? picker.Items.FirstOrDefault(i => Part(i, text)));
+                    if (index < 0)
+                        return false;
+                    Host.SetFocus(picker, true);
+                    controller.SetValueFromRenderer(Picker.SelectedIndexProperty, index);
+                    Host.SetFocus(picker, false);
+                    return true;
+                case Slider slider when double.TryParse(text, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out var value):
+                    ((ISliderController)slider).SendDragStarted();
+                    controller.SetValueFromRenderer(Slider.ValueProperty, Math.Max(slider.Minimum, Math.Min(slider.Maximum, value)));
+                    ((ISliderController)slider).SendDragCompleted();
                     return true;
                 default:
                     return false;
+            }
+        }
+
+        /// <summary>A finger swiping across the first view on screen that follows a pan: left moves to what comes next.</summary>
+        public bool Swipe(string direction)
+        {
+            var view = _panned.FirstOrDefault();
+            if (view == null || !Same(direction, "left") && !Same(direction, "right"))
+                return false;
+            var distance = Same(direction, "left") ? -view.Width / 2 - 100 : view.Width / 2 + 100;
+            foreach (IPanGestureController pan in view.GestureRecognizers.OfType<PanGestureRecognizer>().ToList())
+            {
+                pan.SendPanStarted(view, 1);
+                pan.SendPan(view, distance, 0, 1);
+                pan.SendPanCompleted(view, 1);
+            }
+            return true;
+        }
+
+        /// <summary>The alert or action sheet on top: its title, message and buttons; a button answers it.</summary>
+        void Dialog(object dialog)
+        {
+            void Button(string text, Action answer)
+            {
+                if (Blank(text))
+                    return;
+                _lines.Add("  [ " + text + " ]");
+                _targets.Add((text, () =>
+                {
+                    Host.Dialogs.Remove(dialog);
+                    answer();
+                }));
+            }
+            switch (dialog)
+            {
+                case AlertArguments alert:
+                    _lines.Add("-- alert: " + OneLine(alert.Title) + " --");
+                    foreach (var line in (alert.Message ?? string.Empty).Split('\n').Where(l => !Blank(l)))
+                        _lines.Add("  " + line.Trim());
+                    Button(alert.Accept, () => alert.SetResult(true));
+                    Button(alert.Cancel, () => alert.SetResult(false));
+                    break;
+                case ActionSheetArguments sheet:
+                    _lines.Add("-- choose: " + OneLine(sheet.Title) + " --");
+                    foreach (var choice in new[] { sheet.Destruction }.Concat(sheet.Buttons ?? Enumerable.Empty<string>()).Concat(new[] { sheet.Cancel }))
+                        Button(choice, () => sheet.SetResult(choice));
+                    break;
             }
         }
 
@@ -182,7 +270,8 @@ namespace MobileHost
 
         /// <summary>
         /// Walks the visual tree; cell is the list cell being read (its texts go on one numbered
-        /// line, and a tap on them taps the row unless a button or tap gesture is nearer).
+        /// line, and a tap on them taps the row unless a button or tap gesture is nearer; what can be
+        /// tapped in it is also reached as "TEXT N", N the item's number).
         /// </summary>
         void Walk(Element element, List<string> cell)
         {
@@ -199,48 +288,61 @@ namespace MobileHost
                     var labelTap = TapFor(label);
                     add(labelTap != null && cell == null ? labelText + "  (tap)" : labelText);
                     if (labelTap != null)
-                        _targets.Add((labelText, labelTap));
+                        Target(labelText, labelTap, cell);
                     return;
                 case Button button:
+                    // A button without a word on it (a check mark, an icon) goes by its name or the label beside it.
                     var buttonText = OneLine(button.Text);
-                    if (Blank(buttonText))
-                        buttonText = button.AutomationId;
-                    add("[ " + buttonText + " ]" + (button.IsEnabled ? "" : " (disabled)"));
-                    if (button.IsEnabled)
-                        _targets.Add((buttonText, button.SendClicked));
+                    var named = Blank(buttonText) || buttonText.Length == 1;
+                    add("[ " + buttonText + " ]" + (named ? " " + NameOf(button) : "") + (button.IsEnabled ? "" : " (disabled)"));
+                    if (button.IsEnabled && named)
+                        Target(button, button.SendClicked, cell);
+                    else if (button.IsEnabled)
+                        Target(buttonText, button.SendClicked, cell);
                     return;
                 case ImageButton imageButton:
-                    var imageText = !Blank(imageButton.AutomationId) ? imageButton.AutomationId : (imageButton.Source as FileImageSource)?.File ?? "image";
-                    add("[ " + imageText + " ]");
+                    add("[ " + NameOf(imageButton) + " ]");
                     if (imageButton.IsEnabled)
-                        _targets.Add((imageText, imageButton.SendClicked));
+                        Target(imageButton, imageButton.SendClicked, cell);
                     return;
                 case Entry entry:
-                    Field(entry, entry.Placeholder, entry.IsPassword && !Blank(entry.Text) ? new string('*', entry.Text.Length) : entry.Text, add);
+                    Field(entry, entry.Placeholder, entry.IsPassword && !Blank(entry.Text) ? new string('*', entry.Text.Length) : entry.Text, add, cell);
                     return;
                 case Editor editor:
-                    Field(editor, editor.Placeholder, editor.Text, add);
+                    Field(editor, editor.Placeholder, editor.Text, add, cell);
                     return;
                 case SearchBar search:
-                    Field(search, search.Placeholder, search.Text, add);
+                    Field(search, search.Placeholder, search.Text, add, cell);
                     return;
                 case Picker picker:
-                    add((Blank(picker.Title) ? "choose" : picker.Title) + ": " + (picker.SelectedItem != null ? picker.ItemDisplayBinding == null ? picker.SelectedItem.ToString() : picker.Items.ElementAtOrDefault(picker.SelectedIndex) : "-"));
+                    Field(picker, picker.Title, picker.Items.ElementAtOrDefault(picker.SelectedIndex), add, cell);
+                    return;
+                case Slider slider:
+                    Field(slider, null, slider.Value.ToString(System.Globalization.CultureInfo.InvariantCulture), add, cell);
                     return;
                 case Switch toggle:
-                    add("switch " + (toggle.IsToggled ? "on" : "off") + (Blank(toggle.AutomationId) ? "" : " " + toggle.AutomationId));
+                    add("switch " + (toggle.IsToggled ? "on" : "off") + " " + NameOf(toggle));
+                    if (toggle.IsEnabled)
+                        Target(toggle, () => toggle.IsToggled = !toggle.IsToggled, cell);
                     return;
                 case CheckBox check:
-                    add((check.IsChecked ? "[x]" : "[ ]") + (Blank(check.AutomationId) ? "" : " " + check.AutomationId));
+                    add((check.IsChecked ? "[x]" : "[ ]") + " " + NameOf(check));
+                    if (check.IsEnabled)
+                        Target(check, () => check.IsChecked = !check.IsChecked, cell);
                     return;
                 case ActivityIndicator busy:
                     if (busy.IsRunning)
                         add("(loading...)");
                     return;
                 case WebView web:
-                    add("web page: " + ((web.Source as UrlWebViewSource)?.Url ?? "(html)"));
+                    add("web page: " + (WebPages.Url(web) ?? (web.Source as UrlWebViewSource)?.Url ?? "(html)"));
                     foreach (var text in (WebPages.Text(web) ?? "(loading...)").Split('\n').Take(30))
                         add("  " + text);
+                    foreach (var (text, follow) in WebPages.Links(web))
+                    {
+                        add("  [ " + text + " ]");
+                        Target(text, follow, cell);
+                    }
                     return;
                 case FlowListView flow:
                     WalkFlowList(flow);
@@ -252,23 +354,53 @@ namespace MobileHost
                     WalkItems(items);
                     return;
             }
-            if (element is View view && cell == null && TapFor(view) is Action viewTap && view is Layout && !Descendants(view).Any(HasText))
+            if (element is View view)
             {
-                // A tappable picture or shape without text: name it by AutomationId or class.
-                var name = Blank(view.AutomationId) ? view.GetType().Name : view.AutomationId;
-                add("[ " + name + " ]");
-                _targets.Add((name, viewTap));
+                if (view.GestureRecognizers.OfType<PanGestureRecognizer>().Any())
+                    _panned.Add(view);
+                if (OwnTap(view) is Action viewTap && !Descendants(view).Any(HasText))
+                {
+                    // A tappable picture or shape without text: name it by AutomationId, name or the label beside it.
+                    add("[ " + NameOf(view) + " ]");
+                    Target(view, viewTap, cell);
+                }
             }
             foreach (var child in ((IElementController)element).LogicalChildren.ToList())
                 Walk(child, cell);
         }
 
-        void Field(Element field, string placeholder, string value, Action<string> add)
+        void Target(string text, Action tap, List<string> cell)
+        {
+            _targets.Add((text, tap));
+            if (cell != null)
+                _targets.Add((text + " " + (_items.Count + 1), tap));
+        }
+
+        void Target(View view, Action tap, List<string> cell)
+        {
+            foreach (var name in Names(view))
+                Target(name, tap, cell);
+        }
+
+        static string NameOf(View view) => Names(view)[0];
+
+        /// <summary>The names a view without text goes by: its AutomationId, its x:Name, the label beside it, its picture and its class.</summary>
+        static List<string> Names(View view)
+        {
+            var beside = (view.Parent as Layout)?.Children.OfType<Label>().FirstOrDefault(l => l.IsVisible && !Blank(l.Text))?.Text;
+            var picture = view is Image image ? image.Source : (view as ImageButton)?.Source;
+            return new[] { view.AutomationId, view.StyleId, OneLine(beside), (picture as FileImageSource)?.File, view.GetType().Name }
+                .Where(n => !Blank(n)).Distinct().ToList();
+        }
+
+        void Field(Element field, string placeholder, string value, Action<string> add, List<string> cell)
         {
             // A field without placeholder or AutomationId goes by the text above it.
-            var name = !Blank(placeholder) ? placeholder : !Blank(field.AutomationId) ? field.AutomationId : _lastLabel ?? field.GetType().Name;
+            var name = !Blank(placeholder) ? placeholder : !Blank(field.AutomationId) ? field.AutomationId : _lastLabel ?? field.StyleId ?? field.GetType().Name;
             add(name + ": \"" + (value ?? "") + "\"" + (field is VisualElement v && !v.IsEnabled ? " (disabled)" : ""));
             _fields.Add((name, field));
+            if (cell != null)
+                _fields.Add((name + " " + (_items.Count + 1), field));
             if (!Blank(field.AutomationId) && field.AutomationId != name)
                 _fields.Add((field.AutomationId, field));
         }
@@ -290,14 +422,17 @@ namespace MobileHost
         static Action TapFor(Element element)
         {
             for (var e = element; e != null && !(e is Page) && !(e is Cell); e = e.Parent)
-            {
-                if (!(e is View v) || !v.IsEnabled)
-                    continue;
-                var taps = v.GestureRecognizers.OfType<TapGestureRecognizer>().Where(t => t.NumberOfTapsRequired <= 1).ToList();
-                if (taps.Count > 0)
-                    return () => taps.ForEach(t => t.SendTapped(v));
-            }
+                if (e is View v && OwnTap(v) is Action tap)
+                    return tap;
             return null;
+        }
+
+        static Action OwnTap(View view)
+        {
+            var taps = view.GestureRecognizers.OfType<TapGestureRecognizer>().Where(t => t.NumberOfTapsRequired <= 1).ToList();
+            if (!view.IsEnabled || taps.Count == 0)
+                return null;
+            return () => taps.ForEach(t => t.SendTapped(view));
         }
 
         void AddItem(List<string> texts, Action tap)
