@@ -44,7 +44,7 @@ namespace Bradetec.Libraries.Common.Helpers
 
         public static Task<T> LoadJson<T>(string json)
         {
-            return Task.Run(() => JsonConvert.DeserializeObject<T>(json, JsonSettings));
+            return Task.FromResult(JsonConvert.DeserializeObject<T>(json, JsonSettings));
         }
 
         public static Task<T> LoadJson<T>(Stream stream)
@@ -61,12 +61,12 @@ namespace Bradetec.Libraries.Common.Helpers
 
         public static Task<string> SaveBulk<T>(T obj)
         {
-            return Task.Run(() => JsonConvert.SerializeObject(obj, typeof(T), BulkSettings));
+            return Task.FromResult(JsonConvert.SerializeObject(obj, typeof(T), BulkSettings));
         }
 
         public static Task<T> LoadBulk<T>(string json)
         {
-            return Task.Run(() => JsonConvert.DeserializeObject<T>(json, BulkSettings));
+            return Task.FromResult(JsonConvert.DeserializeObject<T>(json, BulkSettings));
         }
     }
 }
