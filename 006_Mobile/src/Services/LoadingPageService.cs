@@ -1,23 +1,27 @@
 using System.Linq;
 using Mobile.Services;
+using Rg.Plugins.Popup.Extensions;
+using Rg.Plugins.Popup.Pages;
+using Rg.Plugins.Popup.Services;
 using Xamarin.Forms;
 
 [assembly: Dependency(typeof(LoadingPageService))]
 namespace Mobile.Services
 {
     /// <summary>
-    /// Shows the loading page as a modal page of the app's navigation. Without a page given to
-    /// InitLoadingPage, a page with a running activity indicator is used.
+    /// Shows the loading page as a popup over the app. Without a page given to InitLoadingPage, a
+    /// page with a running activity indicator is used; while it shows, the page stays the same.
     /// </summary>
     public class LoadingPageService : ILoadingPageService
     {
-        private ContentPage _loadingPage;
+        private PopupPage _loadingPage;
 
         public bool IsShowing { get; private set; }
 
         public void InitLoadingPage(ContentPage loadingPage = null)
         {
-            _loadingPage = loadingPage ?? new ContentPage
+            if (IsShowing) return;
+            _loadingPage = (PopupPage)loadingPage ?? new PopupPage
             {
                 BackgroundColor = Color.FromRgba(0, 0, 0, 0.4),
                 Content = new ActivityIndicator { IsRunning = true, HorizontalOptions = LayoutOptions.Center, VerticalOptions = LayoutOptions.Center }
@@ -33,7 +37,7 @@ namespace Mobile.Services
             if (navigation == null) return;
 
             IsShowing = true;
-            navigation.PushModalAsync(_loadingPage, false);
+            navigation.PushPopupAsync(_loadingPage, false);
         }
 
         public void HideLoadingPage()
@@ -41,10 +45,9 @@ namespace Mobile.Services
             if (!IsShowing) return;
 
             IsShowing = false;
-            var navigation = App.MainNavgation ?? Application.Current?.MainPage?.Navigation;
-            if (navigation != null && navigation.ModalStack.Contains(_loadingPage))
+            if (PopupNavigation.Instance.PopupStack.Contains(_loadingPage))
             {
-                navigation.PopModalAsync(false);
+                PopupNavigation.Instance.RemovePageAsync(_loadingPage, false);
             }
         }
     }
