@@ -12,12 +12,12 @@ namespace ApiServer
     public partial class MainApi
     {
         private static List<string> Skus(JObject body)
-            => body.SkuQuantities("Products", "Skus", "Sku").Keys.ToList();
+            => body.SkuQuantities("Products").Keys.ToList();
 
         private bool ContentCatalogueMatches(JObject body)
         {
             var tenant = Tenant(body);
-            return body.Int(tenant.ContentCatalogueId, "CatalogueId", "ContentCatalogueId") == tenant.ContentCatalogueId;
+            return body.Int(tenant.ContentCatalogueId, "CatalogueId") == tenant.ContentCatalogueId;
         }
 
         /// <summary>Categories holding any of the requested products, as a bare array.</summary>

@@ -1,5 +1,5 @@
 // Stands in for the app's main backend API (POST {base}{route}): settings, products, JWT, order start,
-// and the routing of every route spelling (library names, the app's names, debug names) to its job.
+// and the routing of each route name 003 gives (per environment) to its job.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -28,19 +28,18 @@ namespace ApiServer
             _blobs = blobs;
             _jwt = jwt;
             _routes = new Dictionary<string, Job>(StringComparer.OrdinalIgnoreCase);
-            Add(Settings, "Settings", "Config");
-            Add(Products, "Products", "Product");
-            Add(GenerateJwt, "GenerateJwt", "GetJwt");
+            Add(Settings, "Settings");
+            Add(Products, "Products");
+            Add(GenerateJwt, "GenerateJwt");
             Add(StartOrder, "OrderStarter", "StartOrder");
-            Add(VerifyAddress, "AddressVerification", "VerifyAddress");
-            Add(Categories, "Cards/Categories", "ContentCategories", "GetContent", "GetCategories");
-            Add(Themes, "Cards/Themes", "ContentThemes", "GetContentThemes", "Themes");
-            Add(ValidateThemes, "ThemeValidation", "ContentValidation", "ValidateThemes");
+            Add(VerifyAddress, "AddressVerification");
+            Add(Categories, "Cards/Categories", "GetCategories");
+            Add(Themes, "Cards/Themes", "Themes");
+            Add(ValidateThemes, "ThemeValidation");
             Add(ShippingCost, "ShippingCost", "GetShippingCost");
             Add(WarehouseTime, "WarehouseTime", "GetWarehouseTime");
             Add(Fulfillment, "Fulfillment", "GetFulfillment");
             Add(Stores, "Stores");
-            Add(RegionalPrice, "RegionalPrice");
             Add(Orders, "Orders");
             Add(OrderDetails, "OrderDetails");
             Add(PaymentDetails, "PaymentDetails");
@@ -56,8 +55,6 @@ namespace ApiServer
         {
             foreach (var name in names) _routes[name] = job;
         }
-
-        public IEnumerable<string> RouteNames => _routes.Keys;
 
         public async Task<IResult> Handle(HttpContext context, string route)
         {

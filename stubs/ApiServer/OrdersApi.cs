@@ -98,7 +98,7 @@ namespace ApiServer
 
         private async Task<(PlacedOrder Order, IResult Error)> OrderFor(JObject body)
         {
-            var orderId = body.Str("OrderId", "OrderID", "Id");
+            var orderId = body.Str("OrderId");
             if (orderId.Length == 0) return (null, Wire.Bad("OrderId is required."));
             var order = await ReadOrder(orderId);
             if (order == null) return (null, Wire.NotFound("No such order: " + orderId));
@@ -168,8 +168,7 @@ namespace ApiServer
         {
             var (order, error) = await OrderFor(body);
             if (error != null) return error;
-            var requested = (body.Get("ItemIds", "OrderItemIds", "Items", "ItemIDs", "OrderItems") as JArray ?? new JArray())
-                .Select(t => t is JObject o ? o.Str("ID", "Id") : t.ToString()).ToList();
+            var requested = (body.Get("ItemIds") as JArray ?? new JArray()).Select(t => t.ToString()).ToList();
             var cancel = requested.Where(id => order.Items.Any(i => i.Id == id) && Cancellable(order, id)).ToList();
             if (cancel.Count == 0)
                 return Wire.Bad("None of the items can be cancelled.");

@@ -27,9 +27,6 @@ namespace ApiServer
             public string Uid { get; set; }
             public string OrderId { get; set; }
             public decimal Amount { get; set; }
-            public string Vendor { get; set; }
-            public string Retailer { get; set; }
-            public string Language { get; set; }
         }
 
         /// <summary>POST {TotalAmount, OrderId, PaymentType, Language} with paymentVendor and retailer
@@ -56,9 +53,6 @@ namespace ApiServer
                 Uid = Guid.NewGuid().ToString("N"),
                 OrderId = orderId,
                 Amount = amount,
-                Vendor = context.Request.Headers["paymentVendor"].ToString(),
-                Retailer = context.Request.Headers["retailer"].ToString(),
-                Language = body.Str("Language"),
             };
             await _blobs.WriteText(BlobStore.Records, "payments/pending/" + pending.Uid + ".json", JsonConvert.SerializeObject(pending));
             context.Response.Headers["uid"] = pending.Uid;
@@ -91,12 +85,10 @@ namespace ApiServer
             var html = $@"<p>Order {WebUtility.HtmlEncode(pending.OrderId)}: {pending.Amount.ToString("0.00", CultureInfo.InvariantCulture)}</p>
 <form method=""post"" action=""/payment/vendor/pay"">
 <input type=""hidden"" name=""uId"" value=""{uid}"">
-<label>Card number <input name=""cardNumber"" value=""4111111111111111""></label>
-<label>Name on card <input name=""cardName"" value=""""></label>
-<label>Expiry (MM/YY) <input name=""expiry"" value=""12/30""></label>
+<label>Card number <input name=""cardNumber""></label>
+<label>Name on card <input name=""cardName""></label>
 <button type=""submit"">Pay</button>
 </form>
-<p><a href=""/payment/vendor/pay?uId={uid}"">Pay with the test card</a></p>
 <p><a href=""/payment/Return?action=cancel&amp;uID={uid}"">Cancel</a></p>";
             return Results.Content(Page("Card payment", html), "text/html");
         }
@@ -104,37 +96,32 @@ namespace ApiServer
         /// <summary>Set only by a test's own call; while false every card is declined.</summary>
         public static bool Authorises { get; set; }
 
-        /// <summary>Authorises the card (a Luhn-valid number with an expiry not in the past), stores the
-        /// transaction as the order's payment details, closes the request and returns to the app's
-        /// completion URL.</summary>
+        /// <summary>Declines unless a test has set Authorises; then stores the transaction as the order's
+        /// payment details (the app's order details show them), closes the request and returns to the
+        /// app's completion URL.</summary>
         public async Task<IResult> Pay(HttpContext context)
         {
-            string Field(string name)
-            {
-                if (context.Request.HasFormContentType && context.Request.Form.TryGetValue(name, out var v)) return v.ToString();
-                return context.Request.Query[name].ToString();
-            }
+            string Field(string name) => context.Request.HasFormContentType ? context.Request.Form[name].ToString() : string.Empty;
             var pending = await Pending(Field("uId"));
             if (pending == null)
                 return Results.Content(Page("Payment", "<p>This payment request is unknown or has expired.</p>"), "text/html", null, 404);
 
-            var number = new string((Field("cardNumber").Length > 0 ? Field("cardNumber") : "4111111111111111").Where(char.IsDigit).ToArray());
-            var expiry = Field("expiry").Length > 0 ? Field("expiry") : "12/30";
-            if (!Authorises || !Luhn(number) || !NotExpired(expiry))
+            if (!Authorises)
                 return Results.Redirect($"/payment/Return?code=005&message=Declined&uID={pending.Uid}");
 
+            var number = new string(Field("cardNumber").Where(char.IsDigit).ToArray());
+            var last4 = number.Substring(Math.Max(0, number.Length - 4));
             var now = DateTime.UtcNow;
             var details = new
             {
-                CardNumber = new string('*', number.Length - 4) + number.Substring(number.Length - 4),
-                CardNameLabel = Field("cardName").Length > 0 ? Field("cardName") : CardType(number) + " ending in " + number.Substring(number.Length - 4),
+                CardNumber = new string('*', number.Length - last4.Length) + last4,
+                CardNameLabel = Field("cardName").Length > 0 ? Field("cardName") : CardType(number) + " ending in " + last4,
                 CardType = CardType(number),
                 TransactionId = now.ToString("yyMMddHHmmssfff", CultureInfo.InvariantCulture),
                 TransactionDateStr = now.ToString("yyyy-MM-dd HH:mm", CultureInfo.InvariantCulture) + " UTC",
                 TransactionType = "Authorization",
                 ApprovalCode = Math.Abs(pending.Uid.GetHashCode() % 1000000).ToString("000000"),
                 Message = "Approved",
-                Amount = pending.Amount,
                 IsBillingAddressPresent = false,
                 BillingAddressLabel = string.Empty,
                 BillingAddressCityProvince = string.Empty,
@@ -153,28 +140,6 @@ namespace ApiServer
             return Results.Content(Page("Payment", "<p>" + text + "</p>"), "text/html");
         }
 
-        private static bool Luhn(string digits)
-        {
-            if (digits.Length < 12 || digits.Length > 19) return false;
-            int sum = 0;
-            for (int i = 0; i < digits.Length; i++)
-            {
-                int d = digits[digits.Length - 1 - i] - '0';
-                if (i % 2 == 1) { d *= 2; if (d > 9) d -= 9; }
-                sum += d;
-            }
-            return sum % 10 == 0;
-        }
-
-        private static bool NotExpired(string expiry)
-        {
-            var parts = expiry.Split('/');
-            if (parts.Length != 2 || !int.TryParse(parts[0], out var month) || !int.TryParse(parts[1], out var year) || month < 1 || month > 12)
-                return false;
-            var end = new DateTime(2000 + year % 100, month, 1).AddMonths(1);
-            return end > DateTime.UtcNow;
-        }
-
         private static string CardType(string number)
         {
             if (number.StartsWith("4")) return "Visa";
@@ -183,7 +148,7 @@ namespace ApiServer
             return "Card";
         }
 
-        public static string Page(string title, string body)
+        private static string Page(string title, string body)
             => $"<!DOCTYPE html><html><head><meta charset=\"utf-8\"><title>{WebUtility.HtmlEncode(title)}</title></head><body><h1>{WebUtility.HtmlEncode(title)}</h1>{body}</body></html>";
     }
 }

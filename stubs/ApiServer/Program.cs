@@ -4,7 +4,6 @@
 // Start it on a loopback port: dotnet ApiServer.dll --urls http://127.0.0.1:5000 (start.sh does, with Azurite).
 using System;
 using System.IO;
-using System.Linq;
 using System.Net;
 using System.Text.RegularExpressions;
 using Microsoft.AspNetCore.Builder;
@@ -12,7 +11,6 @@ using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.StaticFiles;
 using Microsoft.Extensions.FileProviders;
 using Microsoft.Extensions.Hosting;
-using Newtonsoft.Json;
 
 namespace ApiServer
 {
@@ -47,20 +45,11 @@ namespace ApiServer
             app.MapPost("/payment/token", (Delegate)((HttpContext context) => payment.Token(context)));
             app.MapGet("/payment/HostedPage", (Delegate)((HttpContext context) => payment.HostedPage(context)));
             app.MapGet("/payment/vendor/login", (Delegate)((HttpContext context) => payment.VendorLogin(context)));
-            app.MapMethods("/payment/vendor/pay", new[] { "GET", "POST" }, (Delegate)((HttpContext context) => payment.Pay(context)));
+            app.MapPost("/payment/vendor/pay", (Delegate)((HttpContext context) => payment.Pay(context)));
             app.MapGet("/payment/Return", (HttpContext context) => payment.Return(context));
 
             var helpFolder = Path.Combine(settings.DataFolder, "help");
             app.MapGet("/help/{culture}/Home/{page}", (string culture, string page) => HelpPage(helpFolder, culture, page));
-            app.MapGet("/help/Home/{page}", (string page) => HelpPage(helpFolder, "en-US", page));
-            app.MapPost("/help/{culture}/Home/Feedback", async (HttpContext context, string culture) =>
-            {
-                var form = await context.Request.ReadFormAsync();
-                var entry = form.ToDictionary(f => f.Key, f => f.Value.ToString());
-                entry["Culture"] = culture;
-                await blobs.WriteText(BlobStore.Records, "feedback/" + DateTime.UtcNow.ToString("yyyyMMddHHmmssfff") + ".json", JsonConvert.SerializeObject(entry));
-                return Results.Content(PaymentPages.Page("Feedback", "<p>Thank you for your feedback.</p>"), "text/html");
-            });
 
             var types = new FileExtensionContentTypeProvider();
             types.Mappings[".ttf"] = "font/ttf";

@@ -16,33 +16,25 @@ namespace ApiServer
         private class CartLine
         {
             public string Id;
-            public string Sku;
             public string TypeName;
             public int Quantity;
             public decimal Total;
         }
 
-        /// <summary>Cart lines from the first array member whose entries name a SKU; a line's total is
-        /// the one sent, else the catalogue's tier price for its quantity.</summary>
+        /// <summary>Cart lines from the request's Items, with the totals the app sends.</summary>
         private List<CartLine> Lines(JObject body)
         {
-            var shipToHome = body.Get("ShipToHome", "IsShipToHome")?.Type == JTokenType.Boolean && (bool)body.Get("ShipToHome", "IsShipToHome");
-            var array = body.Properties().Select(p => p.Value).OfType<JArray>()
-                .FirstOrDefault(a => a.OfType<JObject>().Any(o => o.Str("Sku", "ProductSku", "ProductKey").Length > 0)) ?? new JArray();
             var lines = new List<CartLine>();
-            foreach (var o in array.OfType<JObject>())
+            foreach (var o in (body.Get("Items") as JArray ?? new JArray()).OfType<JObject>())
             {
-                var found = _catalogue.FindProduct(o.Str("Sku", "ProductSku", "ProductKey"));
+                var found = _catalogue.FindProduct(o.Str("Sku"));
                 if (found.Product == null) continue;
-                var quantity = o.Int(1, "Quantity", "Qty", "DisplayQuantity");
-                var total = o.Get("TotalPrice", "Total", "UnitTotal");
                 lines.Add(new CartLine
                 {
-                    Id = o.Str("Id", "GUID", "Guid"),
-                    Sku = found.Product.Sku,
+                    Id = o.Str("Id"),
                     TypeName = found.Type.Name,
-                    Quantity = quantity,
-                    Total = total != null ? (decimal)total : TierPrices.Total(found.Product.Tiers(shipToHome), quantity),
+                    Quantity = o.Int(1, "Quantity"),
+                    Total = (decimal?)o.Get("TotalPrice") ?? 0m,
                 });
             }
             return lines;
@@ -141,7 +133,7 @@ namespace ApiServer
 
         private Task<IResult> ApplyPromo(HttpContext context, JObject body)
         {
-            var code = body.Str("PromoCode", "Code", "Promo");
+            var code = body.Str("PromoCode");
             var promo = FindPromo(code);
             var codes = SentCodes(body);
             var lines = Lines(body);
@@ -161,7 +153,7 @@ namespace ApiServer
 
         private Task<IResult> RemovePromo(HttpContext context, JObject body)
         {
-            var code = body.Str("PromoCode", "Code", "Promo");
+            var code = body.Str("PromoCode");
             var codes = SentCodes(body).Where(c => !c.Equals(code, StringComparison.OrdinalIgnoreCase)).ToList();
             return Task.FromResult(Respond(codes, Lines(body), new Dictionary<string, string> { ["Promo code"] = $"\"{code}\" was removed." }));
         }
@@ -172,7 +164,7 @@ namespace ApiServer
         /// <summary>Title and text pairs: a balance code's remaining balance after what the sent discounts use.</summary>
         private Task<IResult> CheckBalance(HttpContext context, JObject body)
         {
-            var code = body.Str("PromoCode", "Code", "Promo");
+            var code = body.Str("PromoCode");
             var promo = FindPromo(code);
             if (promo == null || promo.Type != CreditBalance)
                 return Task.FromResult(Wire.NotFound("No balance for this code."));

@@ -75,7 +75,7 @@ namespace ApiServer
         /// quantities given; a speed's cost is waived above its free-shipping subtotal.</summary>
         private Task<IResult> ShippingCost(HttpContext context, JObject body)
         {
-            var products = body.SkuQuantities("Products", "Items");
+            var products = body.SkuQuantities("Products");
             var culture = Culture(body);
             var source = SourceDate(body);
             var unknown = products.Keys.Where(s => _catalogue.FindProduct(s).Product == null).ToList();
@@ -138,10 +138,10 @@ namespace ApiServer
         /// hours, the rest after a sent-to-store delivery.</summary>
         private Task<IResult> WarehouseTime(HttpContext context, JObject body)
         {
-            var store = FindStore(body.Str("PickupLocation", "StoreId", "Store"));
+            var store = FindStore(body.Str("PickupLocation"));
             if (store == null)
                 return Task.FromResult(Wire.NotFound("No such store."));
-            var products = body.SkuQuantities("Products", "Items");
+            var products = body.SkuQuantities("Products");
             var culture = Culture(body);
             var source = SourceDate(body);
             var types = products.Keys.Select(s => _catalogue.FindProduct(s)).Where(x => x.Product != null).ToList();
@@ -174,8 +174,8 @@ namespace ApiServer
         private Task<IResult> Fulfillment(HttpContext context, JObject body)
         {
             var tenant = Tenant(body);
-            var location = body.Str("PickupLocation", "Location", "StoreId");
-            var products = body.SkuQuantities("Products", "Skus", "Items");
+            var location = body.Str("PickupLocation");
+            var products = body.SkuQuantities("Products");
             var result = new Dictionary<string, int>();
             if (location.Equals("ShipToHome", StringComparison.OrdinalIgnoreCase))
             {
@@ -200,78 +200,38 @@ namespace ApiServer
             return Task.FromResult(Wire.Json(new { PickupLocation = location, Fulfillment = result }));
         }
 
-        /// <summary>The tenant country's stores, nearest first from a position, or those matching an
-        /// address search (postal code prefix, city or name), else all of them.</summary>
+        /// <summary>The tenant country's stores matching an address search (postal code prefix, city or
+        /// name), else all of them.</summary>
         private Task<IResult> Stores(HttpContext context, JObject body)
         {
             var country = Tenant(body).Country;
             var baseUrl = Base(context);
             var stores = _catalogue.Stores.Where(s => s.Country == country).ToList();
-            var lat = body.Get("Latitude", "Lat");
-            var lon = body.Get("Longitude", "Lng", "Lon");
-            IEnumerable<(StoreInfo Store, double? Distance)> found;
-            if (lat != null && lon != null)
+            var query = body.Str("Address").Trim();
+            var matches = stores.Where(s => query.Length > 0 && (
+                s.PostalCode.Replace(" ", "").StartsWith(query.Replace(" ", "").Substring(0, Math.Min(3, query.Replace(" ", "").Length)), StringComparison.OrdinalIgnoreCase)
+                || query.IndexOf(s.City, StringComparison.OrdinalIgnoreCase) >= 0
+                || s.City.IndexOf(query, StringComparison.OrdinalIgnoreCase) >= 0
+                || s.PlaceName.IndexOf(query, StringComparison.OrdinalIgnoreCase) >= 0)).ToList();
+            var selected = body.Str("PickupLocation");
+            return Task.FromResult(Wire.Json((matches.Any() ? matches : stores).Select(s => new
             {
-                double la = (double)lat, lo = (double)lon;
-                found = stores.Select(s => (s, (double?)DistanceKm(la, lo, s.Latitude, s.Longitude))).OrderBy(x => x.Item2);
-            }
-            else
-            {
-                var query = body.Str("Address", "Query", "SearchText", "PostalCode", "City").Trim();
-                var matches = stores.Where(s => query.Length > 0 && (
-                    s.PostalCode.Replace(" ", "").StartsWith(query.Replace(" ", "").Substring(0, Math.Min(3, query.Replace(" ", "").Length)), StringComparison.OrdinalIgnoreCase)
-                    || query.IndexOf(s.City, StringComparison.OrdinalIgnoreCase) >= 0
-                    || s.City.IndexOf(query, StringComparison.OrdinalIgnoreCase) >= 0
-                    || s.PlaceName.IndexOf(query, StringComparison.OrdinalIgnoreCase) >= 0)).ToList();
-                found = (matches.Any() ? matches : stores).Select(s => (s, (double?)null));
-            }
-            var selected = body.Str("PickupLocation", "SelectedStore");
-            return Task.FromResult(Wire.Json(found.Select(x => new
-            {
-                x.Store.Id,
-                StoreNumber = int.TryParse(x.Store.Id, out var n) ? n : 0,
-                x.Store.PlaceName,
-                x.Store.AddressSummary,
-                x.Store.Street,
-                x.Store.City,
-                x.Store.Province,
-                x.Store.PostalCode,
-                x.Store.Country,
-                x.Store.Latitude,
-                x.Store.Longitude,
-                x.Store.Phone,
-                x.Store.ProductTypes,
-                Distance = x.Distance.HasValue ? Math.Round(x.Distance.Value, 1) : (double?)null,
+                s.Id,
+                StoreNumber = int.TryParse(s.Id, out var n) ? n : 0,
+                s.PlaceName,
+                s.AddressSummary,
+                s.Street,
+                s.City,
+                s.Province,
+                s.PostalCode,
+                s.Country,
+                s.Latitude,
+                s.Longitude,
+                s.Phone,
+                s.ProductTypes,
                 MapImage = baseUrl + "/content/images/map.jpg",
-                Selected = x.Store.Id == selected,
+                Selected = s.Id == selected,
             })));
-        }
-
-        private static double DistanceKm(double lat1, double lon1, double lat2, double lon2)
-        {
-            double Rad(double d) => d * Math.PI / 180;
-            var a = Math.Pow(Math.Sin(Rad(lat2 - lat1) / 2), 2)
-                + Math.Cos(Rad(lat1)) * Math.Cos(Rad(lat2)) * Math.Pow(Math.Sin(Rad(lon2 - lon1) / 2), 2);
-            return 6371 * 2 * Math.Atan2(Math.Sqrt(a), Math.Sqrt(1 - a));
-        }
-        #endregion
-
-        #region Regional prices
-        /// <summary>The tier prices of the requested products (all when none are named).</summary>
-        private Task<IResult> RegionalPrice(HttpContext context, JObject body)
-        {
-            var skus = body.SkuQuantities("Products", "Skus", "Items");
-            var products = _catalogue.AllProducts()
-                .Where(x => skus.Count == 0 || skus.ContainsKey(x.Product.Sku))
-                .Select(x => new
-                {
-                    x.Product.Sku,
-                    TierPrice = x.Product.TierPrice,
-                    ShipToHomeTierPrice = x.Product.Tiers(true),
-                    UnitPrice = (double)TierPrices.Total(x.Product.TierPrice, 1),
-                    ShipToHomeUnitPrice = (double)TierPrices.Total(x.Product.Tiers(true), 1),
-                });
-            return Task.FromResult(Wire.Json(products));
         }
         #endregion
     }

@@ -64,7 +64,7 @@ namespace ApiServer
             return token != null && int.TryParse(token.ToString(), out var value) ? value : fallback;
         }
 
-        /// <summary>SKU with quantity from "Products"-like members: {sku: qty}, [sku], or [{Sku, Quantity}].</summary>
+        /// <summary>SKU with quantity from "Products"-like members: {sku: qty} or [sku].</summary>
         public static Dictionary<string, int> SkuQuantities(this JObject body, params string[] names)
         {
             var result = new Dictionary<string, int>(StringComparer.OrdinalIgnoreCase);
@@ -76,20 +76,10 @@ namespace ApiServer
             }
             else if (token is JArray list)
             {
-                foreach (var item in list)
+                foreach (var item in list.Where(i => i.Type == JTokenType.String))
                 {
-                    if (item is JObject o)
-                    {
-                        var sku = o.Str("Sku", "ProductSku", "ProductKey", "Key");
-                        if (sku.Length == 0) continue;
-                        result.TryGetValue(sku, out var have);
-                        result[sku] = have + o.Int(1, "Quantity", "Qty", "Value");
-                    }
-                    else if (item.Type == JTokenType.String)
-                    {
-                        result.TryGetValue(item.ToString(), out var have);
-                        result[item.ToString()] = have + 1;
-                    }
+                    result.TryGetValue(item.ToString(), out var have);
+                    result[item.ToString()] = have + 1;
                 }
             }
             return result;
