@@ -121,7 +121,6 @@ namespace MobileHost
                 case "show":
                     return null;
                 case "quit":
-                case "exit":
                     Quit();
                     return null;
                 case "tap":

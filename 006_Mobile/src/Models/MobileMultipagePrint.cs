@@ -6,9 +6,5 @@ namespace Mobile.Models
     /// </summary>
     public class MobileMultipagePrint : MobilePrint
     {
-        /// <summary>
-        /// The editor's id of the book, -1 when the template name is not one.
-        /// </summary>
-        public int PhotobookId => int.TryParse(Template?.Name, out var id) ? id : -1;
     }
 }

@@ -13,8 +13,6 @@ namespace Mobile.Models
         public string Quantity { get; set; }
         public decimal Price { get; set; }
 
-        public string PriceText => App.TenantContext.FormatPrice(Price);
-
         public bool Selected
         {
             get => _selected;

@@ -1,5 +1,3 @@
-using System;
-
 namespace Mobile.Models
 {
     /// <summary>
@@ -7,7 +5,6 @@ namespace Mobile.Models
     /// </summary>
     public class UploadedAsset
     {
-        public Guid PhotoGuid { get; set; }
         public string Path { get; set; }
         public string Name { get; set; }
         public long Size { get; set; }

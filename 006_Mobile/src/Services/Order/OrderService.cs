@@ -1,17 +1,9 @@
-using Bradetec.Libraries.Common.Interfaces.Repositories;
-
 namespace Mobile.Services.Order
 {
     /// <summary>
-    /// Orders kept by the order repository.
+    /// The order service the container gives the order views; it has no calls of its own.
     /// </summary>
     public class OrderService : IOrderService
     {
-        private readonly IOrderRepository _orderRepository;
-
-        public OrderService(IOrderRepository orderRepository)
-        {
-            _orderRepository = orderRepository;
-        }
     }
 }
