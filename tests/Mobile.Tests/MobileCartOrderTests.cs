@@ -114,14 +114,16 @@ namespace Mobile.Tests
         {
             var cartService = App.Container.GetInstance<ICartService>();
             await cartService.Clear();
+            await cartService.Load();
 
             var small = NewPrint(cartService, Print4x6);
             var large = NewPrint(cartService, Print5x7);
             await cartService.AddToCart(small);
             await cartService.AddToCart(large);
-            small.RelativeQuantity = 100;
-            cartService.CurrentCart.UpdateUnitPrice(small);
             await cartService.RemoveSingleItem(large);
+            // As the cart page commits a quantity: the rows are laid out again, nothing saves.
+            small.RelativeQuantity = 100;
+            cartService.CurrentCart.SetupPrintGlobalQuantities();
             cartService.RefreshTotals();
 
             Assert.Equal(25.00m, cartService.CurrentCart.SubTotal);

@@ -144,12 +144,15 @@ namespace Mobile.Tests
             await cartService.Clear();
             var print = Card(3);
             print.Product.Type = new ProductType { Id = 1, Name = ProductType.Print };
+            var vm = new CartLandingPageViewModel(new TestNavigation());
+            var raised = new List<string>();
+            vm.PropertyChanged += (sender, e) => raised.Add(e.PropertyName);
+
             await cartService.AddToCart(print);
             await cartService.AddToCart(Card(25));
-            var vm = new CartLandingPageViewModel(new TestNavigation());
 
-            vm.UpdateTotals();
-
+            Assert.Contains(nameof(vm.CartSubTotal), raised);
+            Assert.Contains(nameof(vm.ProductsVisible), raised);
             Assert.Single(vm.GetPrintItems());
             Assert.True(vm.ProductsVisible);
             Assert.Equal(28, vm.CurrentCart.TotalItemsInCart);

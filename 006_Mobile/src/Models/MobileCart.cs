@@ -31,6 +31,9 @@ namespace Mobile.Models
         private decimal _subTotal;
         private decimal _tax;
         private decimal _total;
+        private FinishType _printFinish = FinishType.Gloss;
+        private bool _printBorder;
+        private bool _printAutoCorrect = true;
 
         public event CartCountChanged OnCartCountChanged;
 
@@ -65,9 +68,9 @@ namespace Mobile.Models
 
         public StartOrderResult StartOrderResult { get; set; }
 
-        public FinishType PrintFinish { get; set; } = FinishType.Gloss;
-        public bool PrintBorder { get; set; }
-        public bool PrintAutoCorrect { get; set; } = true;
+        public FinishType PrintFinish { get => _printFinish; set => SetProperty(ref _printFinish, value); }
+        public bool PrintBorder { get => _printBorder; set => SetProperty(ref _printBorder, value); }
+        public bool PrintAutoCorrect { get => _printAutoCorrect; set => SetProperty(ref _printAutoCorrect, value); }
 
         public decimal TaxRate { get; set; }
         public decimal ShippingTaxRate { get; set; }
@@ -183,10 +186,12 @@ namespace Mobile.Models
         /// <summary>
         /// Lays the rows out again: the top row, then per product type a header and its items;
         /// the prints are followed by the print options, the quantity per size and the size button.
+        /// The items are then told as changed, so that a new quantity is kept.
         /// </summary>
         public void SetupPrintGlobalQuantities()
         {
             RebuildCells(GetAllItems());
+            OnPropertyChanged(nameof(Items));
         }
 
         private void RebuildCells(List<MobilePrint> items)

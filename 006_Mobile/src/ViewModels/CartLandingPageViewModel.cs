@@ -33,6 +33,11 @@ namespace Mobile.ViewModels
             Navigation = navigation;
             BackToHomeCommand = new Command(async () => await GoToHome(), () => AreButtonsEnabled);
             GoToShippingCommand = new Command(async () => await GoToShipping(), () => AreButtonsEnabled);
+            CurrentCart.PropertyChanged += (sender, e) =>
+            {
+                OnPropertyChanged(nameof(CartSubTotal));
+                OnPropertyChanged(nameof(ProductsVisible));
+            };
         }
 
         public MobileCart CurrentCart => _cartService.CurrentCart;
@@ -78,6 +83,7 @@ namespace Mobile.ViewModels
         public void UpdateTotals()
         {
             _cartService.RefreshTotals();
+            _cartService.Save();
             OnPropertyChanged(nameof(CartSubTotal));
             OnPropertyChanged(nameof(ProductsVisible));
         }

@@ -77,6 +77,9 @@ namespace Mobile.Services.Cart
 
             CurrentCart = cart;
             CurrentCart.RefreshTotals();
+            // Rows laid out again after a quantity change, and print options, are kept at once.
+            var kept = new[] { nameof(MobileCart.Items), nameof(MobileCart.PrintFinish), nameof(MobileCart.PrintBorder), nameof(MobileCart.PrintAutoCorrect) };
+            CurrentCart.PropertyChanged += (sender, e) => { if (kept.Contains(e.PropertyName)) Save(); };
         }
 
         /// <summary>
