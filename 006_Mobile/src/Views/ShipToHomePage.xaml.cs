@@ -105,6 +105,14 @@ namespace Mobile.Views
                 return;
             }
 
+            // A refused address stays on the page to be corrected.
+            if (!response.Valid)
+            {
+                SetActivityIndicator(false);
+                await DisplayAlert(AppResources.AddressVerification, AppResources.AccurateAddress, AppResources.OK);
+                return;
+            }
+
             if (response.SuggestedAdds != null && response.SuggestedAdds.Count > 0)
             {
                 SetActivityIndicator(false);
