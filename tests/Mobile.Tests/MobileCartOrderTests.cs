@@ -11,6 +11,7 @@ using System.Threading.Tasks;
 using Bradetec.Libraries.Common.Interfaces.Repositories;
 using Bradetec.Libraries.Common.Models.Content;
 using Bradetec.Libraries.Common.Models.Product;
+using Bradetec.Libraries.Common.Models.Promo;
 using Bradetec.Libraries.ServiceApi;
 using Bradetec.Libraries.ServiceApi.Enumerations;
 using Bradetec.Libraries.ServiceApi.Interfaces;
@@ -157,6 +158,25 @@ namespace Mobile.Tests
 
             Assert.Equal(0.25m, cart.GetUnitPrice(first));
             Assert.Equal(25.00m, cart.SubTotal);
+        }
+
+        [Fact]
+        public void PromoAnswerLowersTheTotalByItsDiscountItsShippingShareAndWhatABalancePays()
+        {
+            var cart = new MobileCart { ShippingCost = 4.99m };
+            var print = NewPrint(App.Container.GetInstance<ICartService>(), Print4x6);
+            print.RelativeQuantity = 10;
+            cart.Add(print);
+
+            cart.SaveAppliedDiscount(new List<DiscountModel>
+            {
+                new DiscountModel { PromoCode = "SAVE10", TotalDiscount = 0.29 },
+                new DiscountModel { PromoCode = "SHIPFREE", ShippingDiscountPercent = 100 },
+                new DiscountModel { PromoCode = "GIFT25", TotalityDiscount = 1.00 },
+            });
+
+            Assert.Equal(2.90m, cart.SubTotal);
+            Assert.Equal(2.90m - 0.29m - 1.00m, cart.Total);
         }
 
         [Fact]

@@ -31,6 +31,7 @@ namespace Mobile.Models
         private decimal _subTotal;
         private decimal _tax;
         private decimal _total;
+        private bool _keyboardPrompted;
 
         public event CartCountChanged OnCartCountChanged;
 
@@ -82,7 +83,7 @@ namespace Mobile.Models
 
         public bool OrderPaymentAuth { get; set; }
         public bool OrderVerified { get; set; }
-        public bool KeyboardPrompted { get; set; }
+        public bool KeyboardPrompted { get => _keyboardPrompted; set => SetProperty(ref _keyboardPrompted, value); }
         public bool ContinueWithSuggestedAddress { get; set; }
         public bool ContinueWithEnteredAddress { get; set; }
         public bool UploadImagesToPhotoCenter { get; set; }
@@ -104,6 +105,9 @@ namespace Mobile.Models
 
         [JsonIgnore]
         public string BillToSummary => BillTo == null ? string.Empty : BillTo.Summary(false, true);
+
+        [JsonIgnore]
+        public string ShipToSummary => ShipTo == null ? string.Empty : ShipTo.Summary(true, false);
 
         public bool IsShipToHome() => PickupLocation == ShipToHomeLocation;
 
@@ -246,17 +250,20 @@ namespace Mobile.Models
         }
 
         /// <summary>
-        /// Sub-total of the items, less discounts, plus shipping, plus the taxes on both.
+        /// Sub-total of the items, less discounts, plus shipping less its discount, plus the taxes
+        /// on both, less what balance codes (gift cards) pay.
         /// </summary>
         public void RefreshTotals()
         {
             var items = GetAllItems();
             foreach (var print in items) print.UnitPrice = GetUnitPrice(print);
 
+            var discounts = Discounts ?? new List<DiscountModel>();
             SubTotal = items.Sum(p => p.UnitPrice * p.RelativeQuantity);
             var discounted = Math.Max(0, SubTotal - TotalDiscount);
-            Tax = Math.Round(discounted * TaxRate + ShippingCost * ShippingTaxRate, 2, MidpointRounding.AwayFromZero);
-            Total = discounted + ShippingCost + Tax;
+            var shipping = ShippingCost * (1 - Math.Min(100, (decimal)discounts.Sum(d => d.ShippingDiscountPercent)) / 100);
+            Tax = Math.Round(discounted * TaxRate + shipping * ShippingTaxRate, 2, MidpointRounding.AwayFromZero);
+            Total = Math.Max(0, discounted + shipping + Tax - (decimal)discounts.Sum(d => d.TotalityDiscount));
         }
 
         public void SaveAppliedDiscount(IList<DiscountModel> discounts)

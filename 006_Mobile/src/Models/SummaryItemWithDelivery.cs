@@ -7,6 +7,5 @@ namespace Mobile.Models
     public class SummaryItemWithDelivery : SummaryItem
     {
         public double SummaryTotalPrice { get; set; }
-        public bool IsCancelled { get; set; }
     }
 }

@@ -49,6 +49,7 @@ namespace Mobile.Views
             PaymentAuth = App.CartLandingPage.CurrentCart.OrderPaymentAuth;
             InitializeComponent ();
             vm = new VerifyOrderPageViewModel();
+            OrderSummary.BindingContext = vm;
             Title = AppResources.VerifyOrder;
             Helpers.ViewModel.SetupCartIcon(this, CartToolbarItem);
             CompleteWorkflow.BindingContext = new CommonViewModel();
