@@ -35,14 +35,14 @@ namespace Mobile.ViewModels
 
         public string FirstName
         {
-            get => string.IsNullOrEmpty(_accountInfo.ShippingFirstName) ? _accountInfo.FirstName : _accountInfo.ShippingFirstName;
-            set { _accountInfo.ShippingFirstName = value; OnPropertyChanged(); }
+            get => _accountInfo.FirstName;
+            set { _accountInfo.FirstName = value; OnPropertyChanged(); }
         }
 
         public string LastName
         {
-            get => string.IsNullOrEmpty(_accountInfo.ShippingLastName) ? _accountInfo.LastName : _accountInfo.ShippingLastName;
-            set { _accountInfo.ShippingLastName = value; OnPropertyChanged(); }
+            get => _accountInfo.LastName;
+            set { _accountInfo.LastName = value; OnPropertyChanged(); }
         }
 
         public string Street

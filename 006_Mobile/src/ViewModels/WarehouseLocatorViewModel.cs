@@ -4,6 +4,7 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Input;
+using Bradetec.Libraries.Common.Models.Order;
 using Bradetec.Libraries.ServiceApi.Enumerations;
 using Bradetec.Libraries.ServiceApi.Interfaces;
 using Mobile.Localization.Resx;
@@ -99,6 +100,8 @@ namespace Mobile.ViewModels
 
             var cart = _cartService.CurrentCart;
             cart.PickupLocation = store.Id;
+            // For a pickup the ship-to is the store.
+            cart.ShipTo = new JALVIBEXOrderCustomer { FirstName = store.PlaceName, Street = store.Street, City = store.City, Province = store.Province, PostalCode = store.PostalCode, HomePhone = store.Phone };
             await _cartService.Save();
             bool orderStarted = await cart.StartOrder();
 
