@@ -122,10 +122,20 @@ namespace ApiServer
                     CreationDateTime = order.OrderText == null ? order.Start.Created : order.Placed,
                     PreviewPath = await PreviewPath(id),
                     Status = OrderStatusOf(order),
-                    OrderData = order.OrderText == null ? null : OrderXml.FromJson(order.OrderText),
+                    OrderData = order.OrderText == null ? null : OrderXml.FromJson(WithItemStatus(order)),
                     PaymentData = await PaymentData(id),
                 }
             });
+        }
+
+        /// <summary>The placed order with the status of its cancelled items.</summary>
+        private string WithItemStatus(PlacedOrder order)
+        {
+            if (order.Cancelled.Count == 0 || OrderXml.IsXml(order.OrderText)) return order.OrderText;
+            var json = JsonConvert.DeserializeObject<JObject>(order.OrderText, new JsonSerializerSettings { DateParseHandling = DateParseHandling.None });
+            foreach (var item in (json["OrderItems"] as JArray ?? new JArray()).OfType<JObject>())
+                if (order.Cancelled.Contains((string)item["ID"])) item["Status"] = Status("Cancelled");
+            return json.ToString(Formatting.None);
         }
 
         private async Task<IResult> PaymentDetails(HttpContext context, JObject body)
