@@ -23,8 +23,11 @@ namespace MobileHost
         /// <summary>The alerts and action sheets (AlertArguments, ActionSheetArguments) open over the app, newest last.</summary>
         public static readonly List<object> Dialogs = new List<object>();
 
-        /// <summary>How long the app must stay quiet before the screen is printed; at most SettleTimeout is waited.</summary>
-        public static TimeSpan Quiet = TimeSpan.FromMilliseconds(int.TryParse(Environment.GetEnvironmentVariable("MOBILEHOST_QUIET_MS"), out var ms) ? ms : 500);
+        /// <summary>
+        /// How long the app must stay quiet before the screen is printed, a user's pace between two
+        /// steps (the app checks a field 700 ms after its last change); at most SettleTimeout is waited.
+        /// </summary>
+        public static TimeSpan Quiet = TimeSpan.FromMilliseconds(int.TryParse(Environment.GetEnvironmentVariable("MOBILEHOST_QUIET_MS"), out var ms) ? ms : 1000);
 
         public static TimeSpan SettleTimeout = TimeSpan.FromSeconds(60);
 
