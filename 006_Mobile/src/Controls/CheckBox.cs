@@ -12,7 +12,7 @@ namespace Mobile.Controls
     {
         public static readonly BindableProperty CheckedProperty =
             BindableProperty.Create(nameof(Checked), typeof(bool), typeof(CheckBox), false, BindingMode.TwoWay,
-                propertyChanged: (b, o, n) => ((CheckBox)b).OnCheckedChanged((bool)n));
+                propertyChanged: (b, o, n) => ((CheckBox)b).Text = (bool)n ? "\u2713" : string.Empty);
 
         public static readonly BindableProperty CheckedCommandProperty =
             BindableProperty.Create(nameof(CheckedCommand), typeof(ICommand), typeof(CheckBox), null);
@@ -22,7 +22,7 @@ namespace Mobile.Controls
         public CheckBox()
         {
             Text = string.Empty;
-            Clicked += (s, e) => Checked = !Checked;
+            Clicked += (s, e) => OnCheckedChanged(Checked = !Checked);
         }
 
         public bool Checked
@@ -45,7 +45,6 @@ namespace Mobile.Controls
 
         void OnCheckedChanged(bool value)
         {
-            Text = value ? "\u2713" : string.Empty;
             CheckedChanged?.Invoke(this, EventArgs.Empty);
             if (CheckedCommand != null && CheckedCommand.CanExecute(value))
                 CheckedCommand.Execute(value);
