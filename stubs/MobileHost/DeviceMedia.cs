@@ -50,7 +50,7 @@ namespace MobileHost
                     Path = folder,
                     RepositorySource = RepositorySource.Device,
                     MediaSource = MediaSource.Device,
-                    DateModified = new DateTimeOffset(File.GetLastWriteTimeUtc(files[0])).ToUnixTimeSeconds()
+                    DateModified = File.GetLastWriteTime(files[0]).Ticks
                 };
                 foreach (var file in files)
                 {

@@ -276,6 +276,7 @@ namespace Mobile.Tests
 
             Assert.Equal(3, photos.Count);
             Assert.Equal(photos[0].Size, bytes.Length);
+            Assert.True(DateTime.ParseExact(new UIAlbum(summer).AlbumDateStr, "MMM dd, yyyy", null).Year > 2000);
         }
 
         [Theory]

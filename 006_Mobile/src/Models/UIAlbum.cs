@@ -29,10 +29,10 @@ namespace Mobile.Models
         public string NumPhotosStr => Album.Photos.Count > 0 ? Album.Photos.Count.ToString() : string.Empty;
 
         /// <summary>
-        /// The last change of the album (Unix seconds) as a local date, e.g. "Jan 03, 2024".
+        /// The last change of the album (DateTime ticks) as a date, e.g. "Jan 03, 2024".
         /// </summary>
         public string AlbumDateStr => Album.DateModified > 0
-            ? DateTimeOffset.FromUnixTimeSeconds(Album.DateModified).LocalDateTime.ToString("MMM dd, yyyy")
+            ? new DateTime(Album.DateModified).ToString("MMM dd, yyyy")
             : string.Empty;
     }
 }
