@@ -25,6 +25,7 @@ using Mobile.Helpers;
 using Mobile.Models;
 using Mobile.Models.Functions;
 using Mobile.Services;
+using Mobile.Services.Auth;
 using Mobile.Services.Config;
 using Mobile.Services.Cart;
 using Mobile.Services.Content;
@@ -178,6 +179,9 @@ namespace Mobile.Tests
                     url => Assert.StartsWith(_server.BaseUrl + "/payment/", url));
                 using var http = new HttpClient();
                 Assert.Equal(HttpStatusCode.OK, (await http.GetAsync(Settings.GetPhotoHelpUrl(Settings.UrlHelpContentHelp))).StatusCode);
+                var google = new GooglePhotoAuthService();
+                google.CreateAuthenticator();
+                Assert.NotNull(google.Authenticator);
             }
             finally
             {

@@ -92,7 +92,7 @@ namespace Mobile.Helpers
         private static readonly string GooglePhotosAppIdKeyDefault = string.Empty;
 
         private static string GooglePhotosRedirectUrlKey = "googlephotos_redirect_url";
-        private static readonly string GooglePhotosRedirectUrlKeyDefault = "com.googleusercontent.apps.YOUR_GOOGLE_CLIENT_ID:/oauth2redirect";
+        private static readonly string GooglePhotosRedirectUrlKeyDefault = "com.googleusercontent.apps.YOUR-GOOGLE-CLIENT-ID:/oauth2redirect";
 
         public const string GooglePhotosScope = "https://www.googleapis.com/auth/photoslibrary.readonly";
 
