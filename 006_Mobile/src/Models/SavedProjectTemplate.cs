@@ -14,6 +14,8 @@ namespace Mobile.Models
         public Theme Theme { get; set; }
         public DateTime CreationDate { get; set; }
 
+        public string Date => CreationDate.ToLocalTime().ToString("MMM dd, yyyy");
+
         /// <summary>
         /// JPEG bytes of the front surface; written to PreviewPath when the project is saved.
         /// </summary>

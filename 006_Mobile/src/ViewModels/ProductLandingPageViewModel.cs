@@ -30,6 +30,10 @@ namespace Mobile.ViewModels
 
         public ICommand GoToProductEditPageCommand { get; }
 
+        public bool HasSavedProjects => ProductType?.Attributes.SavedProjects(App.CultureInfo.Name) ?? false;
+
+        public ICommand GoToProjectsPageCommand => new Command(() => Navigation.PushAsync(new Views.ProjectsPage()));
+
         public void GoToProductEditPage()
         {
             if (ProductType.IsType(ProductType.PhotoBook))
