@@ -327,7 +327,7 @@ namespace Mobile.ViewModels
             IsBusy = true;
             bool isAnyProjectsMarked = false;
             ObservableRangeCollection<SavedProjectTemplate> temp = new ObservableRangeCollection<SavedProjectTemplate>();
-            foreach (SavedProjectTemplate savedProject in savedProjects)
+            foreach (SavedProjectTemplate savedProject in savedProjects.ToList())
             {
                 temp.Add(savedProject);
                 if (!SavedProjectHasNullProperties(savedProject))
