@@ -79,6 +79,7 @@ namespace ApiServer
         public int Id { get; set; }
         public string Name { get; set; }
         public string Title { get; set; }
+        public string TitleSingular { get; set; }
         public string DefaultUserText { get; set; }
         public string Image { get; set; }
         public Dictionary<string, string> Attributes { get; set; } = new Dictionary<string, string>();
@@ -93,6 +94,8 @@ namespace ApiServer
         public string Title { get; set; }
         public double Width { get; set; }
         public double Height { get; set; }
+        /// <summary>The border a wrapped product (a canvas) folds round its frame, in inches; 0 for none.</summary>
+        public double Wrap { get; set; }
         public string TierPrice { get; set; }
         public string ShipToHomeTierPrice { get; set; }
         public int MinimumDpi { get; set; }

@@ -140,7 +140,7 @@ namespace ApiServer
             var texts = new[]
             {
                 Wire.Localization("Title", type.Title, culture),
-                Wire.Localization("TitleSingular", type.Title.TrimEnd('s'), culture),
+                Wire.Localization("TitleSingular", type.TitleSingular, culture),
                 Wire.Localization("TitleProductOption", type.Title, culture),
                 Wire.Localization("StartingPrice", "Starting at " + Money(lowest, culture), culture),
                 Wire.Localization("DefaultUserText", type.DefaultUserText, culture),
@@ -150,10 +150,12 @@ namespace ApiServer
                 type.Id,
                 type.Name,
                 Localizations = texts,
+                // A value may list several entries "name:label,name:label" (the editor's Operation
+                // buttons and their labels); a plain value is its own label.
                 Attributes = type.Attributes.Select(a => new
                 {
                     Name = new[] { Wire.Localization(a.Key, a.Key, culture) },
-                    Value = new[] { Wire.Localization(a.Value, a.Value, culture) },
+                    Value = a.Value.Split(',').Select(v => Wire.Localization(v.Split(':')[0], v.Split(':').Last(), culture)),
                 }),
                 Images = Images(image, type.Image, culture),
                 SmallPreviewImageFileName = image,
@@ -175,6 +177,7 @@ namespace ApiServer
             {
                 ["Width"] = Num(p.Width),
                 ["Height"] = Num(p.Height),
+                ["Wrap"] = Num(p.Wrap),
                 ["Size"] = Size(p),
                 ["TierPrice"] = p.TierPrice ?? string.Empty,
                 ["ShipToHomeTierPrice"] = p.ShipToHomeTierPrice ?? string.Empty,
@@ -184,7 +187,8 @@ namespace ApiServer
                 ["Material"] = p.Material ?? string.Empty,
                 ["Producer"] = p.Producer ?? string.Empty,
                 ["SourceOption"] = "Mobile",
-                ["Individual"] = (type.Name != "Print").ToString().ToLowerInvariant(),
+                // A mug's picture wraps round it one way only, whatever the photo's orientation.
+                ["FixedOrientation"] = (type.Name == "Mug").ToString().ToLowerInvariant(),
             };
             return new
             {
