@@ -12,6 +12,7 @@ using Bradetec.Libraries.Common.Enumerations;
 using Bradetec.Libraries.Common.Models.Content;
 using Bradetec.Libraries.Common.Models.Product;
 using Bradetec.Libraries.Localization;
+using Bradetec.Libraries.TemplateRender;
 using Mobile;
 using Mobile.Enumerations.MultiSurfaceBuilderEnums;
 using Mobile.Models;
@@ -30,7 +31,8 @@ namespace Mobile.Tests
 {
     /// <summary>
     /// The phone app's view models as its pages use them: theme sorting and filtering, the cart's
-    /// quantities and totals, the theme preview's surfaces and colours, and the envelope form.
+    /// quantities and totals, the choice of a product and its editor's cart item, the theme
+    /// preview's surfaces and colours, and the envelope form.
     /// </summary>
     [Collection(MobileApp.Name)]
     public class MobileViewModelTests
@@ -154,6 +156,55 @@ namespace Mobile.Tests
             Assert.True(vm.ProductsVisible);
             Assert.Equal(28, vm.CurrentCart.TotalItemsInCart);
             Assert.EndsWith(App.TenantContext.FormatPrice(vm.CurrentCart.SubTotal), vm.CartSubTotal);
+            await cartService.Clear();
+        }
+
+        static Product Sized(ProductType type, string size, string tiers) => new Product
+        {
+            Id = size,
+            Sku = type.Name + size,
+            Type = type,
+            Specifications = new Dictionary<string, string> { ["Width"] = size.Split('x')[1], ["Height"] = size.Split('x')[0], ["Wrap"] = "1.5", ["TierPrice"] = tiers },
+            Localizations = new List<Bradetec.Libraries.Common.Models.Localization> { new Bradetec.Libraries.Common.Models.Localization { Name = "ShortDescription", Value = size + " " + type.Name, Culture = "en-US" } },
+            Images = new List<ProductImage> { new ProductImage { Type = ProductImageType.ProductOption, Culture = "en-US", FilePath = "option.png", FileName = "option.png" } }
+        };
+
+        [Fact]
+        public void Create_new_shows_the_sizes_and_prices_of_a_type_whose_product_must_be_chosen()
+        {
+            var type = new ProductType { Id = 1, Name = ProductType.Print };
+            var context = App.TenantContext;
+            App.TenantContext = new TenantContext { Code = RetailerCode.Cosus, Culture = App.CultureInfo, Products = new List<Product> { Sized(type, "4x6", "1,1:0.29"), Sized(type, "5x7", "1,1:0.99") } };
+            App.WorkingProduct = new Product { Type = type };
+            var navigation = new TestNavigation();
+            try
+            {
+                new ProductLandingPageViewModel(navigation).GoToProductEditPage();
+
+                var page = Assert.IsType<Views.ProductOptionPage>(navigation.NavigationStack.Single());
+                Assert.Equal(new[] { ("4x6 Print", "$0.29"), ("5x7 Print", "$0.99") }, page.Grid.Children.Cast<Controls.ProductBlock>().Select(b => (b.ProductTitle, b.ProductPrice)));
+            }
+            finally
+            {
+                App.TenantContext = context;
+            }
+        }
+
+        [Fact]
+        public async Task Editor_adds_the_size_chosen_in_it_to_the_cart_at_its_price()
+        {
+            var cartService = App.Container.GetInstance<ICartService>();
+            await cartService.Clear();
+            var type = new ProductType { Id = 5, Name = ProductType.Canvas };
+            App.WorkingMobilePrints.Clear();
+            App.WorkingMobilePrints.Add(cartService.CreateItem(TemplateHelper.CreateWrapTemplate(14, 11, 1.5f, 10), Sized(type, "11x14", "1,1:39.99")));
+            var vm = new ProductEditPageViewModel(new TestNavigation());
+            App.WorkingProduct = Sized(type, "16x20", "1,1:59.99");
+
+            vm.AddToCartCommand.Execute(null);
+
+            var item = cartService.CurrentCart.GetAllItems().Single();
+            Assert.Equal(("Canvas16x20", 59.99m), (item.Product.Sku, item.UnitPrice));
             await cartService.Clear();
         }
 

@@ -78,7 +78,9 @@ namespace Mobile.ViewModels
 
             if (PrintUnderEdit == null)
             {
-                await _cartService.AddToCart(_workingPrint);
+                // The cart item is made of the working product, which a size or colour chosen
+                // here has replaced.
+                await _cartService.AddToCart(await Helpers.ViewModel.SetupTemplate(App.WorkingProduct, UseTemplate));
                 App.WorkingMobilePrints.Clear();
             }
             else

@@ -1,15 +1,18 @@
+using System.Linq;
 using System.Windows.Input;
 using Bradetec.Libraries.Common.Models.Extensions;
 using Bradetec.Libraries.Common.Models.Product;
 using Mobile.Interfaces;
+using Mobile.Views;
 using Xamarin.Forms;
 
 namespace Mobile.ViewModels
 {
     /// <summary>
     /// The landing page of the working product type: its picture and description, and the start of
-    /// a new product. Photo books are made in the native book editor; every other type goes on to
-    /// its categories, themes or photo sources.
+    /// a new product. Photo books are made in the native book editor; a type whose products must be
+    /// chosen shows them first; every other type makes its first product and goes on to its
+    /// categories, themes or photo sources.
     /// </summary>
     public class ProductLandingPageViewModel : BaseViewModel
     {
@@ -38,6 +41,12 @@ namespace Mobile.ViewModels
                 DependencyService.Get<INativePages>().EditPhotobook(0);
                 return;
             }
+            if (!ProductType.Attributes.SkipProductOptionsPage(App.CultureInfo.Name))
+            {
+                Navigation.PushAsync(new ProductOptionPage(ProductType));
+                return;
+            }
+            App.WorkingProduct = App.TenantContext.GetProducts(ProductType.Id).First();
             GoToNextPageDependingOnProductType(ProductType, Title);
         }
     }
