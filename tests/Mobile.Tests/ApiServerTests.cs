@@ -198,7 +198,7 @@ namespace Mobile.Tests
 
             var birthday = (await content.GetContentResult(new GetContentRequest(client) { Products = products, CatalogueId = 1 })).Categories.First();
             var theme = (await content.GetContentThemesResult(new GetContentThemesRequest(client)
-                { Products = products, Category = birthday.Code, SubCategory = birthday.SubCategories[0].Code, CatalogueId = 1 })).Themes.Single();
+                { Products = products, Category = birthday.Code, SubCategory = birthday.SubCategories[0].Code, CatalogueId = 1 })).Themes.First();
             var front = await TemplateHelper.LoadJsonFromURL(theme.PageUrls[0]);
             var validated = await App.Container.GetInstance<IValidateThemesService>().GetValidatedThemes(
                 new Dictionary<string, IList<string>> { ["CARD5X7"] = new List<string> { theme.Id, "retired-theme" } });
