@@ -55,10 +55,10 @@ namespace Mobile.Tests
 
         static readonly Theme[] Themes =
         {
-            NewTheme("Birch", 1, 2, 30, 3),
-            NewTheme("Aspen", 0, 1, 10, 1),
-            NewTheme("Cedar", 1, 4, 20, 2),
-            NewTheme("Dogwood", 1, 1, 5, 4)
+            NewTheme("Birch", 2, 2, 30, 3),
+            NewTheme("Aspen", 1, 1, 10, 1),
+            NewTheme("Cedar", 2, 4, 20, 2),
+            NewTheme("Dogwood", 2, 1, 5, 4)
         };
 
         static ProductThemePageViewModel ThemePage()

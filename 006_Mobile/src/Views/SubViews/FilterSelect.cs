@@ -3,6 +3,7 @@ using System.Linq;
 using Bradetec.Libraries.Common.Models.Content;
 using Mobile.ViewModels;
 using MvvmHelpers;
+using ThemeOrientation = Bradetec.Libraries.Common.Enumerations.Orientation;
 
 namespace Mobile.Views.SubViews
 {
@@ -45,7 +46,7 @@ namespace Mobile.Views.SubViews
             switch (ContentThemePropertyType)
             {
                 case Orientation:
-                    return theme.Orientation == Value;
+                    return theme.Orientation == (int)(Value == 0 ? ThemeOrientation.Landscape : ThemeOrientation.Portrait);
                 case NumberOfPhotos:
                     return OrMore ? theme.NumberOfPhotos >= Value : theme.NumberOfPhotos == Value;
                 case ThemeColor:
