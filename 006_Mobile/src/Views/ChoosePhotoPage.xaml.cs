@@ -303,9 +303,9 @@ namespace Mobile.Views
                         for (int i = StackIndex - 1; i >= 0; i--)
                         {
 
-                            if (Navigation.NavigationStack[i].GetType().Equals(typeof(MultiSurfaceProductBuilder)))
+                            if (App.MainNavgation.NavigationStack[i].GetType().Equals(typeof(MultiSurfaceProductBuilder)))
                             {
-                                Navigation.RemovePage(Navigation.NavigationStack[i]);
+                                App.MainNavgation.RemovePage(App.MainNavgation.NavigationStack[i]);
 
                                 ((TemplateImage)previousPage._viewModel.Template.SelectedObject).Photo = _viewModel.LastPhotoSelected.Photo;
                                 previousPage._viewModel.Template.SelectedObject.UserModified = true;
@@ -313,7 +313,7 @@ namespace Mobile.Views
                                 // Saving and pushing run together and are both awaited before the
                                 // canvas refresh.
                                 Task saveProject = previousPage._viewModel.SaveProject();
-                                Task pushNextPage = Navigation.PushAsync(new MultiSurfaceProductBuilder(previousPage._viewModel, previousPage._viewModel.Template));
+                                Task pushNextPage = App.MainNavgation.PushAsync(new MultiSurfaceProductBuilder(previousPage._viewModel, previousPage._viewModel.Template));
 
                                 await Task.WhenAll(saveProject, pushNextPage);
 
@@ -324,7 +324,7 @@ namespace Mobile.Views
                                 break;
 
                             }
-                            Navigation.RemovePage(Navigation.NavigationStack[i]);
+                            App.MainNavgation.RemovePage(App.MainNavgation.NavigationStack[i]);
                         }
 
                         break;
