@@ -1106,13 +1106,12 @@ namespace Mobile.ViewModels
         }
 
         /// <summary>
-        /// Photos are preferred whenever the theme as a whole has any, even on a surface without
-        /// photo placeholders. Font properties are only loaded on the text path, which needs a text
-        /// placeholder to exist.
+        /// Photos are preferred when the surface has a photo placeholder. Font properties are only
+        /// loaded on the text path, which needs a text placeholder to exist.
         /// </summary>
         private TemplateObject SetFirstPlaceHolderAsSelectedObject()
         {
-            if (!ThemeHasZeroPhotos())
+            if (!ThemeHasZeroPhotos() && Template.GetFirstImagePlaceholder() != null)
             {
                 TemplateObject templateImageObject = Template.GetFirstImagePlaceholder();
                 Template.ChangeSelectedObject(templateImageObject);
@@ -1816,6 +1815,7 @@ namespace Mobile.ViewModels
             if (SelectedProductOperationTab.OperationForObjectType.Equals(ObjectType.TOT_TEXT))
             {
                 Template.ChangeSelectedObject(Template.GetFirstTextPlaceholder());
+                GetFontPropertiesOfSelectedTemplateText();
                 if (string.IsNullOrEmpty(EntryText))
                 {
                     EditText();

@@ -58,6 +58,8 @@ namespace Mobile.Services.Project
 
             var typeName = GetProductTypeName(project);
             var projects = await LoadProjects(typeName);
+            // A save without a new preview (from a later surface) keeps the stored one.
+            project.PreviewPath = project.PreviewPath ?? projects.FirstOrDefault(p => p.ProjectId == project.ProjectId)?.PreviewPath;
             projects.RemoveAll(p => p.ProjectId == project.ProjectId);
             projects.Insert(0, project);
             await Store(typeName, projects);
