@@ -21,6 +21,7 @@ namespace Mobile.Models
     public class MobilePrint : CartCell
     {
         private int _relativeQuantity = 1;
+        private int _themeMinQty = 1;
         private decimal _unitPrice;
 
         private Product _product;
@@ -82,7 +83,21 @@ namespace Mobile.Models
         public string PreviousQuantity { get; set; } = "1";
 
         public int MinQTY { get; set; } = 1;
-        public int ThemeMinQTY { get; set; } = 1;
+        /// <summary>
+        /// The least quantity of the product or its theme; setting it raises the quantity to it.
+        /// </summary>
+        public int ThemeMinQTY
+        {
+            get => _themeMinQty;
+            set
+            {
+                _themeMinQty = value;
+                MinQTY = Math.Max(MinQTY, value);
+                if (RelativeQuantity >= MinQTY) return;
+                RelativeQuantity = MinQTY;
+                PreviousQuantity = RelativeQuantity.ToString();
+            }
+        }
         public int StepQuantity { get; set; } = 1;
 
         public bool AutoCorrect { get; set; } = true;
@@ -240,8 +255,6 @@ namespace Mobile.Models
             var step = (int)(Product?.Specifications.GetFloat(SpecificationKey.StepQuantity, 1) ?? 1);
             ThemeMinQTY = Math.Max(1, minimum);
             StepQuantity = Math.Max(1, step);
-            MinQTY = Math.Max(MinQTY, ThemeMinQTY);
-            if (RelativeQuantity < MinQTY) RelativeQuantity = MinQTY;
             PreviousQuantity = RelativeQuantity.ToString();
         }
 
