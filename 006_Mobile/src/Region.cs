@@ -7,5 +7,7 @@ namespace Mobile
     {
         public string Code { get; set; }
         public string Name { get; set; }
+
+        public override string ToString() => Name;
     }
 }

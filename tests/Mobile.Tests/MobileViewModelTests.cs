@@ -253,6 +253,7 @@ namespace Mobile.Tests
         [Fact]
         public void Envelope_form_refuses_the_saved_address_when_none_is_saved_and_shades_a_blank_envelope()
         {
+            App.Container.GetInstance<Mobile.Services.Account.IAccountService>().SaveAccountInfo(null).Wait();
             var vm = new EnvelopeViewModel(NewTheme("Elm", 1, 1, 0, 0), Card(25), MultiSurfaceBuilderState.Normal);
 
             vm.UseSavedCommand.Execute(true);

@@ -65,6 +65,8 @@ namespace Mobile.ViewModels
 
             set
             {
+                // The entry's two-way binding sets back the value just raised; it changes nothing.
+                if (_name == value) return;
                 _name = value;
                 // Editing a field while the saved address shows switches to a custom address
                 // seeded from the account, so the other saved fields are kept. .Result blocks
@@ -101,6 +103,7 @@ namespace Mobile.ViewModels
 
             set
             {
+                if (_street == value) return;
                 _street = value;
                 if (UseSaved)
                 {
@@ -121,6 +124,7 @@ namespace Mobile.ViewModels
 
             set
             {
+                if (_city == value) return;
                 _city = value;
                 if (UseSaved)
                 {
@@ -142,6 +146,7 @@ namespace Mobile.ViewModels
 
             set
             {
+                if (_state == value) return;
                 _state = value;
                 if (UseSaved)
                 {
@@ -168,6 +173,7 @@ namespace Mobile.ViewModels
 
             set
             {
+                if (_postalCode == value) return;
                 _postalCode = value;
                 if (UseSaved)
                 {
@@ -193,7 +199,7 @@ namespace Mobile.ViewModels
 
                 if (UseSaved) // clicked checkbox and it checked
                 {
-                    UseSaved = false;
+                    UseBlank = false;
                 }
 
                 OnPropertyChanged("UseSaved");
@@ -460,6 +466,8 @@ namespace Mobile.ViewModels
             }
 
             OnPropertyChanged("State");
+            SelectedRegion = Regions.IndexOf(r => r.Code.Equals(_state));
+            OnPropertyChanged("SelectedRegion");
 
             if (address.ZipCode != null)
             {
