@@ -6,16 +6,13 @@ using System.Linq;
 using System.Net;
 using System.Net.Http;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Threading.Tasks;
 using Bradetec.Libraries.Common.Enumerations;
 using Bradetec.Libraries.Common.Helpers;
-using Bradetec.Libraries.Common.Models;
 using Bradetec.Libraries.Common.Models.Extensions;
 using Bradetec.Libraries.Common.Models.Order;
-using Bradetec.Libraries.Common.Repositories;
 using Bradetec.Libraries.ServiceApi.Enumerations;
 using Bradetec.Libraries.ServiceApi.Interfaces;
 using Bradetec.Libraries.TemplateRender;
@@ -26,12 +23,13 @@ using Mobile.Models;
 using Mobile.Models.Functions;
 using Mobile.Services;
 using Mobile.Services.Auth;
-using Mobile.Services.Config;
 using Mobile.Services.Cart;
 using Mobile.Services.Content;
 using Mobile.Services.Order;
-using Mobile.Services.Promo;
 using Mobile.Services.Tenant;
+using Mobile.Views;
+using Xamarin.Forms;
+using Xamarin.Forms.Internals;
 using Xunit;
 
 namespace Mobile.Tests
@@ -117,6 +115,50 @@ namespace Mobile.Tests
             throw new TimeoutException("Azurite did not answer at " + url);
         }
 
+        class ServerStrings : IStringManager
+        {
+            private readonly string _url;
+            public ServerStrings(string url) { _url = url; }
+            public string GetApiUrl(ServiceEnvironment env) => _url;
+            public string GetApiKey(ServiceEnvironment env) => Key;
+        }
+
+        private Task _started;
+        private ITenantContext _context;
+
+        /// <summary>Alerts the app showed (title: message), each answered with its first button.</summary>
+        public List<string> Alerts { get; } = new List<string>();
+
+        /// <summary>
+        /// The app started against this server as its splash page starts it (InitApp, once), and
+        /// back on its home page with the catalogue it loaded. ServiceApi's string manager is
+        /// static and other tests set their own, so it is pointed here again each time. As the
+        /// phone's platform does, views come on screen platform-enabled: they measure, and pages
+        /// show their alerts.
+        /// </summary>
+        public void StartApp()
+        {
+            var app = MobileApp.Start();
+            App.Container.GetInstance<IServiceApi>().SetCustomStringManager(new ServerStrings(BaseUrl + "/api/"));
+            System.Environment.SetEnvironmentVariable("WHITELABEL_API_URL", BaseUrl + "/wl/api/");
+            _started ??= UiThread.Run(async () =>
+            {
+                MessagingCenter.Subscribe<Page, AlertArguments>(this, Page.AlertSignalName, (page, alert) =>
+                {
+                    Alerts.Add(alert.Title + ": " + alert.Message);
+                    alert.SetResult(true);
+                });
+                app.DescendantAdded += (s, e) => { if (e.Element is VisualElement visual) visual.IsPlatformEnabled = true; };
+                await app.InitApp(new Label());
+                App.MasterDetail.IsPlatformEnabled = true;
+                _context = App.TenantContext;
+            });
+            _started.GetAwaiter().GetResult();
+            App.TenantContext = _context;
+            Alerts.Clear();
+            UiThread.Run(() => App.MainNavgation.PopToRootAsync()).GetAwaiter().GetResult();
+        }
+
         public void Dispose()
         {
             _server.StopAsync().GetAwaiter().GetResult();
@@ -128,65 +170,33 @@ namespace Mobile.Tests
 
     /// <summary>
     /// The app's own services, resolved from App.Container as App's SetupDependencyContainer
-    /// registers them (started through MobileApp, shared with the other app tests), against
-    /// stubs/ApiServer.
+    /// registers them, in the app that ApiServerFixture.StartApp starts against stubs/ApiServer.
     /// </summary>
     [Collection("ServiceApi")]
-    public class ApiServerTests : IClassFixture<ApiServerFixture>
+    public class ApiServerTests
     {
-        class ServerStrings : IStringManager
-        {
-            private readonly string _url, _key;
-            public ServerStrings(string url, string key) { _url = url; _key = key; }
-            public string GetApiUrl(ServiceEnvironment env) => _url;
-            public string GetApiKey(ServiceEnvironment env) => _key;
-        }
-
         private readonly ApiServerFixture _server;
 
         public ApiServerTests(ApiServerFixture server)
         {
             _server = server;
-            MobileApp.Start();
-            // The string manager is static and other tests of the collection set their own.
-            UseKey(ApiServerFixture.Key);
-        }
-
-        private void UseKey(string key)
-            => App.Container.GetInstance<IServiceApi>().SetCustomStringManager(new ServerStrings(_server.BaseUrl + "/api/", key));
-
-        /// <summary>The cloud album repositories as the app sets them up, with WHITELABEL_API_URL pointing here.</summary>
-        private WhiteLabelCloudAlbumRepository Albums(RepositorySource source)
-        {
-            System.Environment.SetEnvironmentVariable("WHITELABEL_API_URL", _server.BaseUrl + "/wl/api/");
-            typeof(App).GetMethod("SetupAlbumRepositories", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { App.Environment });
-            return App.CloudProvider.GetProvider(source);
+            server.StartApp();
         }
 
         [Fact]
-        public async Task RefreshDataTakesTheSettingsAndTheCatalogueFromTheServer()
+        public void StartTakesTheSettingsAndTheCatalogueFromTheServer()
         {
-            var context = App.TenantContext;
-            App.TenantContext = new TenantContext { Code = RetailerCode.Cosus, Culture = App.CultureInfo };
-            try
-            {
-                await App.MobileApp.RefreshData();
-
-                var print = App.TenantContext.GetProducts("Print").Single(p => p.Sku == "PRT4X6");
-                Assert.Equal(25.00m, PriceCalculator.GetCost(print, CostQueryType.TotalCost, 100, false));
-                Assert.Equal(30.00m, PriceCalculator.GetCost(print, CostQueryType.TotalCost, 100, true));
-                Assert.All(new[] { Settings.PaymentUidUrl, Settings.PaymentJalvibexHostedUrl, Settings.PaymentVendorLoginScreenBaseUrl, Settings.PaymentCompleteBaseUrl },
-                    url => Assert.StartsWith(_server.BaseUrl + "/payment/", url));
-                using var http = new HttpClient();
-                Assert.Equal(HttpStatusCode.OK, (await http.GetAsync(Settings.GetPhotoHelpUrl(Settings.UrlHelpContentHelp))).StatusCode);
-                var google = new GooglePhotoAuthService();
-                google.CreateAuthenticator();
-                Assert.NotNull(google.Authenticator);
-            }
-            finally
-            {
-                App.TenantContext = context;
-            }
+            var print = App.TenantContext.GetProducts("Print").Single(p => p.Sku == "PRT4X6");
+            Assert.Equal(25.00m, PriceCalculator.GetCost(print, CostQueryType.TotalCost, 100, false));
+            Assert.Equal(30.00m, PriceCalculator.GetCost(print, CostQueryType.TotalCost, 100, true));
+            Assert.All(new[] { Settings.PaymentUidUrl, Settings.PaymentJalvibexHostedUrl, Settings.PaymentVendorLoginScreenBaseUrl, Settings.PaymentCompleteBaseUrl },
+                url => Assert.StartsWith(_server.BaseUrl + "/payment/", url));
+            Assert.Contains("127.0.0.1", Settings.WebViewWhiteList);
+            var google = new GooglePhotoAuthService();
+            google.CreateAuthenticator();
+            Assert.NotNull(google.Authenticator);
+            Assert.IsType<MenuPage>(App.MasterDetail.Master);
+            Assert.IsType<AppLandingPage>(App.MainNavgation.NavigationStack.Single());
         }
 
         [Fact]
@@ -234,7 +244,7 @@ namespace Mobile.Tests
         }
 
         [Fact]
-        public async Task CheckoutGetsPickupTimesShippingAndPromoPricesForTheCart()
+        public async Task CheckoutGetsPickupTimesAndShippingForTheCart()
         {
             var cartService = App.Container.GetInstance<ICartService>();
             await cartService.Clear();
@@ -246,63 +256,7 @@ namespace Mobile.Tests
             Assert.Equal(FulfillmentType.InStore, print.FulfillmentType);
             Assert.NotEqual(default, print.FulfillmentDateMin);
             Assert.True(await cartService.GetFulfillmentDetails(MobileCart.ShipToHomeLocation));
-            var promo = await App.Container.GetInstance<PromoService>().GetDiscountResponse("save10", "ann@example.com", true, App.CultureInfo, null);
-
             Assert.Equal((FulfillmentType.Remote, 4.99m), (print.FulfillmentType, cartService.CurrentCart.ShippingCost));
-            Assert.Equal(2.50, promo.Discounts.Sum(d => d.TotalDiscount), 2);
-            Assert.Equal("SAVE10", promo.AppliedPromoCodes.Single().Code);
-        }
-
-        [Theory]
-        [InlineData("wrong-key", true)]
-        [InlineData(ApiServerFixture.Key, false)]
-        public async Task StartOrderIsRefusedWithoutTheKeyOrTheIssuedToken(string key, bool sendToken)
-        {
-            var token = sendToken ? await App.Container.GetInstance<IJwtService>().GetToken(App.MobileApp.ClientDetails) : string.Empty;
-            UseKey(key);
-
-            var refused = await Assert.ThrowsAsync<HttpRequestException>(() => App.Container.GetInstance<IServiceApi>()
-                .PostJson(App.GetApiDetails(ApiService.OrderStarter), new StartOrderRequest(App.MobileApp.ClientDetails), token));
-
-            Assert.Equal(HttpStatusCode.Unauthorized, refused.StatusCode);
-        }
-
-        [Fact]
-        public async Task AlbumPhotosNeedTheUsersTokenAndComeWithTheirBytes()
-        {
-            var albums = Albums(RepositorySource.Facebook);
-            Assert.Empty(await albums.GetAll());
-
-            Assert.True(await albums.SetRepoToken("token", "3600", null));
-            var summer = (await albums.GetAll()).Single(a => a.DisplayName == "Summer");
-            var photos = await albums.GetPhotosForAlbum(summer);
-            var bytes = await albums.GetPhoto(photos[0].Path);
-
-            Assert.Equal(3, photos.Count);
-            Assert.Equal(photos[0].Size, bytes.Length);
-            Assert.True(DateTime.ParseExact(new UIAlbum(summer).AlbumDateStr, "MMM dd, yyyy", null).Year > 2000);
-        }
-
-        [Theory]
-        [InlineData("demo", true)]
-        [InlineData("wrong", false)]
-        public async Task PhotoCentreLoginChecksTheAccount(string password, bool accepted)
-        {
-            var albums = Albums(RepositorySource.AlrezaPhoto);
-            albums.SetCredentials("demo@example.com", password);
-
-            Assert.Equal(accepted, await albums.HasRepoToken());
-        }
-
-        [Fact]
-        public async Task UploadSasLetsTheAppWritePhotosForThePhotoCentre()
-        {
-            var result = await Albums(RepositorySource.AlrezaPhoto).GetBlobStorageSASForUpload(App.InstallId.ToString());
-            var blob = new CloudBlockBlob(new Uri(result.AssetDestination + "/photo.jpg" + result.AssetSasToken));
-
-            await blob.UploadFromByteArrayAsync(new byte[] { 0xFF, 0xD8, 0xFF, 0xD9 }, 0, 4);
-
-            Assert.True(await blob.ExistsAsync());
         }
     }
 }

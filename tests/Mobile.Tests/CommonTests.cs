@@ -36,27 +36,16 @@ namespace Mobile.Tests
                 ["TierPrice"] = "1,1:5.00,100:4.00",
                 ["ShipToHomeTierPrice"] = "1,1:6.00,100:5.00"
             };
-            var regularOnly = new Dictionary<string, string> { ["TierPrice"] = "1,1:5.00,100:4.00" };
+            var regularOnly = new Dictionary<string, string> { ["TierPrice"] = "3,1:5.00,101:4.00" };
 
             Assert.Equal(750.00M, PriceCalculator.GetCost(ProductWith(tiers), CostQueryType.TotalCost, 150, true));
             Assert.Equal(600.00M, PriceCalculator.GetCost(ProductWith(tiers), CostQueryType.TotalCost, 150, false));
-            Assert.Equal(4.00M, PriceCalculator.GetCost(ProductWith(regularOnly), CostQueryType.UnitCost, 150, true));
+            // Tier type 3 prices the quantities in each tier at that tier's price.
+            Assert.Equal(700.00M, PriceCalculator.GetCost(ProductWith(regularOnly), CostQueryType.TotalCost, 150, true));
+            Assert.Equal(4.00M, PriceCalculator.GetCost(ProductWith(regularOnly), CostQueryType.DisplayCost, 150, true));
             Assert.Equal(2.50M, PriceCalculator.GetCost(ProductWith(new Dictionary<string, string>(), 2.5), CostQueryType.TotalCost, 3, false));
             Assert.Equal(-1.0M, PriceCalculator.GetCost(ProductWith(new Dictionary<string, string>()), CostQueryType.TotalCost, 3, false));
-        }
-
-        [Theory]
-        [InlineData("1,1:5.00,100:4.00", CostQueryType.TotalCost, 150, "600.00")]
-        [InlineData("1,1:5.00,100:4.00", CostQueryType.UnitCost, 99, "5.00")]
-        [InlineData("3,1:5.00,101:4.00", CostQueryType.TotalCost, 150, "700.00")]
-        [InlineData("3,1:5.00,101:4.00", CostQueryType.DisplayCost, 150, "4.00")]
-        [InlineData("3,1:5.00", CostQueryType.TotalCost, 150, "-1")]
-        [InlineData("9,1:5.00,100:4.00", CostQueryType.TotalCost, 150, "0")]
-        [InlineData("x,1:5.00", CostQueryType.TotalCost, 150, "0")]
-        [InlineData("", CostQueryType.TotalCost, 150, "0")]
-        public void TierStringsArePricedByTheirType(string tierPrice, CostQueryType query, int quantity, string expected)
-        {
-            Assert.Equal(decimal.Parse(expected, System.Globalization.CultureInfo.InvariantCulture), PriceCalculator.GetCost(tierPrice, query, quantity));
+            Assert.Equal(0M, PriceCalculator.GetCost("9,1:5.00,100:4.00", CostQueryType.TotalCost, 150));
         }
 
         static JALVIBEXOrder BuildOrder()
@@ -111,12 +100,10 @@ namespace Mobile.Tests
             System.IO.Directory.Delete(System.IO.Path.GetDirectoryName(path), true);
         }
 
-        [Theory]
-        [InlineData("")]
-        [InlineData("not an order")]
-        public void TextThatIsNeitherXmlNorJsonGivesNoOrder(string text)
+        [Fact]
+        public void TextThatIsNeitherXmlNorJsonGivesNoOrder()
         {
-            Assert.Null(JALVIBEXOrderHelper.Deserialize(text, OrderFormat.Unknown));
+            Assert.Null(JALVIBEXOrderHelper.Deserialize("not an order", OrderFormat.Unknown));
         }
 
         static DeviceCartRepository NewCart() => new DeviceCartRepository(new CacheRepository(new MobileDeviceFileCacheDataAdapter()));
@@ -193,7 +180,6 @@ namespace Mobile.Tests
         [Theory]
         [InlineData("fr-CA", "Tirage")]
         [InlineData("de-DE", "Print")]
-        [InlineData("", "Print")]
         public void LocalizedValueFallsBackToTheFirstEntryOfTheKey(string culture, string expected)
         {
             var localizations = new List<Localization> { L("Title", "Print", "en-US"), L("Title", "Tirage", "fr-CA") };

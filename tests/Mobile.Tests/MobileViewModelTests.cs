@@ -5,7 +5,6 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Threading.Tasks;
 using Bradetec.Libraries.Common.Enumerations;
@@ -31,8 +30,8 @@ namespace Mobile.Tests
 {
     /// <summary>
     /// The phone app's view models as its pages use them: theme sorting and filtering, the cart's
-    /// quantities and totals, the choice of a product and its editor's cart item, the theme
-    /// preview's surfaces and colours, and the envelope form.
+    /// quantities and totals, the editor's cart item, the theme preview's surfaces and colours, and
+    /// the envelope form.
     /// </summary>
     [Collection(MobileApp.Name)]
     public class MobileViewModelTests
@@ -77,7 +76,7 @@ namespace Mobile.Tests
         [InlineData(SortingOptionEnum.NewtoOld, "Dogwood,Aspen,Cedar,Birch")]
         [InlineData(SortingOptionEnum.OldtoNew, "Birch,Cedar,Aspen,Dogwood")]
         [InlineData(SortingOptionEnum.MostPopular, "Aspen,Cedar,Birch,Dogwood")]
-        public void Themes_are_sorted_by_the_chosen_option(SortingOptionEnum option, string expected)
+        public void ThemesAreSortedByTheChosenOption(SortingOptionEnum option, string expected)
         {
             var vm = ThemePage();
 
@@ -87,7 +86,7 @@ namespace Mobile.Tests
         }
 
         [Fact]
-        public void Theme_filters_match_any_option_of_a_group_and_every_group()
+        public void ThemeFiltersMatchAnyOptionOfAGroupAndEveryGroup()
         {
             var vm = ThemePage();
             var filters = new FilterThemeControl().Filters;
@@ -121,7 +120,7 @@ namespace Mobile.Tests
         };
 
         [Fact]
-        public void Quantity_popup_offers_steps_from_the_minimum_and_applies_the_chosen_one()
+        public void QuantityPopupOffersStepsFromTheMinimumAndAppliesTheChosenOne()
         {
             var print = Card(25);
             var vm = new QuantityPopupPageViewModel(new TestNavigation(), print);
@@ -140,7 +139,7 @@ namespace Mobile.Tests
         }
 
         [Fact]
-        public async Task Cart_page_lists_prints_apart_and_shows_the_sub_total()
+        public async Task CartPageListsPrintsApartAndShowsTheSubTotal()
         {
             var cartService = App.Container.GetInstance<ICartService>();
             await cartService.Clear();
@@ -173,28 +172,7 @@ namespace Mobile.Tests
         };
 
         [Fact]
-        public void Create_new_shows_the_sizes_and_prices_of_a_type_whose_product_must_be_chosen()
-        {
-            var type = new ProductType { Id = 1, Name = ProductType.Print };
-            var context = App.TenantContext;
-            App.TenantContext = new TenantContext { Code = RetailerCode.Cosus, Culture = App.CultureInfo, Products = new List<Product> { Sized(type, "4x6", "1,1:0.29"), Sized(type, "5x7", "1,1:0.99") } };
-            App.WorkingProduct = new Product { Type = type };
-            var navigation = new TestNavigation();
-            try
-            {
-                new ProductLandingPageViewModel(navigation).GoToProductEditPage();
-
-                var page = Assert.IsType<Views.ProductOptionPage>(navigation.NavigationStack.Single());
-                Assert.Equal(new[] { ("4x6 Print", "$0.29"), ("5x7 Print", "$0.99") }, page.Grid.Children.Cast<Controls.ProductBlock>().Select(b => (b.ProductTitle, b.ProductPrice)));
-            }
-            finally
-            {
-                App.TenantContext = context;
-            }
-        }
-
-        [Fact]
-        public async Task Editor_adds_the_size_chosen_in_it_to_the_cart_at_its_price()
+        public async Task EditorAddsTheSizeChosenInItToTheCartAtItsPrice()
         {
             var cartService = App.Container.GetInstance<ICartService>();
             await cartService.Clear();
@@ -212,7 +190,7 @@ namespace Mobile.Tests
         }
 
         [Fact]
-        public void Preview_shows_the_cover_of_the_chosen_surface_and_colour()
+        public void PreviewShowsTheCoverOfTheChosenSurfaceAndColour()
         {
             var theme = NewTheme("Maple", 1, 1, 0, 0);
             theme.Types = new[]
@@ -238,7 +216,7 @@ namespace Mobile.Tests
         [Theory]
         [InlineData(false, null)]
         [InlineData(true, "1 Main St")]
-        public void Envelope_form_starts_from_the_saved_address_only_in_review(bool review, string street)
+        public void EnvelopeFormStartsFromTheSavedAddressOnlyInReview(bool review, string street)
         {
             var print = Card(25);
             print.ReturnAddress = new Account { FirstName = "Ann", LastName = "Lee", Street = "1 Main St", City = "Springfield", State = "IL", ZipCode = "62701" };
@@ -251,7 +229,7 @@ namespace Mobile.Tests
         }
 
         [Fact]
-        public void Envelope_form_refuses_the_saved_address_when_none_is_saved_and_shades_a_blank_envelope()
+        public void EnvelopeFormRefusesTheSavedAddressWhenNoneIsSavedAndShadesABlankEnvelope()
         {
             var vm = new EnvelopeViewModel(NewTheme("Elm", 1, 1, 0, 0), Card(25), MultiSurfaceBuilderState.Normal);
 
@@ -266,10 +244,9 @@ namespace Mobile.Tests
     }
 
     /// <summary>
-    /// One app for the whole test run. App.Container takes its registrations once, so they are
-    /// made through the cart and order tests' start-up when those tests are in the run; the app's
-    /// resources (App.xaml) are loaded into an App whose constructor, which would register them
-    /// again, is not run.
+    /// One app for the whole test run, made as the Android head makes it: new App(Platform.Android,
+    /// region, staging) registers the container and shows the splash page; ApiServerFixture.StartApp
+    /// then runs the splash page's InitApp against the backend stand-in.
     /// </summary>
     public static class MobileApp
     {
@@ -287,16 +264,7 @@ namespace Mobile.Tests
             DependencyService.Register<ILoadingPageService, TestLoadingPage>();
             DependencyService.Register<ILocalize, TestLocalize>();
 
-            const BindingFlags hidden = BindingFlags.NonPublic | BindingFlags.Static;
-            var cartOrderStart = typeof(MobileApp).Assembly.GetType("Mobile.Tests.MobileCartOrderTests")?.GetField("Started", hidden)?.GetValue(null) as Lazy<bool>;
-            if (cartOrderStart != null)
-                Assert.True(cartOrderStart.Value);
-            else if (App.Container.GetCurrentRegistrations().Length == 0)
-                typeof(App).GetMethod("SetupDependencyContainer", hidden).Invoke(null, null);
-
-            var app = (App)RuntimeHelpers.GetUninitializedObject(typeof(App));
-            typeof(Application).GetConstructor(Type.EmptyTypes).Invoke(app, null);
-            typeof(App).GetMethod("InitializeComponent", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(app, null);
+            var app = new App(Bradetec.Libraries.Common.Enumerations.Platform.Android, "Cosus", false);
             App.CultureInfo ??= new CultureInfo("en-US");
             App.TenantContext ??= new TenantContext { Code = RetailerCode.Cosus, Culture = App.CultureInfo };
             App.MobileApp ??= app;
@@ -344,10 +312,16 @@ namespace Mobile.Tests
 
     class TestPlatformServices : IPlatformServices
     {
-        public bool IsInvokeRequired => false;
+        public bool IsInvokeRequired => UiThread.InUse && !UiThread.IsCurrent;
         public OSAppTheme RequestedTheme => OSAppTheme.Light;
         public string RuntimePlatform => Device.Android;
-        public void BeginInvokeOnMainThread(Action action) => action();
+        public void BeginInvokeOnMainThread(Action action)
+        {
+            if (UiThread.InUse)
+                UiThread.Post(action);
+            else
+                action();
+        }
         public Ticker CreateTicker() => new TestTicker();
         public Assembly[] GetAssemblies() => AppDomain.CurrentDomain.GetAssemblies();
         public string GetHash(string input) => input.GetHashCode().ToString("x");
@@ -356,10 +330,21 @@ namespace Mobile.Tests
         public double GetNamedSize(NamedSize size, Type targetElementType, bool useOldSizes) => 14;
         public SizeRequest GetNativeSize(VisualElement view, double widthConstraint, double heightConstraint) => new SizeRequest(new Size(100, 40));
         public Task<Stream> GetStreamAsync(Uri uri, CancellationToken cancellationToken) => Task.FromResult<Stream>(new MemoryStream());
-        public IIsolatedStorageFile GetUserStoreForApplication() => throw new NotSupportedException();
+        public IIsolatedStorageFile GetUserStoreForApplication() => new TestUserStore();
         public void OpenUriAction(Uri uri) { }
         public void QuitApplication() { }
         public void StartTimer(TimeSpan interval, Func<bool> callback) { }
+    }
+
+    /// <summary>The image cache's store: nothing is kept, as no image is drawn.</summary>
+    class TestUserStore : IIsolatedStorageFile
+    {
+        public Task CreateDirectoryAsync(string path) => Task.CompletedTask;
+        public Task<bool> GetDirectoryExistsAsync(string path) => Task.FromResult(false);
+        public Task<bool> GetFileExistsAsync(string path) => Task.FromResult(false);
+        public Task<DateTimeOffset> GetLastWriteTimeAsync(string path) => Task.FromResult(DateTimeOffset.MinValue);
+        public Task<Stream> OpenFileAsync(string path, FileMode mode, FileAccess access) => Task.FromResult<Stream>(new MemoryStream());
+        public Task<Stream> OpenFileAsync(string path, FileMode mode, FileAccess access, FileShare share) => Task.FromResult<Stream>(new MemoryStream());
     }
 
     class TestTicker : Ticker

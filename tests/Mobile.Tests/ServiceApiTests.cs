@@ -12,11 +12,12 @@ using Xunit;
 namespace Mobile.Tests
 {
     /// <summary>
-    /// ServiceApi keeps its string manager in a static field, so every test that sets one runs in
-    /// this collection.
+    /// ServiceApi keeps its string manager in a static field, and the app's state is static, so
+    /// every test that sets one or uses the app runs in this collection, beside one backend
+    /// stand-in.
     /// </summary>
     [CollectionDefinition("ServiceApi", DisableParallelization = true)]
-    public class ServiceApiCollection { }
+    public class ServiceApiCollection : ICollectionFixture<ApiServerFixture> { }
 
     [Collection("ServiceApi")]
     public class ServiceApiTests
@@ -38,24 +39,8 @@ namespace Mobile.Tests
             return port;
         }
 
-        [Theory]
-        [InlineData(ApiService.ContentCategories, "Cards/Categories")]
-        [InlineData(ApiService.ContentValidation, "ThemeValidation")]
-        [InlineData(ApiService.OrderStarter, "OrderStarter")]
-        public void DetailsJoinTheEnvironmentBaseWithTheRouteAndCarryKeyAndTenant(ApiService service, string route)
-        {
-            var api = new ServiceApi();
-            api.SetCustomStringManager(new FixedStrings("http://127.0.0.1:1/api/"));
-
-            var details = api.GetApiDetails(service, ServiceEnvironment.Staging, "Cosus");
-
-            Assert.Equal("http://127.0.0.1:1/api/Staging/" + route, details.Url);
-            Assert.Equal("key-Staging", details.Parameters[ApiParameter.FunctionKey.ToString()]);
-            Assert.Equal("Cosus", details.Parameters[ApiParameter.Tenant.ToString()]);
-        }
-
         [Fact]
-        public async Task PostJsonSendsBodyKeyAndTokenAndFailingStatusThrows()
+        public async Task PostJsonSendsBodyKeyAndTokenToTheServicesRouteAndFailingStatusThrows()
         {
             var port = FreePort();
             var baseUrl = ServiceApi.FormatApiUrl("127.0.0.1", port.ToString());
@@ -64,12 +49,13 @@ namespace Mobile.Tests
             listener.Start();
             var api = new ServiceApi();
             api.SetCustomStringManager(new FixedStrings(baseUrl));
-            var details = api.GetApiDetails(ApiService.Products, ServiceEnvironment.Production, "Cosus");
+            var details = api.GetApiDetails(ApiService.ContentCategories, ServiceEnvironment.Production, "Cosus");
+            Assert.Equal("Cosus", details.Parameters[ApiParameter.Tenant.ToString()]);
 
             var post = api.PostJson(details, new { Tenant = "Cosus" }, "tok");
             var context = await listener.GetContextAsync();
             var body = new StreamReader(context.Request.InputStream).ReadToEnd();
-            Assert.Equal("/api/Production/Products", context.Request.Url.AbsolutePath);
+            Assert.Equal("/api/Production/Cards/Categories", context.Request.Url.AbsolutePath);
             Assert.Equal("{\"Tenant\":\"Cosus\"}", body);
             Assert.Equal("key-Production", context.Request.Headers["Ocp-Apim-Subscription-Key"]);
             Assert.Equal("Bearer tok", context.Request.Headers["Authorization"]);

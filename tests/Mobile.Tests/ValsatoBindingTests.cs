@@ -23,7 +23,7 @@ namespace Mobile.Tests
             JniRuntime.Calls.Last(c => c.Kind == kind && c.TypeName == type && c.Name == name && c.Instance == instance);
 
         [Fact]
-        public void Bound_method_reaches_java_with_declared_name_signature_and_argument()
+        public void BoundMethodReachesJavaWithDeclaredNameSignatureAndArgument()
         {
             // The phone host asks whether a photobook still exists, as the Android head does.
             var helper = SQLiteHelper.GetInstance(new global::Android.App.Activity());
@@ -38,7 +38,7 @@ namespace Mobile.Tests
         }
 
         [Fact]
-        public void Bound_constructor_runs_java_constructor_with_declared_signature()
+        public void BoundConstructorRunsJavaConstructorWithDeclaredSignature()
         {
             var ctor = typeof(FadeInShapeAnimator).GetConstructor(new[] { typeof(int) });
 
@@ -50,7 +50,7 @@ namespace Mobile.Tests
         }
 
         [Fact]
-        public void Bound_field_write_then_read_goes_through_java_field()
+        public void BoundFieldWriteThenReadGoesThroughJavaField()
         {
             ValsatoConstants.KeyFromCoverPage = "from_cover";
 
@@ -62,7 +62,7 @@ namespace Mobile.Tests
         }
 
         [Fact]
-        public void Interface_invoker_calls_java_method_found_by_declared_name_and_signature()
+        public void InterfaceInvokerCallsJavaMethodFoundByDeclaredNameAndSignature()
         {
             // A Java OverFlipper handed to managed code is wrapped by its invoker.
             var handle = JniRuntime.NewObject("com/valsato/app/animation/GlowOverFlipper");

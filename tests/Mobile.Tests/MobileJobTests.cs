@@ -1,0 +1,439 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net.Http;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Web;
+using ApiServer;
+using Bradetec.Libraries.Common.Models;
+using Bradetec.Libraries.Common.Models.Extensions;
+using Bradetec.Libraries.Common.Repositories;
+using Bradetec.Libraries.TemplateRender;
+using DLToolkit.Forms.Controls;
+using Mobile.Controls;
+using Mobile.Helpers;
+using Mobile.Interfaces;
+using Mobile.Models;
+using Mobile.Models.Functions;
+using Mobile.Services.Account;
+using Mobile.Services.Cart;
+using Mobile.Services.Content;
+using Mobile.Services.Order;
+using Mobile.Services.Project;
+using Mobile.ViewModels;
+using Mobile.Views;
+using SkiaSharp;
+using Xamarin.Forms;
+using Xunit;
+
+namespace Mobile.Tests
+{
+    /// <summary>
+    /// The app's jobs as a user runs them from its home page: the app started by its splash page's
+    /// InitApp against stubs/ApiServer, its pages pushed and tapped as the phone's platform does.
+    /// </summary>
+    [Collection(MobileApp.Name)]
+    public class MobileJobTests
+    {
+        private readonly ApiServerFixture _server;
+
+        public MobileJobTests(ApiServerFixture server)
+        {
+            _server = server;
+            server.StartApp();
+        }
+
+        /// <summary>Waits for what a tap set going in the background (the app's handlers are async void).</summary>
+        static async Task Until(Func<bool> done)
+        {
+            for (var i = 0; i < 400 && !done(); i++)
+                await Task.Delay(50);
+            Assert.True(done());
+        }
+
+        /// <summary>The views under root, list cells included as the list draws them.</summary>
+        static IEnumerable<T> Find<T>(Element root) where T : Element
+        {
+            var children = root is ListView list
+                ? ((ITemplatedItemsView<Cell>)list).TemplatedItems.Select(c => (Element)(c as ViewCell)?.View ?? c)
+                : ((IElementController)root).LogicalChildren;
+            return (root is T found ? new[] { found } : Enumerable.Empty<T>()).Concat(children.Where(c => c != null).SelectMany(Find<T>));
+        }
+
+        static void Tap(View view) => view.GestureRecognizers.OfType<TapGestureRecognizer>().Single().SendTapped(view);
+
+        static Page Top => App.MainNavgation.NavigationStack.Last();
+
+        /// <summary>Signs in on the Photo Center login page, as Upload and the album sources ask.</summary>
+        static async Task SignInToPhotoCenter()
+        {
+            var login = new PhotoCenterLoginModalPage();
+            await App.MainNavgation.PushAsync(login);
+            var vm = (PhotoCenterLoginModalPageViewModel)login.BindingContext;
+            (vm.Email, vm.Password) = ("demo@example.com", "demo");
+            vm.LoginCommand.Execute(null);
+            await Until(() => Top != login);
+        }
+
+        /// <summary>A picture on the phone, as the device albums list it.</summary>
+        static Photo DevicePhoto(int id)
+        {
+            var path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".jpg");
+            using (var bitmap = new SKBitmap(1800, 1200))
+            {
+                bitmap.Erase(SKColors.Teal);
+                using (var data = bitmap.Encode(SKEncodedImageFormat.Jpeg, 90))
+                    File.WriteAllBytes(path, data.ToArray());
+            }
+            return new Photo { Id = id, Path = path, DisplayName = "photo" + id + ".jpg", Width = 1800, Height = 1200, Size = (int)new FileInfo(path).Length, RepositorySource = RepositorySource.Device };
+        }
+
+        /// <summary>Ticks every photo of the page's album; each tap adds its photo once.</summary>
+        static void TickAll(ChoosePhotoPage page)
+        {
+            foreach (var box in Find<Controls.CheckBox>(page).ToList())
+                box.SendClicked();
+            Assert.Equal(((ChoosePhotoPageViewModel)page.BindingContext).Photos.Select(p => p.Photo), ((ChoosePhotoPageViewModel)page.BindingContext).SelectedImages.Select(p => p.Photo));
+        }
+
+        /// <summary>Opens the album of that name on the album page on top.</summary>
+        static async Task<ChoosePhotoPage> OpenAlbum(string name)
+        {
+            var albums = (ChooseAlbumPage)Top;
+            var shown = ((ChooseAlbumPageViewModel)albums.BindingContext).Albums;
+            await Until(() => shown.Any(a => a.Album.DisplayName == name));
+            albums.FindByName<ListView>("AlbumsListview").NotifyRowTapped(shown.ToList().FindIndex(a => a.Album.DisplayName == name), null);
+            await Until(() => Top is ChoosePhotoPage);
+            return (ChoosePhotoPage)Top;
+        }
+
+        /// <summary>A cart of one 4x6 print of a device photo.</summary>
+        static async Task<ICartService> CartWithAPrint()
+        {
+            var cart = App.Container.GetInstance<ICartService>();
+            await cart.Clear();
+            await cart.AddToCart(await ViewModel.SetupTemplate(DevicePhoto(1), App.TenantContext.GetProductBySku("PRT4X6"), true));
+            return cart;
+        }
+
+        /// <summary>The phone's native part: only closing the app is looked at.</summary>
+        class Phone : INativePages
+        {
+            public static bool Closed;
+            public void CloseApp() => Closed = true;
+            public void EditPhotobook(int photobookId) { }
+            public bool IsPhotobookDeleted(int photobookId) => false;
+        }
+
+        // Job 2: the side menu.
+        [Fact]
+        public Task MenuOpensEachItemsPageAndHomeClosesTheApp() => UiThread.Run(async () =>
+        {
+            await SignInToPhotoCenter();
+            DependencyService.Register<INativePages, Phone>();
+            var list = App.MasterDetail.Master.FindByName<ListView>("MenuItemsListView");
+            var opened = new List<Type>();
+
+            for (var i = 1; i < 7; i++)
+            {
+                list.NotifyRowTapped(i, null);
+                opened.Add(Top.GetType());
+                await App.MainNavgation.PopToRootAsync();
+            }
+            list.NotifyRowTapped(0, null);
+
+            Assert.Equal(new[] { typeof(UploadPage), typeof(OrderHistoryPage), typeof(SettingsPage), typeof(PhotoHelpPage), typeof(TermPage), typeof(PrivacyPage) }, opened);
+            Assert.True(Phone.Closed);
+            Assert.IsType<AppLandingPage>(Top);
+        });
+
+        // Job 3: home.
+        [Fact]
+        public Task HomeShowsEachProductTypeWithItsStartingPriceAndOpensItsLandingPage() => UiThread.Run(async () =>
+        {
+            var home = (AppLandingPage)Top;
+            home.SendAppearing();
+            await Until(() => Find<ProductBlock>(home.FindByName<Grid>("ProductTypes")).Any());
+
+            var blocks = Find<ProductBlock>(home.FindByName<Grid>("ProductTypes")).ToList();
+            Assert.Equal(new[] { ("Prints", "Starting at $0.25"), ("Photo Books", "Starting at $17.99"), ("Greeting Cards", "Starting at $1.99"), ("Mugs", "Starting at $12.99"), ("Canvas", "Starting at $39.99") },
+                blocks.Select(b => (b.ProductTitle, b.ProductPrice)));
+            Tap(blocks[0]);
+
+            Assert.IsType<ProductLandingPage>(Top);
+            Assert.Equal("PRT4X6", App.WorkingProduct.Sku);
+        });
+
+        // Job 4: product choice.
+        [Fact]
+        public Task CreateNewListsThePrintSizesAndTheOneTappedIsMade() => UiThread.Run(async () =>
+        {
+            App.WorkingProduct = App.TenantContext.GetProductBySku("PRT4X6");
+            await App.MainNavgation.PushAsync(new ProductLandingPage());
+            Top.FindByName<Button>("CreateButton").SendClicked();
+
+            var blocks = Assert.IsType<ProductOptionPage>(Top).Grid.Children.Cast<ProductBlock>().ToList();
+            Assert.Equal(new[] { ("4x6 Print", "$0.29"), ("5x7 Print", "$0.99"), ("8x10 Print", "$3.99") }, blocks.Select(b => (b.ProductTitle, b.ProductPrice)));
+            Tap(blocks[1]);
+
+            await Until(() => Top is ImageSourcePage);
+            Assert.Equal("PRT5X7", App.WorkingProduct.Sku);
+        });
+
+        // Job 7: photo choice.
+        [Fact]
+        public Task PhotosTickedInACloudAlbumForPrintsEachPutOnePrintInTheCart() => UiThread.Run(async () =>
+        {
+            var cart = App.Container.GetInstance<ICartService>();
+            await cart.Clear();
+            await SignInToPhotoCenter();
+            App.WorkingProduct = App.TenantContext.GetProductBySku("PRT4X6");
+            var albums = new ChooseAlbumPage(RepositorySource.AlrezaPhoto);
+            await App.MainNavgation.PushAsync(albums);
+
+            var photos = await OpenAlbum("Summer");
+            Assert.All(((ChooseAlbumPageViewModel)albums.BindingContext).Albums, a => DateTime.ParseExact(a.AlbumDateStr, "MMM dd, yyyy", null));
+            TickAll(photos);
+
+            await Until(() => cart.CurrentCart.GetAllItems().Count() == 3);
+            Assert.Equal("3 Selected", photos.FindByName<Label>("ImagesSelected").Text);
+            Assert.All(cart.CurrentCart.GetAllItems(), print => Assert.Equal("PRT4X6", print.ProductSku));
+        });
+
+        // Job 10: the builder.
+        [Fact]
+        public Task TextTypedInTheBuilderReachesTheSavedProject() => UiThread.Run(async () =>
+        {
+            var client = App.MobileApp.ClientDetails;
+            var content = App.Container.GetInstance<IContentService>();
+            var birthday = (await content.GetContentResult(new GetContentRequest(client) { Products = new[] { "CARD5X7" }, CatalogueId = 1 })).Categories.First();
+            var themes = await content.GetContentThemesResult(new GetContentThemesRequest(client) { Products = new[] { "CARD5X7" }, Category = birthday.Code, SubCategory = birthday.SubCategories[0].Code, CatalogueId = 1 });
+            App.WorkingProduct = App.TenantContext.GetProductBySku("CARD5X7");
+            var builder = new MultiSurfaceProductBuilder(themes.Themes.First());
+            await App.MainNavgation.PushAsync(builder);
+            builder.Layout(new Rectangle(0, 0, 360, 640));
+            builder.SendAppearing();
+            var vm = (MultiSurfaceProductBuilderViewModel)builder.BindingContext;
+            await Until(() => Find<Entry>(builder).Any());
+
+            builder.FindByName<FlowListView>("TabView").FlowPerformTap(null, vm.ProductOperationTabs.Single(t => t.OperationForObjectType == ObjectType.TOT_TEXT));
+            // Typed as a user does: the box takes the focus, the text, then loses the focus.
+            var entry = Find<Entry>(builder).Single();
+            ((IVisualElementController)entry).SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, true);
+            entry.Text = "Happy 30th Anna";
+            ((IVisualElementController)entry).SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, false);
+
+            var projects = App.Container.GetInstance<IProjectCache>();
+            await Until(() => projects.LoadProjects("Card").Result.Single(p => p.ProjectId == vm.Print.Templates[0].Id).Product.Templates[0].GetFirstTextPlaceholder().UserText == "Happy 30th Anna");
+        });
+
+        // Job 16: address verification.
+        [Fact]
+        public Task ShipToHomeKeepsARefusedAddressAndTakesTheSuggestedOneIntoTheCart() => UiThread.Run(async () =>
+        {
+            var cart = await CartWithAPrint();
+            var page = new ShipToHomePage(false);
+            await App.MainNavgation.PushAsync(page);
+            foreach (var (entry, text) in new[] { ("FirstName", "Ann"), ("LastName", "Lee"), ("Street", "1 main st"), ("City", "springfield"), ("ZipCode", "62701") })
+                page.FindByName<Entry>(entry).Text = text;
+            var regions = ((ShipToHomePageViewModel)page.BindingContext).Regions;
+            async Task Continue(string state, Func<bool> answered)
+            {
+                page.FindByName<Picker>("State").SelectedIndex = regions.FindIndex(r => r.Code == state);
+                await Task.Delay(MultiTapHandler.TapWindowMilliseconds + 100);
+                page.FindByName<Button>("ContinueButton").SendClicked();
+                await Until(answered);
+            }
+
+            await Continue("AL", () => _server.Alerts.Any());
+            Assert.Equal("Address verification: Please make sure your address is correct.", _server.Alerts.Single());
+            await Continue("IL", () => page.AddressVerificationPopupView != null);
+            page.AddressVerificationPopupView.FindByName<Button>("UseAddressButton").SendClicked();
+
+            await Until(() => Top is VerifyOrderPage);
+            var shipTo = cart.CurrentCart.ShipTo;
+            Assert.Equal(("Ann", "1 Main St", "Springfield", "IL", "62701"), (shipTo.FirstName, shipTo.Street, shipTo.City, shipTo.Province, shipTo.PostalCode));
+            Assert.Equal(0.0625m, cart.CurrentCart.TaxRate);
+        });
+
+        // Job 18: payment.
+        [Fact]
+        public Task PaymentDeclinedReturnsAndPaymentApprovedAuthorisesTheOrder() => UiThread.Run(async () =>
+        {
+            var cart = await CartWithAPrint();
+            Assert.True(await cart.CurrentCart.StartOrder());
+            // The card page that the payment page's web view shows, paid with a card.
+            async Task<PaymentPage> PayByCard()
+            {
+                var page = new PaymentPage();
+                await App.MainNavgation.PushAsync(page);
+                var web = page.FindByName<WebView>("PaymentApiWebView");
+                var uid = HttpUtility.ParseQueryString(new Uri(((UrlWebViewSource)web.Source).Url).Query)["uId"];
+                using var http = new HttpClient();
+                var paid = await http.PostAsync(_server.BaseUrl + "/payment/vendor/pay", new FormUrlEncodedContent(new Dictionary<string, string> { ["uId"] = uid, ["cardNumber"] = "4111111111111111" }));
+                web.SendNavigated(new WebNavigatedEventArgs(WebNavigationEvent.NewPage, web.Source, paid.RequestMessage.RequestUri.ToString(), WebNavigationResult.Success));
+                return page;
+            }
+
+            var declined = await PayByCard();
+            await Until(() => Top != declined);
+            Assert.False(cart.CurrentCart.OrderPaymentAuth);
+
+            PaymentPages.Authorises = true;
+            try
+            {
+                var approved = await PayByCard();
+                await Until(() => Top != approved);
+                Assert.True(cart.CurrentCart.OrderPaymentAuth);
+            }
+            finally
+            {
+                PaymentPages.Authorises = false;
+            }
+        });
+
+        // Job 19: place order.
+        [Fact]
+        public Task PlacingAPickupOrderUploadsItAndConfirmsItsNumber() => UiThread.Run(async () =>
+        {
+            var cart = await CartWithAPrint();
+            Assert.True(await cart.GetFulfillmentDetails("1021"));
+            Assert.True(await cart.CurrentCart.StartOrder());
+
+            // As Place order does once the upload is agreed to.
+            var upload = App.Container.GetInstance<IOrderUploadService>();
+            var order = await upload.Process(cart.CurrentCart);
+            upload.UpdateJALVIBEXOrderStatusForUpload(order.JalvibexOrder, cart.CurrentCart);
+            Assert.True(await upload.Submit(order, CancellationToken.None));
+            var orderId = cart.CurrentCart.StartOrderResult.OrderId;
+            cart.CurrentCart.OrderVerified = true;
+            await App.MainNavgation.PushAsync(new VerifyOrderPage());
+
+            Assert.Equal(orderId, Top.FindByName<OrderNumberView>("orderNumber").OrderId);
+            var placed = JALVIBEXOrderHelper.Deserialize((await App.Container.GetInstance<IOrderDetailsService>().GetDetailsForOrder(orderId)).Order.OrderData);
+            Assert.Equal(("1021", "PRT4X6", 1), (placed.OrderInformation.PickupLocation, placed.OrderItems.Single().ProductKey, placed.OrderItems.Single().DisplayQuantity));
+            await Until(() => cart.CurrentCart.IsEmpty());
+        });
+
+        // Job 21: settings and sign-out.
+        [Fact]
+        public Task SettingsShowTheAccountAndSignOutOfThePhotoCenter() => UiThread.Run(async () =>
+        {
+            await App.Container.GetInstance<IAccountService>().SaveAccountInfo(new Account { FirstName = "Ann", LastName = "Lee", EmailAddress = "ann@example.com" });
+            await SignInToPhotoCenter();
+            var settings = new SettingsPage();
+            await App.MainNavgation.PushAsync(settings);
+            settings.SendAppearing();
+            await Until(() => settings.FindByName<Button>("SignoutBtn").IsVisible);
+            Assert.Equal(new[] { "Ann", "Lee", "ann@example.com" }, ((SettingsPageViewModel)settings.BindingContext).AccountFields.Take(3).Select(f => f.FieldData));
+
+            settings.FindByName<Button>("SignoutBtn").SendClicked();
+            var list = Assert.IsType<AccountSignOutPage>(Top).FindByName<ListView>("SignOutList");
+            list.NotifyRowTapped(((IEnumerable<ImageSourceItem>)list.ItemsSource).ToList().FindIndex(s => s.RepositorySource == RepositorySource.AlrezaPhoto), null);
+
+            await Until(() => _server.Alerts.Count > 0);
+            Assert.Equal("Sign out: You are signed out of Photo Center.", _server.Alerts.Single());
+            Assert.Equal("", Settings.PhotoCenterUsername);
+            Assert.False(await App.CloudProvider.GetProvider(RepositorySource.AlrezaPhoto).HasRepoToken());
+        });
+
+        // Job 22: upload to the Photo Center.
+        [Fact]
+        public Task DevicePhotosTickedForUploadMakeAPhotoCenterAlbumOfThem() => UiThread.Run(async () =>
+        {
+            await SignInToPhotoCenter();
+            App.DeviceAlbumRepository = new DeviceAlbumRepository(new List<Album> { new Album { Id = 1, DisplayName = "Camera", RepositorySource = RepositorySource.Device, Photos = { DevicePhoto(1), DevicePhoto(2) } } }) { Initialized = true };
+            var upload = new UploadPage();
+            await App.MainNavgation.PushAsync(upload);
+            var name = "Trip " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            upload.FindByName<Entry>("CreateAlbumNameTxt").Text = name;
+            upload.FindByName<Button>("UploadNowButton").SendClicked();
+            await Until(() => Top is ChooseAlbumPage);
+
+            var photos = await OpenAlbum("Camera");
+            TickAll(photos);
+            photos.FindByName<Button>("ChoosePhotoButton").SendClicked();
+
+            await Until(() => Top is AppLandingPage);
+            Assert.StartsWith("Uploads complete", _server.Alerts.Last());
+            var center = App.CloudProvider.GetProvider(RepositorySource.AlrezaPhoto);
+            var album = (await center.GetAll()).Single(a => a.DisplayName == name);
+            Assert.Equal(new[] { "photo1.jpg", "photo2.jpg" }, (await center.GetPhotosForAlbum(album)).Select(p => p.DisplayName));
+        });
+
+        // Job 23: help, terms and privacy.
+        [Fact]
+        public void HelpTermsAndPrivacyShowTheirPagesOfTheHelpSite()
+        {
+            var pages = new Page[] { new PhotoHelpPage(), new TermPage(), new PrivacyPage() };
+
+            Assert.Equal(new[] { "Help", "Term", "Privacy" }.Select(p => _server.BaseUrl + "/help/en-US/Home/" + p),
+                pages.Select(p => ((UrlWebViewSource)Find<WebView>(p).Single().Source).Url));
+        }
+    }
+
+    /// <summary>
+    /// The phone's UI thread: while a job runs on it, the app's awaits come back to it and
+    /// Device.BeginInvokeOnMainThread queues work for it, one piece at a time, as on the phone.
+    /// What the app leaves unhandled there ends the job with that error.
+    /// </summary>
+    public static class UiThread
+    {
+        static readonly BlockingCollection<Action> Queue = new BlockingCollection<Action>();
+        static TaskCompletionSource<bool> _job;
+
+        static UiThread() => new Thread(() =>
+        {
+            SynchronizationContext.SetSynchronizationContext(new Context());
+            foreach (var work in Queue.GetConsumingEnumerable())
+            {
+                try
+                {
+                    work();
+                }
+                catch (Exception e)
+                {
+                    _job?.TrySetException(e);
+                }
+            }
+        }) { IsBackground = true, Name = "UI" }.Start();
+
+        class Context : SynchronizationContext
+        {
+            public override void Post(SendOrPostCallback d, object state) => Queue.Add(() => d(state));
+        }
+
+        public static bool InUse { get; private set; }
+
+        public static bool IsCurrent => Thread.CurrentThread.Name == "UI";
+
+        public static void Post(Action work) => Queue.Add(work);
+
+        /// <summary>Runs a job on the UI thread; the test waits for it.</summary>
+        public static Task Run(Func<Task> job)
+        {
+            var done = _job = new TaskCompletionSource<bool>();
+            InUse = true;
+            Post(async () =>
+            {
+                try
+                {
+                    await job();
+                    done.TrySetResult(true);
+                }
+                catch (Exception e)
+                {
+                    done.TrySetException(e);
+                }
+                finally
+                {
+                    InUse = false;
+                }
+            });
+            return done.Task;
+        }
+    }
+}
