@@ -9,11 +9,13 @@ using System.Threading.Tasks;
 using System.Web;
 using ApiServer;
 using Bradetec.Libraries.Common.Models;
+using Bradetec.Libraries.Common.Models.Content;
 using Bradetec.Libraries.Common.Models.Extensions;
 using Bradetec.Libraries.Common.Repositories;
 using Bradetec.Libraries.TemplateRender;
 using DLToolkit.Forms.Controls;
 using Mobile.Controls;
+using Mobile.Enumerations.MultiSurfaceBuilderEnums;
 using Mobile.Helpers;
 using Mobile.Interfaces;
 using Mobile.Models;
@@ -203,21 +205,28 @@ namespace Mobile.Tests
             Assert.All(cart.CurrentCart.GetAllItems(), print => Assert.Equal("PRT4X6", print.ProductSku));
         });
 
-        // Job 10: the builder.
-        [Fact]
-        public Task TextTypedInTheBuilderReachesTheSavedProject() => UiThread.Run(async () =>
+        /// <summary>The first theme of a card category's first subcategory, and the builder for it on screen.</summary>
+        static async Task<(Theme Theme, MultiSurfaceProductBuilder Builder)> BuildCard(string category)
         {
             var client = App.MobileApp.ClientDetails;
             var content = App.Container.GetInstance<IContentService>();
-            var birthday = (await content.GetContentResult(new GetContentRequest(client) { Products = new[] { "CARD5X7" }, CatalogueId = 1 })).Categories.First();
-            var themes = await content.GetContentThemesResult(new GetContentThemesRequest(client) { Products = new[] { "CARD5X7" }, Category = birthday.Code, SubCategory = birthday.SubCategories[0].Code, CatalogueId = 1 });
+            var found = (await content.GetContentResult(new GetContentRequest(client) { Products = new[] { "CARD5X7" }, CatalogueId = 1 })).Categories.Single(c => c.Name == category);
+            var themes = await content.GetContentThemesResult(new GetContentThemesRequest(client) { Products = new[] { "CARD5X7" }, Category = found.Code, SubCategory = found.SubCategories[0].Code, CatalogueId = 1 });
             App.WorkingProduct = App.TenantContext.GetProductBySku("CARD5X7");
             var builder = new MultiSurfaceProductBuilder(themes.Themes.First());
             await App.MainNavgation.PushAsync(builder);
             builder.Layout(new Rectangle(0, 0, 360, 640));
             builder.SendAppearing();
-            var vm = (MultiSurfaceProductBuilderViewModel)builder.BindingContext;
             await Until(() => Find<Entry>(builder).Any());
+            return (themes.Themes.First(), builder);
+        }
+
+        // Job 10: the builder.
+        [Fact]
+        public Task TextAndPhotoPutInTheBuilderReachTheSavedProject() => UiThread.Run(async () =>
+        {
+            var builder = (await BuildCard("Birthday")).Builder;
+            var vm = (MultiSurfaceProductBuilderViewModel)builder.BindingContext;
 
             builder.FindByName<FlowListView>("TabView").FlowPerformTap(null, vm.ProductOperationTabs.Single(t => t.OperationForObjectType == ObjectType.TOT_TEXT));
             // Typed as a user does: the box takes the focus, the text, then loses the focus.
@@ -225,9 +234,47 @@ namespace Mobile.Tests
             ((IVisualElementController)entry).SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, true);
             entry.Text = "Happy 30th Anna";
             ((IVisualElementController)entry).SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, false);
+            // A device photo chosen for the photo slot, as the Photo tab's Replace leads to.
+            builder.FindByName<FlowListView>("TabView").FlowPerformTap(null, vm.ProductOperationTabs.Single(t => t.OperationForObjectType == ObjectType.TOT_IMAGE));
+            App.DeviceAlbumRepository = new DeviceAlbumRepository(new List<Album> { new Album { Id = 1, DisplayName = "Camera", RepositorySource = RepositorySource.Device, Photos = { DevicePhoto(7) } } }) { Initialized = true };
+            await App.MainNavgation.PushAsync(new ChooseAlbumPage(RepositorySource.Device, ChoosePhotoActions.ChoosePhotosForMultiSurfaceProduct));
+            var photos = await OpenAlbum("Camera");
+            TickAll(photos);
+            photos.FindByName<Button>("ChoosePhotoButton").SendClicked();
 
+            await Until(() => Top is MultiSurfaceProductBuilder);
             var projects = App.Container.GetInstance<IProjectCache>();
-            await Until(() => projects.LoadProjects("Card").Result.Single(p => p.ProjectId == vm.Print.Templates[0].Id).Product.Templates[0].GetFirstTextPlaceholder().UserText == "Happy 30th Anna");
+            await Until(() => projects.LoadProjects("Card").Result.Single(p => p.ProjectId == vm.Print.Templates[0].Id).Product.Templates[0] is var front
+                && front.GetFirstTextPlaceholder().UserText == "Happy 30th Anna" && ((TemplateImage)front.GetFirstImagePlaceholder()).Photo?.DisplayName == "photo7.jpg");
+        });
+
+        // Job 11: review and cart line.
+        [Fact]
+        public Task ReviewedCardGoesIntoTheCartWithItsThemesMinimumQuantity() => UiThread.Run(async () =>
+        {
+            var cart = App.Container.GetInstance<ICartService>();
+            await cart.Clear();
+            var builder = (await BuildCard("Thank You")).Builder;
+            var vm = (MultiSurfaceProductBuilderViewModel)builder.BindingContext;
+            // The card as the builder has it once its one surface is filled in.
+            var print = vm.Print;
+            print.Templates[0].GetFirstTextPlaceholder().SetUserText("Thanks!");
+            ((TemplateImage)print.Templates[0].GetFirstImagePlaceholder()).Photo = DevicePhoto(8);
+
+            // Continue: a blank envelope, then each surface's review, then the envelope's review adds the card.
+            vm.ContinueToNextPageCommand.Execute(null);
+            await Until(() => Top is EnvelopeForm);
+            ((EnvelopeViewModel)Top.BindingContext).ContinueCommand.Execute(null);
+            await Until(() => Top is MultiSurfaceProductReviewPage);
+            var review = Top;
+            foreach (var surface in print.Templates)
+                ((MultiSurfaceProductReviewPageViewModel)review.BindingContext).ContinueButtonCommand.Execute(null);
+            await Until(() => Top is EnvelopeReviewPage);
+            ((EnvelopeReviewPageViewModel)Top.BindingContext).ContinueButtonCommand.Execute(null);
+
+            await Until(() => Top is CartLandingPage);
+            var line = cart.CurrentCart.GetAllItems().Single();
+            Assert.Equal(("CARD5X7", "Simple Thanks", 10), (line.ProductSku, line.ThemeName, line.RelativeQuantity));
         });
 
         // Job 16: address verification.
@@ -288,6 +335,7 @@ namespace Mobile.Tests
                 var approved = await PayByCard();
                 await Until(() => Top != approved);
                 Assert.True(cart.CurrentCart.OrderPaymentAuth);
+                Assert.True(Assert.IsType<VerifyOrderPage>(Top).PaymentAuth);
             }
             finally
             {

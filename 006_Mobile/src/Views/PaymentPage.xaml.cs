@@ -44,7 +44,7 @@ namespace Mobile.Views
                     NavigationPage.SetHasBackButton(this, false);
                     App.CartLandingPage.CurrentCart.OrderPaymentAuth = true;
                     await TrackPaymentResultEvent("Success", uId);
-                    await Navigation.PushAsync(new VerifyOrderPage());
+                    await App.MainNavgation.PushAsync(new VerifyOrderPage());
                 }
                 else
                 {
