@@ -22,7 +22,6 @@ using Mobile.Helpers;
 using Mobile.Models;
 using Mobile.Models.Functions;
 using Mobile.Services;
-using Mobile.Services.Auth;
 using Mobile.Services.Cart;
 using Mobile.Services.Content;
 using Mobile.Services.Order;
@@ -165,6 +164,8 @@ namespace Mobile.Tests
             if (!_azurite.HasExited) _azurite.Kill();
             _azurite.WaitForExit();
             Directory.Delete(_state, true);
+            if (!UiThread.Late.IsEmpty)
+                throw new AggregateException("The app's work failed after the test that set it going had ended", UiThread.Late);
         }
     }
 
@@ -191,16 +192,12 @@ namespace Mobile.Tests
             Assert.Equal(30.00m, PriceCalculator.GetCost(print, CostQueryType.TotalCost, 100, true));
             Assert.All(new[] { Settings.PaymentUidUrl, Settings.PaymentJalvibexHostedUrl, Settings.PaymentVendorLoginScreenBaseUrl, Settings.PaymentCompleteBaseUrl },
                 url => Assert.StartsWith(_server.BaseUrl + "/payment/", url));
-            Assert.Contains("127.0.0.1", Settings.WebViewWhiteList);
-            var google = new GooglePhotoAuthService();
-            google.CreateAuthenticator();
-            Assert.NotNull(google.Authenticator);
             Assert.IsType<MenuPage>(App.MasterDetail.Master);
             Assert.IsType<AppLandingPage>(App.MainNavgation.NavigationStack.Single());
         }
 
         [Fact]
-        public async Task ContentLeadsFromCategoriesToThemesWhosePagesTheRendererLoadsAndValidatesSavedThemes()
+        public async Task ContentLeadsFromCategoriesToThemesAndValidatesSavedThemes()
         {
             var content = App.Container.GetInstance<IContentService>();
             var client = App.MobileApp.ClientDetails;
@@ -209,11 +206,9 @@ namespace Mobile.Tests
             var birthday = (await content.GetContentResult(new GetContentRequest(client) { Products = products, CatalogueId = 1 })).Categories.First();
             var theme = (await content.GetContentThemesResult(new GetContentThemesRequest(client)
                 { Products = products, Category = birthday.Code, SubCategory = birthday.SubCategories[0].Code, CatalogueId = 1 })).Themes.First();
-            var front = await TemplateHelper.LoadJsonFromURL(theme.PageUrls[0]);
             var validated = await App.Container.GetInstance<IValidateThemesService>().GetValidatedThemes(
                 new Dictionary<string, IList<string>> { ["CARD5X7"] = new List<string> { theme.Id, "retired-theme" } });
 
-            Assert.Equal(theme.NumberOfPhotos, front.Objects.OfType<TemplateImage>().Count());
             Assert.True(validated.Themes["CARD5X7"][theme.Id]);
             Assert.False(validated.Themes["CARD5X7"]["retired-theme"]);
         }

@@ -217,7 +217,7 @@ namespace Mobile.Tests
             await App.MainNavgation.PushAsync(builder);
             builder.Layout(new Rectangle(0, 0, 360, 640));
             builder.SendAppearing();
-            await Until(() => Find<Entry>(builder).Any());
+            await UiThread.Settle();
             return (themes.Themes.First(), builder);
         }
 
@@ -228,21 +228,28 @@ namespace Mobile.Tests
             var builder = (await BuildCard("Birthday")).Builder;
             var vm = (MultiSurfaceProductBuilderViewModel)builder.BindingContext;
 
-            builder.FindByName<FlowListView>("TabView").FlowPerformTap(null, vm.ProductOperationTabs.Single(t => t.OperationForObjectType == ObjectType.TOT_TEXT));
-            // Typed as a user does: the box takes the focus, the text, then loses the focus.
+            void Tab(ObjectType type) => builder.FindByName<FlowListView>("TabView").FlowPerformTap(null, vm.ProductOperationTabs.Single(t => t.OperationForObjectType == type));
+            // The Text tab opens its box with the focus; the Photo tab is tapped while it has it.
+            Tab(ObjectType.TOT_TEXT);
             var entry = Find<Entry>(builder).Single();
             ((IVisualElementController)entry).SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, true);
-            entry.Text = "Happy 30th Anna";
-            ((IVisualElementController)entry).SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, false);
-            // A device photo chosen for the photo slot, as the Photo tab's Replace leads to.
-            builder.FindByName<FlowListView>("TabView").FlowPerformTap(null, vm.ProductOperationTabs.Single(t => t.OperationForObjectType == ObjectType.TOT_IMAGE));
+            // A device photo chosen for the photo slot, as the Photo tab's Replace leads to; the
+            // builder leaves the screen and comes back, as the phone's platform shows it.
+            Tab(ObjectType.TOT_IMAGE);
             App.DeviceAlbumRepository = new DeviceAlbumRepository(new List<Album> { new Album { Id = 1, DisplayName = "Camera", RepositorySource = RepositorySource.Device, Photos = { DevicePhoto(7) } } }) { Initialized = true };
+            builder.SendDisappearing();
             await App.MainNavgation.PushAsync(new ChooseAlbumPage(RepositorySource.Device, ChoosePhotoActions.ChoosePhotosForMultiSurfaceProduct));
             var photos = await OpenAlbum("Camera");
             TickAll(photos);
             photos.FindByName<Button>("ChoosePhotoButton").SendClicked();
-
             await Until(() => Top is MultiSurfaceProductBuilder);
+            builder.SendAppearing();
+            await UiThread.Settle();
+            // Then the text typed in the box that still has the focus, which then leaves it.
+            Tab(ObjectType.TOT_TEXT);
+            entry.Text = "Happy 30th Anna";
+            ((IVisualElementController)entry).SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, false);
+
             var projects = App.Container.GetInstance<IProjectCache>();
             await Until(() => projects.LoadProjects("Card").Result.Single(p => p.ProjectId == vm.Print.Templates[0].Id).Product.Templates[0] is var front
                 && front.GetFirstTextPlaceholder().UserText == "Happy 30th Anna" && ((TemplateImage)front.GetFirstImagePlaceholder()).Photo?.DisplayName == "photo7.jpg");
@@ -350,16 +357,16 @@ namespace Mobile.Tests
             var cart = await CartWithAPrint();
             Assert.True(await cart.GetFulfillmentDetails("1021"));
             Assert.True(await cart.CurrentCart.StartOrder());
-
-            // As Place order does once the upload is agreed to.
-            var upload = App.Container.GetInstance<IOrderUploadService>();
-            var order = await upload.Process(cart.CurrentCart);
-            upload.UpdateJALVIBEXOrderStatusForUpload(order.JalvibexOrder, cart.CurrentCart);
-            Assert.True(await upload.Submit(order, CancellationToken.None));
             var orderId = cart.CurrentCart.StartOrderResult.OrderId;
-            cart.CurrentCart.OrderVerified = true;
-            await App.MainNavgation.PushAsync(new VerifyOrderPage());
 
+            var verify = new VerifyOrderPage();
+            await App.MainNavgation.PushAsync(verify);
+            await Task.Delay(MultiTapHandler.TapWindowMilliseconds + 100);
+            // Place order, its copyright alert answered with Proceed.
+            verify.FindByName<Button>("PlaceOrderButton").SendClicked();
+
+            await Until(() => Top != verify);
+            Assert.StartsWith("Copyright", _server.Alerts.Single());
             Assert.Equal(orderId, Top.FindByName<OrderNumberView>("orderNumber").OrderId);
             var placed = JALVIBEXOrderHelper.Deserialize((await App.Container.GetInstance<IOrderDetailsService>().GetDetailsForOrder(orderId)).Order.OrderData);
             Assert.Equal(("1021", "PRT4X6", 1), (placed.OrderInformation.PickupLocation, placed.OrderItems.Single().ProductKey, placed.OrderItems.Single().DisplayQuantity));
@@ -426,62 +433,91 @@ namespace Mobile.Tests
     /// <summary>
     /// The phone's UI thread: while a job runs on it, the app's awaits come back to it and
     /// Device.BeginInvokeOnMainThread queues work for it, one piece at a time, as on the phone.
-    /// What the app leaves unhandled there ends the job with that error.
+    /// Each job is a synchronization context of its own that counts the work it set going (its
+    /// queued work and its async void handlers, such as a page's OnAppearing): the job ends when
+    /// the last of that work has ended, failed by the first error any of it left unhandled.
     /// </summary>
     public static class UiThread
     {
-        static readonly BlockingCollection<Action> Queue = new BlockingCollection<Action>();
-        static TaskCompletionSource<bool> _job;
+        static readonly BlockingCollection<(Job Job, Action Work)> Queue = new BlockingCollection<(Job, Action)>();
+        static readonly AsyncLocal<Job> Owner = new AsyncLocal<Job>();
+
+        /// <summary>Errors raised by a job's work after that job had ended; the fixture's cleanup reports them.</summary>
+        public static readonly ConcurrentQueue<Exception> Late = new ConcurrentQueue<Exception>();
 
         static UiThread() => new Thread(() =>
         {
-            SynchronizationContext.SetSynchronizationContext(new Context());
-            foreach (var work in Queue.GetConsumingEnumerable())
+            foreach (var (job, work) in Queue.GetConsumingEnumerable())
             {
+                Owner.Value = job;
+                SynchronizationContext.SetSynchronizationContext(job);
                 try
                 {
                     work();
                 }
                 catch (Exception e)
                 {
-                    _job?.TrySetException(e);
+                    job.Fail(e);
                 }
+                job.OperationCompleted();
             }
         }) { IsBackground = true, Name = "UI" }.Start();
 
-        class Context : SynchronizationContext
+        class Job : SynchronizationContext
         {
-            public override void Post(SendOrPostCallback d, object state) => Queue.Add(() => d(state));
+            public readonly TaskCompletionSource<bool> Done = new TaskCompletionSource<bool>(TaskCreationOptions.RunContinuationsAsynchronously);
+            public int Pending;
+            Exception _error;
+
+            public override void Post(SendOrPostCallback d, object state)
+            {
+                OperationStarted();
+                Queue.Add((this, () => d(state)));
+            }
+
+            public override void OperationStarted() => Interlocked.Increment(ref Pending);
+
+            public override void OperationCompleted()
+            {
+                if (Interlocked.Decrement(ref Pending) > 0 || Done.Task.IsCompleted) return;
+                InUse = false;
+                if (_error == null) Done.TrySetResult(true);
+                else Done.TrySetException(_error);
+            }
+
+            public void Fail(Exception e)
+            {
+                if (Done.Task.IsCompleted) Late.Enqueue(e);
+                else _error ??= e;
+            }
         }
 
         public static bool InUse { get; private set; }
 
         public static bool IsCurrent => Thread.CurrentThread.Name == "UI";
 
-        public static void Post(Action work) => Queue.Add(work);
+        /// <summary>Queues work for the job that set it going.</summary>
+        public static void Post(Action work) => (SynchronizationContext.Current as Job ?? Owner.Value).Post(_ => work(), null);
 
-        /// <summary>Runs a job on the UI thread; the test waits for it.</summary>
+        /// <summary>
+        /// Waits, inside a job, until the other work that the job set going has ended: the job's
+        /// own body and the piece of work running it are all that is left.
+        /// </summary>
+        public static async Task Settle()
+        {
+            var job = (Job)SynchronizationContext.Current;
+            for (var i = 0; i < 400 && job.Pending > 2; i++)
+                await Task.Delay(50);
+            Assert.Equal(2, job.Pending);
+        }
+
+        /// <summary>Runs a job on the UI thread; the test waits for it and for the work it set going.</summary>
         public static Task Run(Func<Task> job)
         {
-            var done = _job = new TaskCompletionSource<bool>();
+            var context = new Job();
             InUse = true;
-            Post(async () =>
-            {
-                try
-                {
-                    await job();
-                    done.TrySetResult(true);
-                }
-                catch (Exception e)
-                {
-                    done.TrySetException(e);
-                }
-                finally
-                {
-                    InUse = false;
-                }
-            });
-            return done.Task;
+            context.Post(async _ => await job(), null);
+            return context.Done.Task.WaitAsync(TimeSpan.FromMinutes(2));
         }
     }
 }

@@ -191,8 +191,13 @@ namespace Mobile.Views
         private void HandleEditingTextOnPageAppearing()
         {
             // Needs an entry already built for the selected object. It is unfocused first, then
-            // the edit view is set up again for the current layout.
-            EntryTextBoxes.TryGetValue(_viewModel.Template.SelectedObject.Id.ToString(), out View entry);
+            // the edit view is set up again for the current layout. A selected object without an
+            // entry (a photo slot) has no text edit to resume, so editing ends.
+            if (!EntryTextBoxes.TryGetValue(_viewModel.Template.SelectedObject.Id.ToString(), out View entry))
+            {
+                _viewModel.IsEditingText = false;
+                return;
+            }
             entry.Unfocus();
             SetupViewToEditText(_viewModel.Template.SelectedObject);
         }
