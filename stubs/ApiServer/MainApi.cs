@@ -189,6 +189,8 @@ namespace ApiServer
                 ["SourceOption"] = "Mobile",
                 // A mug's picture wraps round it one way only, whatever the photo's orientation.
                 ["FixedOrientation"] = (type.Name == "Mug").ToString().ToLowerInvariant(),
+                // Prints can be made with a white border.
+                ["ImageBorders"] = (type.Name == "Print").ToString().ToLowerInvariant(),
             };
             return new
             {

@@ -58,10 +58,12 @@ namespace Mobile.Tests
             await cartService.AddToCart(NewPrint(cartService, Print5x7));
             await cartService.AddToCart(card);
             await cartService.RemoveSingleItem(card);
-            // As the cart page commits a quantity: the rows are laid out again, nothing saves.
+            // As the cart page commits a quantity: the rows are laid out again and the totals
+            // refreshed, each of which saves, while the size views save from other threads.
             small.RelativeQuantity = 100;
             cartService.CurrentCart.SetupPrintGlobalQuantities();
             cartService.RefreshTotals();
+            await Task.WhenAll(Enumerable.Range(0, 8).Select(_ => Task.Run(cartService.Save)));
 
             Assert.Equal(25.99m, cartService.CurrentCart.SubTotal);
             var deviceCart = await App.Container.GetInstance<ICartRepository>().Get();
@@ -116,6 +118,8 @@ namespace Mobile.Tests
 
             Assert.Equal(2.90m, cart.SubTotal);
             Assert.Equal(2.90m - 0.29m - 1.00m, cart.Total);
+            // The summary's promo row: all that the codes take off.
+            Assert.Equal(0.29m + 1.00m, cart.TotalDiscount);
         }
 
         [Fact]

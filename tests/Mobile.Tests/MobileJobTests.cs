@@ -8,6 +8,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Web;
 using ApiServer;
+using Bradetec.Libraries.Common.Interfaces.Repositories;
 using Bradetec.Libraries.Common.Models;
 using Bradetec.Libraries.Common.Models.Content;
 using Bradetec.Libraries.Common.Models.Extensions;
@@ -25,6 +26,7 @@ using Mobile.Services.Cart;
 using Mobile.Services.Content;
 using Mobile.Services.Order;
 using Mobile.Services.Project;
+using Mobile.Services.Shipping;
 using Mobile.ViewModels;
 using Mobile.Views;
 using SkiaSharp;
@@ -355,6 +357,15 @@ namespace Mobile.Tests
         public Task PlacingAPickupOrderUploadsItAndConfirmsItsNumber() => UiThread.Run(async () =>
         {
             var cart = await CartWithAPrint();
+            // A white border and no auto correct, chosen in the cart's print options, reach its
+            // print and the saved cart.
+            var options = new GlobalPrintSectionView();
+            options.FindByName<Forms9Patch.SegmentedControl>("SegmentBorder").SelectIndex(1);
+            options.FindByName<Forms9Patch.SegmentedControl>("SegmentAuto").SelectIndex(1);
+            await UiThread.Settle();
+            var saved = new CartService(App.Container.GetInstance<ICartRepository>(), App.Container.GetInstance<IFulfillmentService>());
+            await saved.Load();
+            Assert.Equal((true, false), (saved.CurrentCart.GetAllItems().Single().Border, saved.CurrentCart.GetAllItems().Single().AutoCorrect));
             Assert.True(await cart.GetFulfillmentDetails("1021"));
             Assert.True(await cart.CurrentCart.StartOrder());
             var orderId = cart.CurrentCart.StartOrderResult.OrderId;
@@ -369,8 +380,10 @@ namespace Mobile.Tests
             Assert.StartsWith("Copyright", _server.Alerts.Single());
             Assert.Equal(orderId, Top.FindByName<OrderNumberView>("orderNumber").OrderId);
             var placed = JALVIBEXOrderHelper.Deserialize((await App.Container.GetInstance<IOrderDetailsService>().GetDetailsForOrder(orderId)).Order.OrderData);
-            Assert.Equal(("1021", "PRT4X6", 1), (placed.OrderInformation.PickupLocation, placed.OrderItems.Single().ProductKey, placed.OrderItems.Single().DisplayQuantity));
+            var item = placed.OrderItems.Single();
+            Assert.Equal(("1021", "PRT4X6", 1, "PRT4X6,ImageBorders", 0), (placed.OrderInformation.PickupLocation, item.ProductKey, item.DisplayQuantity, item.Options, item.AutoCorrect));
             await Until(() => cart.CurrentCart.IsEmpty());
+            (cart.CurrentCart.PrintBorder, cart.CurrentCart.PrintAutoCorrect) = (false, true);
         });
 
         // Job 21: settings and sign-out.

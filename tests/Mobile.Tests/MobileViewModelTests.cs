@@ -8,6 +8,7 @@ using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
 using Bradetec.Libraries.Common.Enumerations;
+using Bradetec.Libraries.Common.Interfaces.Repositories;
 using Bradetec.Libraries.Common.Models.Content;
 using Bradetec.Libraries.Common.Models.Product;
 using Bradetec.Libraries.Localization;
@@ -120,10 +121,17 @@ namespace Mobile.Tests
         };
 
         [Fact]
-        public void QuantityPopupOffersStepsFromTheMinimumAndAppliesTheChosenOne()
+        public async Task QuantityPopupOffersStepsFromTheMinimumAndAppliesTheChosenOne()
         {
+            var cartService = App.Container.GetInstance<ICartService>();
+            await cartService.Clear();
             var print = Card(25);
+            await cartService.AddToCart(print);
             var vm = new QuantityPopupPageViewModel(new TestNavigation(), print);
+            // What the cart line and the toolbar's count follow.
+            var raised = new List<string>();
+            print.PropertyChanged += (sender, e) => raised.Add(e.PropertyName);
+            cartService.CurrentCart.OnCartCountChanged += () => raised.Add("count");
 
             Assert.Equal("25", vm.SelectableQuantities.First().Quantity);
             Assert.Equal("1000", vm.SelectableQuantities.Last().Quantity);
@@ -136,6 +144,10 @@ namespace Mobile.Tests
             Assert.Equal(100, print.RelativeQuantity);
             Assert.Equal(100, print.MinQTY);
             Assert.Equal("100", print.PreviousQuantity);
+            Assert.Contains(nameof(print.MinQTY), raised);
+            Assert.Contains("count", raised);
+            Assert.Equal(100, (await App.Container.GetInstance<ICartRepository>().Get()).SimpleItems.Single().Quantity);
+            await cartService.Clear();
         }
 
         [Fact]

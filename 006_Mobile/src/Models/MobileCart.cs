@@ -35,6 +35,8 @@ namespace Mobile.Models
         private bool _printBorder;
         private bool _printAutoCorrect = true;
         private bool _keyboardPrompted;
+        // The number of units last told to OnCartCountChanged.
+        private int _countTold;
 
         public event CartCountChanged OnCartCountChanged;
 
@@ -96,7 +98,7 @@ namespace Mobile.Models
         public decimal Total { get => _total; set => SetProperty(ref _total, value); }
 
         /// <summary>
-        /// The sum of the discounts saved last.
+        /// All that the discounts saved last take off, what balance codes (gift cards) pay included.
         /// </summary>
         public decimal TotalDiscount { get; set; }
 
@@ -222,6 +224,7 @@ namespace Mobile.Models
 
         private void RaiseCountChanged()
         {
+            _countTold = TotalItemsInCart;
             OnPropertyChanged(nameof(TotalItemsInCart));
             OnCartCountChanged?.Invoke();
         }
@@ -265,16 +268,18 @@ namespace Mobile.Models
 
             var discounts = Discounts ?? new List<DiscountModel>();
             SubTotal = items.Sum(p => p.UnitPrice * p.RelativeQuantity);
-            var discounted = Math.Max(0, SubTotal - TotalDiscount);
+            var discounted = Math.Max(0, SubTotal - (decimal)discounts.Sum(d => d.TotalDiscount));
             var shipping = ShippingCost * (1 - Math.Min(100, (decimal)discounts.Sum(d => d.ShippingDiscountPercent)) / 100);
             Tax = Math.Round(discounted * TaxRate + shipping * ShippingTaxRate, 2, MidpointRounding.AwayFromZero);
             Total = Math.Max(0, discounted + shipping + Tax - (decimal)discounts.Sum(d => d.TotalityDiscount));
+            // A quantity changed in place changes the number of units too.
+            if (TotalItemsInCart != _countTold) RaiseCountChanged();
         }
 
         public void SaveAppliedDiscount(IList<DiscountModel> discounts)
         {
             Discounts = discounts?.ToList();
-            TotalDiscount = (decimal)(Discounts?.Sum(d => d.TotalDiscount) ?? 0);
+            TotalDiscount = (decimal)(Discounts?.Sum(d => d.TotalDiscount + d.TotalityDiscount) ?? 0);
             RefreshTotals();
         }
 

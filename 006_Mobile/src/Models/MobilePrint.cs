@@ -22,6 +22,7 @@ namespace Mobile.Models
     {
         private int _relativeQuantity = 1;
         private int _themeMinQty = 1;
+        private int _minQty = 1;
         private decimal _unitPrice;
 
         private Product _product;
@@ -82,7 +83,7 @@ namespace Mobile.Models
         /// </summary>
         public string PreviousQuantity { get; set; } = "1";
 
-        public int MinQTY { get; set; } = 1;
+        public int MinQTY { get => _minQty; set => SetProperty(ref _minQty, value); }
         /// <summary>
         /// The least quantity of the product or its theme; setting it raises the quantity to it.
         /// </summary>
@@ -269,10 +270,18 @@ namespace Mobile.Models
         }
 
         /// <summary>
-        /// Tells the cart row that the product texts changed (size, price).
+        /// A print takes the cart's print options (surface, border, auto correct); then the cart
+        /// row is told that the product texts changed (size, price).
         /// </summary>
         public void updateProductString()
         {
+            if (IsProductTypePrint())
+            {
+                var cart = App.Container.GetInstance<ICartService>().CurrentCart;
+                FinishType = cart.PrintFinish;
+                Border = cart.PrintBorder;
+                AutoCorrect = cart.PrintAutoCorrect;
+            }
             OnPropertyChanged(nameof(PhotoProductStr));
             OnPropertyChanged(nameof(PhotoProductSummaryStr));
             OnPropertyChanged(nameof(TotalPriceString));

@@ -83,7 +83,6 @@ namespace Mobile.ViewModels
         public void UpdateTotals()
         {
             _cartService.RefreshTotals();
-            _cartService.Save();
             OnPropertyChanged(nameof(CartSubTotal));
             OnPropertyChanged(nameof(ProductsVisible));
         }

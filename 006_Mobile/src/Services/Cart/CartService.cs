@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
 using Bradetec.Libraries.Common.Enumerations;
 using Bradetec.Libraries.Common.Interfaces.Repositories;
@@ -12,6 +13,7 @@ using Bradetec.Libraries.Common.Models.Product;
 using Bradetec.Libraries.TemplateRender;
 using Mobile.Models;
 using Mobile.Services.Shipping;
+using Xamarin.Forms;
 
 namespace Mobile.Services.Cart
 {
@@ -30,6 +32,9 @@ namespace Mobile.Services.Cart
         private readonly IFulfillmentService _fulfillmentService;
         private readonly CartCache _cartCache = new CartCache();
         private readonly object _lock = new object();
+        // Saves and clears of the stored cart follow one another: the device cart is written
+        // afresh each time, and one begun while another runs would add its items beside it.
+        private readonly SemaphoreSlim _storage = new SemaphoreSlim(1, 1);
         private bool _isLocked;
         private List<string> _unfulfillableSkus = new List<string>();
 
@@ -77,9 +82,10 @@ namespace Mobile.Services.Cart
 
             CurrentCart = cart;
             CurrentCart.RefreshTotals();
-            // Rows laid out again after a quantity change, and print options, are kept at once.
+            // Rows laid out again after a quantity change, and print options, are kept once the
+            // change that raised them has been made (a print option reaches each print after it).
             var kept = new[] { nameof(MobileCart.Items), nameof(MobileCart.PrintFinish), nameof(MobileCart.PrintBorder), nameof(MobileCart.PrintAutoCorrect) };
-            CurrentCart.PropertyChanged += (sender, e) => { if (kept.Contains(e.PropertyName)) Save(); };
+            CurrentCart.PropertyChanged += (sender, e) => { if (kept.Contains(e.PropertyName)) Device.BeginInvokeOnMainThread(() => Save()); };
         }
 
         /// <summary>
@@ -87,20 +93,36 @@ namespace Mobile.Services.Cart
         /// </summary>
         public async Task Save()
         {
-            await _cartRepository.Clear();
-            foreach (var print in CurrentCart.GetAllItems())
+            await _storage.WaitAsync();
+            try
             {
-                await _cartRepository.Add(ToCartItem(print));
+                await _cartRepository.Clear();
+                foreach (var print in CurrentCart.GetAllItems())
+                {
+                    await _cartRepository.Add(ToCartItem(print));
+                }
+                await _cartCache.Save(CurrentCart);
             }
-            await _cartCache.Save(CurrentCart);
+            finally
+            {
+                _storage.Release();
+            }
         }
 
         public async Task Clear()
         {
             CurrentCart.Clear();
             ClearSummaryItemsInstance();
-            await _cartRepository.Clear();
-            await _cartCache.Clear<MobileCart>();
+            await _storage.WaitAsync();
+            try
+            {
+                await _cartRepository.Clear();
+                await _cartCache.Clear<MobileCart>();
+            }
+            finally
+            {
+                _storage.Release();
+            }
         }
 
         private CartItem ToCartItem(MobilePrint print)
@@ -296,7 +318,14 @@ namespace Mobile.Services.Cart
 
         #region Prices
 
-        public void RefreshTotals() => CurrentCart.RefreshTotals();
+        /// <summary>
+        /// Prices and totals after a change to the items, which is then saved.
+        /// </summary>
+        public void RefreshTotals()
+        {
+            CurrentCart.RefreshTotals();
+            Save();
+        }
 
         /// <summary>
         /// Joins each item again to the product of the current catalogue with its SKU, so prices
