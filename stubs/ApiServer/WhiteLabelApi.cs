@@ -141,12 +141,12 @@ namespace ApiServer
             if (IsPhotoCenter(body.Str("provider")))
             {
                 foreach (var blob in await _blobs.List(BlobStore.Records, "albums/" + body.Str("userid") + "/"))
-                    albums.Add(UploadedAlbum(await _blobs.ReadText(BlobStore.Records, blob.Name), blob.Modified));
+                    albums.Add(await UploadedAlbum(await _blobs.ReadText(BlobStore.Records, blob.Name), blob.Modified));
                 foreach (var blob in await _blobs.List(BlobStore.Uploads, body.Str("userid") + "/"))
                 {
                     var text = await _blobs.ReadText(BlobStore.Uploads, blob.Name);
                     if (text.TrimStart().StartsWith("{") && JObject.Parse(text).Str("albumname").Length > 0)
-                        albums.Add(UploadedAlbum(text, blob.Modified));
+                        albums.Add(await UploadedAlbum(text, blob.Modified));
                 }
             }
             // Photos uploaded to one album name in several requests make up one album.
@@ -158,22 +158,35 @@ namespace ApiServer
             }).ToList();
         }
 
-        /// <summary>An album from an upload request {albumname, photos: [{url, name}]}.</summary>
-        private static AlbumEntry UploadedAlbum(string json, DateTimeOffset? modified)
+        /// <summary>An album from an upload request {albumname, photos: [{url, name}]}, each photo's
+        /// size and dimensions read from its blob.</summary>
+        private async Task<AlbumEntry> UploadedAlbum(string json, DateTimeOffset? modified)
         {
             var request = JObject.Parse(json);
             var album = new AlbumEntry { Id = "upload-" + request.Str("albumname"), Name = request.Str("albumname") };
             foreach (var photo in (request["photos"] as JArray ?? new JArray()).OfType<JObject>())
             {
+                var bytes = await BlobBytes(photo.Str("url")) ?? new byte[0];
+                var (w, h) = JpegSize(bytes);
                 album.Photos.Add(new AlbumPhoto
                 {
                     Id = album.Id + "/" + photo.Str("name"),
                     Name = photo.Str("name"),
                     Url = photo.Str("url"),
+                    Width = w,
+                    Height = h,
+                    Size = bytes.Length,
                     Taken = modified?.UtcDateTime ?? DateTime.UtcNow,
                 });
             }
             return album;
+        }
+
+        /// <summary>The bytes of the blob at a blob URL (/account/container/name), null when it is gone.</summary>
+        private async Task<byte[]> BlobBytes(string url)
+        {
+            var blobPath = new Uri(url).AbsolutePath.Split('/', StringSplitOptions.RemoveEmptyEntries);
+            return blobPath.Length >= 3 ? await _blobs.ReadBytes(blobPath[1], string.Join("/", blobPath.Skip(2))) : null;
         }
 
         private async Task<IResult> GetOrderAlbums(JObject body, string baseUrl)
@@ -235,8 +248,7 @@ namespace ApiServer
                 var parts = url.Substring(local.Length).Split('/').Select(Uri.UnescapeDataString).ToArray();
                 return Results.Bytes(File.ReadAllBytes(Path.Combine(_albumFolder, parts[0], parts[1])), "application/octet-stream");
             }
-            var blobPath = new Uri(url).AbsolutePath.Split('/', StringSplitOptions.RemoveEmptyEntries);
-            var bytes = blobPath.Length >= 3 ? await _blobs.ReadBytes(blobPath[1], string.Join("/", blobPath.Skip(2))) : null;
+            var bytes = await BlobBytes(url);
             return bytes == null ? Wire.NotFound("The photo's blob is gone.") : Results.Bytes(bytes, "application/octet-stream");
         }
 

@@ -117,6 +117,13 @@ namespace MobileHost
             if (_quit)
                 return;
             HostPlatform.Ui.Invoke(screen.Read);
+            // Cells that came on screen have raised ItemAppearing: the page is read again once
+            // what their handlers set going has settled.
+            for (var i = 0; i < 3 && screen.CellsAppeared; i++)
+            {
+                HostPlatform.Ui.WaitSettled(Quiet, SettleTimeout);
+                HostPlatform.Ui.Invoke(screen.Read);
+            }
             output.WriteLine(screen.Text);
         }
 

@@ -18,12 +18,14 @@ namespace MobileHost
     public sealed class Screen
     {
         static readonly ConditionalWeakTable<object, View> ItemViews = new ConditionalWeakTable<object, View>();
+        static readonly ConditionalWeakTable<Cell, object> Appeared = new ConditionalWeakTable<Cell, object>();
 
         readonly List<string> _lines = new List<string>();
         readonly List<(string Text, Action Tap)> _targets = new List<(string, Action)>();
         readonly List<(string Text, Action Tap)> _items = new List<(string, Action)>();
         readonly List<(string Name, Element Field)> _fields = new List<(string, Element)>();
         readonly List<View> _panned = new List<View>();
+        readonly List<(ListView List, Cell Cell)> _appearing = new List<(ListView, Cell)>();
         string _lastLabel;
 
         /// <summary>The page the user sees: side menu when open, else the top modal or the main chain's current page.</summary>
@@ -99,6 +101,7 @@ namespace MobileHost
             _items.Clear();
             _fields.Clear();
             _panned.Clear();
+            _appearing.Clear();
             _lastLabel = null;
             var page = TopPage();
             if (page == null)
@@ -144,6 +147,20 @@ namespace MobileHost
             }
             else
                 Walk(page, null);
+            // As on a phone, a list raises ItemAppearing once for each cell it realises.
+            foreach (var (list, cell) in _appearing)
+                list.SendCellAppearing(cell);
+        }
+
+        /// <summary>Whether the last read brought cells on screen, whose ItemAppearing handlers may change them.</summary>
+        public bool CellsAppeared => _appearing.Count > 0;
+
+        void Realised(ListView list, Cell cell)
+        {
+            if (Appeared.TryGetValue(cell, out _))
+                return;
+            Appeared.Add(cell, null);
+            _appearing.Add((list, cell));
         }
 
         public string Text => string.Join(Environment.NewLine, _lines);
@@ -364,6 +381,8 @@ namespace MobileHost
                     add("[ " + NameOf(view) + " ]");
                     Target(view, viewTap, cell);
                 }
+                else if (view is Image && !Blank(AutomationProperties.GetName(view)))
+                    add("(" + OneLine(AutomationProperties.GetName(view)) + ")");
             }
             foreach (var child in ((IElementController)element).LogicalChildren.ToList())
                 Walk(child, cell);
@@ -451,6 +470,7 @@ namespace MobileHost
             for (var i = 0; i < cells.Count; i++)
             {
                 var cell = cells[i];
+                Realised(list, cell);
                 var index = i;
                 var texts = new List<string>();
                 switch (cell)
@@ -491,6 +511,7 @@ namespace MobileHost
             {
                 if (!(rows[i] is ViewCell row) || !(row.View is Layout<View> columns))
                     continue;
+                Realised(flow, row);
                 foreach (var view in columns.Children.ToList())
                 {
                     var texts = new List<string>();

@@ -265,10 +265,15 @@ namespace Mobile.Tests
             await cart.Clear();
             var builder = (await BuildCard("Thank You")).Builder;
             var vm = (MultiSurfaceProductBuilderViewModel)builder.BindingContext;
-            // The card as the builder has it once its one surface is filled in.
+            // A text that nobody typed, though its tab was opened, keeps the card in the builder.
             var print = vm.Print;
-            print.Templates[0].GetFirstTextPlaceholder().SetUserText("Thanks!");
             ((TemplateImage)print.Templates[0].GetFirstImagePlaceholder()).Photo = DevicePhoto(8);
+            builder.FindByName<FlowListView>("TabView").FlowPerformTap(null, vm.ProductOperationTabs.Single(t => t.OperationForObjectType == ObjectType.TOT_TEXT));
+            vm.ContinueToNextPageCommand.Execute(null);
+            await Until(() => _server.Alerts.Any());
+            Assert.Equal("Attention: Please fill in every photo and text area.", _server.Alerts.Single());
+            // The card as the builder has it once its one surface is filled in.
+            print.Templates[0].GetFirstTextPlaceholder().SetUserText("Thanks!");
 
             // Continue: a blank envelope, then each surface's review, then the envelope's review adds the card.
             vm.ContinueToNextPageCommand.Execute(null);
@@ -430,6 +435,14 @@ namespace Mobile.Tests
             var center = App.CloudProvider.GetProvider(RepositorySource.AlrezaPhoto);
             var album = (await center.GetAll()).Single(a => a.DisplayName == name);
             Assert.Equal(new[] { "photo1.jpg", "photo2.jpg" }, (await center.GetPhotosForAlbum(album)).Select(p => p.DisplayName));
+
+            // Then chosen from the Photo Center for prints, each of them makes a print.
+            var cart = App.Container.GetInstance<ICartService>();
+            await cart.Clear();
+            App.WorkingProduct = App.TenantContext.GetProductBySku("PRT4X6");
+            await App.MainNavgation.PushAsync(new ChooseAlbumPage(RepositorySource.AlrezaPhoto));
+            TickAll(await OpenAlbum(name));
+            await Until(() => cart.CurrentCart.GetAllItems().Count() == 2);
         });
 
         // Job 23: help, terms and privacy.

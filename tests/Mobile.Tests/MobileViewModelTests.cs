@@ -21,6 +21,7 @@ using Mobile.Services.Cart;
 using Mobile.Services.Tenant;
 using Mobile.ViewModels;
 using Mobile.ViewModels.GreetingCardsExtendedView;
+using Mobile.Views;
 using Mobile.Views.SubViews;
 using MvvmHelpers;
 using Xamarin.Forms;
@@ -210,13 +211,18 @@ namespace Mobile.Tests
                 new ThemeOptions { ThemeColor = "#FF0000", CoverImages = new[] { "red-front.png", "red-inside.png" } },
                 new ThemeOptions { ThemeColor = "#0000FF", CoverImages = new[] { "blue-front.png", "blue-inside.png" } }
             };
-            var wrappers = new ObservableRangeCollection<ThemeWrapper>(new[] { NewTheme("Oak", 0, 1, 0, 0), theme }
+            theme.PageNames = new[] { "Front", "Inside" };
+            var oak = NewTheme("Oak", 0, 1, 0, 0);
+            oak.PageNames = new[] { "Front" };
+            var wrappers = new ObservableRangeCollection<ThemeWrapper>(new[] { oak, theme }
                 .Select(t => new ThemeWrapper { ThemeId = t.Id, Theme = t, ThemeTitle = t.Name }));
             var swipe = new SwipableContainerViewModel(wrappers);
-            var vm = new ProductPreviewPageViewModel(new TestNavigation(), theme) { SwipableContainerViewModel = swipe };
-            vm.GetSelectedTheme += swipe.GetSelectedTheme;
 
-            swipe.SelectedTheme = wrappers[1];
+            // The preview of the theme tapped, the list's second, with a button for each of its surfaces.
+            var page = new ProductPreviewPage(theme, swipe);
+            var surfaces = (ContentView)page.FindByName<StackLayout>("ChangeSurfaceContainer").Children.Single();
+            Assert.Equal(new[] { "Front", "Inside" }, ((Layout<View>)surfaces.Content).Children.OfType<Button>().Select(b => b.Text));
+            var vm = page._viewModel;
             vm.ChangeSurfaceCommand.Execute(1);
             vm.ColorRadioButtonClickedCommand.Execute(1);
 

@@ -55,6 +55,9 @@ namespace Mobile.Views {
             // ThemeCountContainer; for Mirefen it also hides the position label.
             _swipeVm.ThemeIndexVisible = DisplayCurrentThemeIndex();
 
+            // Becomes null when no theme in the list matches the given theme's id.
+            _swipeVm.SelectedTheme = _swipeVm.CardThemesLists.Where(x => x.ThemeId == theme.Id).FirstOrDefault();
+
             _colorStack = new ThemeColorView();
             _colorStack.BindingContext = _viewModel;
             ThemeColorStackLayout.Children.Add(_colorStack);
@@ -66,8 +69,6 @@ namespace Mobile.Views {
                 ChangeSurfaceContainer.Children.Add(_surfaceButtonStack);
             }
 
-            // Becomes null when no theme in the list matches the given theme's id.
-            _swipeVm.SelectedTheme = _swipeVm.CardThemesLists.Where(x => x.ThemeId == theme.Id).FirstOrDefault();
             _swipeVm.ResetSurfaceStack = _surfaceButtonStack.ResetSurfaceStack;
             _swipeVm.ResetColorStack = _colorStack.ResetTheColorStack;
         }
