@@ -67,6 +67,9 @@ namespace Mobile.Tests
             return (root is T found ? new[] { found } : Enumerable.Empty<T>()).Concat(children.Where(c => c != null).SelectMany(Find<T>));
         }
 
+        /// <summary>Waits until the other work that the running job set going has ended.</summary>
+        static Task Settle() => Until(() => UiThread.Pending == 2);
+
         static void Tap(View view) => view.GestureRecognizers.OfType<TapGestureRecognizer>().Single().SendTapped(view);
 
         static Page Top => App.MainNavgation.NavigationStack.Last();
@@ -219,9 +222,13 @@ namespace Mobile.Tests
             await App.MainNavgation.PushAsync(builder);
             builder.Layout(new Rectangle(0, 0, 360, 640));
             builder.SendAppearing();
-            await UiThread.Settle();
+            await Settle();
             return (themes.Themes.First(), builder);
         }
+
+        /// <summary>Taps the builder's tab for objects of that type.</summary>
+        static void Tab(MultiSurfaceProductBuilder builder, ObjectType type) => builder.FindByName<FlowListView>("TabView")
+            .FlowPerformTap(null, ((MultiSurfaceProductBuilderViewModel)builder.BindingContext).ProductOperationTabs.Single(t => t.OperationForObjectType == type));
 
         // Job 10: the builder.
         [Fact]
@@ -230,14 +237,13 @@ namespace Mobile.Tests
             var builder = (await BuildCard("Birthday")).Builder;
             var vm = (MultiSurfaceProductBuilderViewModel)builder.BindingContext;
 
-            void Tab(ObjectType type) => builder.FindByName<FlowListView>("TabView").FlowPerformTap(null, vm.ProductOperationTabs.Single(t => t.OperationForObjectType == type));
             // The Text tab opens its box with the focus; the Photo tab is tapped while it has it.
-            Tab(ObjectType.TOT_TEXT);
+            Tab(builder, ObjectType.TOT_TEXT);
             var entry = Find<Entry>(builder).Single();
             ((IVisualElementController)entry).SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, true);
             // A device photo chosen for the photo slot, as the Photo tab's Replace leads to; the
             // builder leaves the screen and comes back, as the phone's platform shows it.
-            Tab(ObjectType.TOT_IMAGE);
+            Tab(builder, ObjectType.TOT_IMAGE);
             App.DeviceAlbumRepository = new DeviceAlbumRepository(new List<Album> { new Album { Id = 1, DisplayName = "Camera", RepositorySource = RepositorySource.Device, Photos = { DevicePhoto(7) } } }) { Initialized = true };
             builder.SendDisappearing();
             await App.MainNavgation.PushAsync(new ChooseAlbumPage(RepositorySource.Device, ChoosePhotoActions.ChoosePhotosForMultiSurfaceProduct));
@@ -246,9 +252,9 @@ namespace Mobile.Tests
             photos.FindByName<Button>("ChoosePhotoButton").SendClicked();
             await Until(() => Top is MultiSurfaceProductBuilder);
             builder.SendAppearing();
-            await UiThread.Settle();
+            await Settle();
             // Then the text typed in the box that still has the focus, which then leaves it.
-            Tab(ObjectType.TOT_TEXT);
+            Tab(builder, ObjectType.TOT_TEXT);
             entry.Text = "Happy 30th Anna";
             ((IVisualElementController)entry).SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, false);
 
@@ -268,7 +274,7 @@ namespace Mobile.Tests
             // A text that nobody typed, though its tab was opened, keeps the card in the builder.
             var print = vm.Print;
             ((TemplateImage)print.Templates[0].GetFirstImagePlaceholder()).Photo = DevicePhoto(8);
-            builder.FindByName<FlowListView>("TabView").FlowPerformTap(null, vm.ProductOperationTabs.Single(t => t.OperationForObjectType == ObjectType.TOT_TEXT));
+            Tab(builder, ObjectType.TOT_TEXT);
             vm.ContinueToNextPageCommand.Execute(null);
             await Until(() => _server.Alerts.Any());
             Assert.Equal("Attention: Please fill in every photo and text area.", _server.Alerts.Single());
@@ -367,10 +373,11 @@ namespace Mobile.Tests
             var options = new GlobalPrintSectionView();
             options.FindByName<Forms9Patch.SegmentedControl>("SegmentBorder").SelectIndex(1);
             options.FindByName<Forms9Patch.SegmentedControl>("SegmentAuto").SelectIndex(1);
-            await UiThread.Settle();
+            await Settle();
             var saved = new CartService(App.Container.GetInstance<ICartRepository>(), App.Container.GetInstance<IFulfillmentService>());
             await saved.Load();
-            Assert.Equal((true, false), (saved.CurrentCart.GetAllItems().Single().Border, saved.CurrentCart.GetAllItems().Single().AutoCorrect));
+            var kept = Assert.Single(saved.CurrentCart.GetAllItems());
+            Assert.Equal((true, false), (kept.Border, kept.AutoCorrect));
             Assert.True(await cart.GetFulfillmentDetails("1021"));
             Assert.True(await cart.CurrentCart.StartOrder());
             var orderId = cart.CurrentCart.StartOrderResult.OrderId;
@@ -526,16 +533,10 @@ namespace Mobile.Tests
         public static void Post(Action work) => (SynchronizationContext.Current as Job ?? Owner.Value).Post(_ => work(), null);
 
         /// <summary>
-        /// Waits, inside a job, until the other work that the job set going has ended: the job's
-        /// own body and the piece of work running it are all that is left.
+        /// Inside a job, its work still to end: the job's own body and the piece of work running
+        /// it count 2, the rest is what they set going.
         /// </summary>
-        public static async Task Settle()
-        {
-            var job = (Job)SynchronizationContext.Current;
-            for (var i = 0; i < 400 && job.Pending > 2; i++)
-                await Task.Delay(50);
-            Assert.Equal(2, job.Pending);
-        }
+        public static int Pending => ((Job)SynchronizationContext.Current).Pending;
 
         /// <summary>Runs a job on the UI thread; the test waits for it and for the work it set going.</summary>
         public static Task Run(Func<Task> job)
