@@ -111,13 +111,14 @@ namespace ApiServer
             return result;
         }
 
-        /// <summary>Recomputes the discounts of the codes, in order, and answers the DiscountResponse.</summary>
+        /// <summary>Recomputes the discounts of the codes, balance codes last, and answers the DiscountResponse.</summary>
         private IResult Respond(IEnumerable<string> codes, List<CartLine> lines, Dictionary<string, string> message)
         {
             var discounts = new List<DiscountWire>();
             var applied = new List<object>();
             decimal creditLeft = lines.Sum(l => l.Total);
-            foreach (var promo in codes.Select(FindPromo).Where(p => p != null).GroupBy(p => p.Code).Select(g => g.First()))
+            // Balance codes pay what is left after the other codes, whichever came first.
+            foreach (var promo in codes.Select(FindPromo).Where(p => p != null).GroupBy(p => p.Code).Select(g => g.First()).OrderBy(p => p.Type == CreditBalance))
             {
                 var models = Discounts(promo, lines, ref creditLeft);
                 if (promo.Type != CreditBalance)

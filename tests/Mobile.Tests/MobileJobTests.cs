@@ -297,6 +297,26 @@ namespace Mobile.Tests
             Assert.Equal(("CARD5X7", "Simple Thanks", 10), (line.ProductSku, line.ThemeName, line.RelativeQuantity));
         });
 
+        // Job 15: warehouse pickup.
+        [Fact]
+        public Task PickupAtAStoreFoundByZipIsTaxedTheSameAfterAHomeAddress() => UiThread.Run(async () =>
+        {
+            var cart = await CartWithAPrint();
+            // The rate of a home address checked earlier in this checkout.
+            cart.CurrentCart.TaxRate = cart.CurrentCart.ShippingTaxRate = 0.04m;
+            var locator = new WarehouseLocatorView();
+            var vm = (WarehouseLocatorViewModel)locator.BindingContext;
+            locator.AddressEntry.Text = "60611";
+            locator.AddressEntry.SendCompleted();
+            await Until(() => vm.Stores.Any());
+
+            vm.SelectWarehouse.Execute(vm.Stores.Single());
+
+            await Until(() => Top is VerifyOrderPage);
+            Assert.Equal(("Lakeshore", "Chicago"), (cart.CurrentCart.ShipTo.FirstName, cart.CurrentCart.ShipTo.City));
+            Assert.Equal((0m, 0m), (cart.CurrentCart.TaxRate, cart.CurrentCart.Tax));
+        });
+
         // Job 16: address verification.
         [Fact]
         public Task ShipToHomeKeepsARefusedAddressAndTakesTheSuggestedOneIntoTheCart() => UiThread.Run(async () =>

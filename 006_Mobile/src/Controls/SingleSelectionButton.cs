@@ -1,15 +1,15 @@
 namespace Mobile.Controls
 {
     /// <summary>
-    /// Radio button of a one-of-many choice: a tap selects it and never unselects it; the bound
-    /// view model clears the other options.
+    /// Radio button of a one-of-many choice that takes no tap itself: a tap on it falls to its row or
+    /// list cell, whose own tap makes the choice; the image follows the bound Value.
     /// </summary>
     public class SingleSelectionButton : RadioButton
     {
-        protected override void OnTapped()
+        public SingleSelectionButton()
         {
-            if (!Value)
-                Value = true;
+            GestureRecognizers.Clear();
+            InputTransparent = true;
         }
     }
 }

@@ -102,6 +102,8 @@ namespace Mobile.ViewModels
             cart.PickupLocation = store.Id;
             // For a pickup the ship-to is the store.
             cart.ShipTo = new JALVIBEXOrderCustomer { FirstName = store.PlaceName, Street = store.Street, City = store.City, Province = store.Province, PostalCode = store.PostalCode, HomePhone = store.Phone };
+            // No address is checked for a store, so no rate from an earlier home address applies.
+            cart.TaxRate = cart.ShippingTaxRate = 0;
             await _cartService.Save();
             bool orderStarted = await cart.StartOrder();
 
