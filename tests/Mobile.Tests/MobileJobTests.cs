@@ -286,6 +286,14 @@ namespace Mobile.Tests
             await Until(() => Top is EnvelopeForm);
             ((EnvelopeViewModel)Top.BindingContext).ContinueCommand.Execute(null);
             await Until(() => Top is MultiSurfaceProductReviewPage);
+            // Edit on the review, then Save with nothing changed.
+            ((MultiSurfaceProductReviewPageViewModel)Top.BindingContext).EditButtonCommand.Execute(null);
+            await Until(() => Top is MultiSurfaceProductBuilder);
+            Top.Layout(new Rectangle(0, 0, 360, 640));
+            Top.SendAppearing();
+            await Settle();
+            ((MultiSurfaceProductBuilderViewModel)Top.BindingContext).SaveTemplateCommand.Execute(null);
+            await Until(() => Top is MultiSurfaceProductReviewPage);
             var review = Top;
             foreach (var surface in print.Templates)
                 ((MultiSurfaceProductReviewPageViewModel)review.BindingContext).ContinueButtonCommand.Execute(null);
@@ -294,7 +302,7 @@ namespace Mobile.Tests
 
             await Until(() => Top is CartLandingPage);
             var line = cart.CurrentCart.GetAllItems().Single();
-            Assert.Equal(("CARD5X7", "Simple Thanks", 10), (line.ProductSku, line.ThemeName, line.RelativeQuantity));
+            Assert.Equal(("CARD5X7", "Simple Thanks", 10, 36f), (line.ProductSku, line.ThemeName, line.RelativeQuantity, line.Templates[0].GetFirstTextPlaceholder().FontSize));
         });
 
         // Job 15: warehouse pickup.

@@ -98,6 +98,8 @@ namespace Mobile.Tests
                     || (filter.ContentThemePropertyType == FilterSelect.NumberOfPhotos && (filter.Value == 1 || filter.Value == 2));
             }
 
+            // After a sort that was cancelled.
+            vm.ThemeSortViewCancelTapped.Execute(null);
             vm.OpenFilteringOptionsCommand.Execute(new StackLayout());
             vm.ThemeFilterViewContinueTappedCommand.Execute(filters);
 

@@ -1400,9 +1400,8 @@ namespace Mobile.ViewModels
             {
                 TemplateText tText = tObj as TemplateText;
                 string[] autoFonColors = _selectedTheme.Types[ThemeColorIndex].AvailableFontColors;
-                // This goes through the property, so the selected text object is updated once for
-                // each text object on the surface.
-                FontColorIndex = tText.CurrentFontColorIndex;
+                // The backing field, so that the selected text object keeps its own colour, size and font.
+                _fontColorIndex = tText.CurrentFontColorIndex;
                 tText.SetFontColor(autoFonColors[_fontColorIndex]);
             }
         }
@@ -1950,7 +1949,7 @@ namespace Mobile.ViewModels
             else if (FontColorList.Count == 1)
             {
                 ShowFontColorControl = false;
-                FontColorIndex = 0;
+                _fontColorIndex = 0;
             }
             else
             {

@@ -214,7 +214,7 @@ namespace Mobile.ViewModels
         }
         private void ThemeSortViewCancel()
         {
-            ContentThemes = ContentThemesSearching;
+            ContentThemes = new ObservableRangeCollection<Theme>(ContentThemesSearching);
             PageEnabled = true;
             RemoveSortViewPop();
         }
