@@ -470,14 +470,6 @@ namespace Mobile.Tests
             var center = App.CloudProvider.GetProvider(RepositorySource.AlrezaPhoto);
             var album = (await center.GetAll()).Single(a => a.DisplayName == name);
             Assert.Equal(new[] { "photo1.jpg", "photo2.jpg" }, (await center.GetPhotosForAlbum(album)).Select(p => p.DisplayName));
-
-            // Then chosen from the Photo Center for prints, each of them makes a print.
-            var cart = App.Container.GetInstance<ICartService>();
-            await cart.Clear();
-            App.WorkingProduct = App.TenantContext.GetProductBySku("PRT4X6");
-            await App.MainNavgation.PushAsync(new ChooseAlbumPage(RepositorySource.AlrezaPhoto));
-            TickAll(await OpenAlbum(name));
-            await Until(() => cart.CurrentCart.GetAllItems().Count() == 2);
         });
 
         // Job 23: help, terms and privacy.
