@@ -585,7 +585,12 @@ namespace Bradetec.Libraries.TemplateRender
                 // The background fill covers whatever a reused bitmap held from the last draw.
                 _bkfill.Color = _clrBackground;
 
-                canvas.DrawRect(GetPixelRect(), _bkfill);
+                // The paint made from _bkfill is disposed after the draw; until then it is held,
+                // so the finalizer cannot free it while the native draw still uses it.
+                using (SKPaint background = _bkfill)
+                {
+                    canvas.DrawRect(GetPixelRect(), background);
+                }
 
                 bool bStatus = true;
 
