@@ -220,10 +220,16 @@ namespace Mobile.Tests
             App.WorkingProduct = App.TenantContext.GetProductBySku("CARD5X7");
             var builder = new MultiSurfaceProductBuilder(themes.Themes.First());
             await App.MainNavgation.PushAsync(builder);
-            builder.Layout(new Rectangle(0, 0, 360, 640));
-            builder.SendAppearing();
-            await Settle();
+            await OnScreen(builder);
             return (themes.Themes.First(), builder);
+        }
+
+        /// <summary>Lays the page out at a phone's size and shows it, as the platform does after a push.</summary>
+        static async Task OnScreen(Page page)
+        {
+            page.Layout(new Rectangle(0, 0, 360, 640));
+            page.SendAppearing();
+            await Settle();
         }
 
         /// <summary>Taps the builder's tab for objects of that type.</summary>
@@ -289,9 +295,7 @@ namespace Mobile.Tests
             // Edit on the review, then Save with nothing changed.
             ((MultiSurfaceProductReviewPageViewModel)Top.BindingContext).EditButtonCommand.Execute(null);
             await Until(() => Top is MultiSurfaceProductBuilder);
-            Top.Layout(new Rectangle(0, 0, 360, 640));
-            Top.SendAppearing();
-            await Settle();
+            await OnScreen(Top);
             ((MultiSurfaceProductBuilderViewModel)Top.BindingContext).SaveTemplateCommand.Execute(null);
             await Until(() => Top is MultiSurfaceProductReviewPage);
             var review = Top;

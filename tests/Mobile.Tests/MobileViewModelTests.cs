@@ -133,8 +133,8 @@ namespace Mobile.Tests
             await cartService.AddToCart(print);
             var vm = new QuantityPopupPageViewModel(new TestNavigation(), print);
             // What the toolbar's count follows.
-            var raised = new List<string>();
-            cartService.CurrentCart.OnCartCountChanged += () => raised.Add("count");
+            var countChanges = 0;
+            cartService.CurrentCart.OnCartCountChanged += () => countChanges++;
 
             Assert.Equal("25", vm.SelectableQuantities.First().Quantity);
             Assert.Equal("1000", vm.SelectableQuantities.Last().Quantity);
@@ -147,7 +147,7 @@ namespace Mobile.Tests
             Assert.Equal(100, print.RelativeQuantity);
             Assert.Equal(100, print.MinQTY);
             Assert.Equal("100", print.PreviousQuantity);
-            Assert.Contains("count", raised);
+            Assert.NotEqual(0, countChanges);
             Assert.Equal(100, (await App.Container.GetInstance<ICartRepository>().Get()).SimpleItems.Single().Quantity);
             await cartService.Clear();
         }
