@@ -34,11 +34,12 @@ namespace Bradetec.Libraries.TemplateRender
         /// </summary>
         public override bool DrawObject(ref SKCanvas canvas)
         {
+            // Each paint made from _pen or _brush is held until its draw ends, then disposed.
             if(_pen != null)
-                Draw(ref canvas, _pen);
+                using (SKPaint pen = _pen) Draw(ref canvas, pen);
             if(_brush != null)
             {
-                Draw(ref canvas, _brush);
+                using (SKPaint brush = _brush) Draw(ref canvas, brush);
             }
             // Always reports success, even when neither paint is set.
             return true;

@@ -292,11 +292,22 @@ namespace Mobile.Tests
             await Until(() => Top is EnvelopeForm);
             ((EnvelopeViewModel)Top.BindingContext).ContinueCommand.Execute(null);
             await Until(() => Top is MultiSurfaceProductReviewPage);
-            // Edit on the review, then Save with nothing changed.
+            // Edit on the review, the Text tab's Font size and Font color panels opened and
+            // cancelled, then Save.
             ((MultiSurfaceProductReviewPageViewModel)Top.BindingContext).EditButtonCommand.Execute(null);
             await Until(() => Top is MultiSurfaceProductBuilder);
-            await OnScreen(Top);
-            ((MultiSurfaceProductBuilderViewModel)Top.BindingContext).SaveTemplateCommand.Execute(null);
+            var edit = (MultiSurfaceProductBuilder)Top;
+            var editVm = (MultiSurfaceProductBuilderViewModel)edit.BindingContext;
+            await OnScreen(edit);
+            Tab(edit, ObjectType.TOT_TEXT);
+            foreach (var (tile, panel) in new[] { ("FontSizeControl", "FontSizeView"), ("FontColorControl", "FontColorView") })
+            {
+                var controls = editVm.MultiSurfaceControlView;
+                Tap(controls.FindByName<View>(tile));
+                await Settle();
+                Find<Mobile.Views.SubViews.ApplyAndCancelButton>(controls.FindByName<View>(panel)).Single().CancelCommand.Execute(null);
+            }
+            editVm.SaveTemplateCommand.Execute(null);
             await Until(() => Top is MultiSurfaceProductReviewPage);
             var review = Top;
             foreach (var surface in print.Templates)
@@ -306,7 +317,8 @@ namespace Mobile.Tests
 
             await Until(() => Top is CartLandingPage);
             var line = cart.CurrentCart.GetAllItems().Single();
-            Assert.Equal(("CARD5X7", "Simple Thanks", 10, 36f), (line.ProductSku, line.ThemeName, line.RelativeQuantity, line.Templates[0].GetFirstTextPlaceholder().FontSize));
+            var text = line.Templates[0].GetFirstTextPlaceholder();
+            Assert.Equal(("CARD5X7", "Simple Thanks", 10, 36f, "#ff000000"), (line.ProductSku, line.ThemeName, line.RelativeQuantity, text.FontSize, text.FontColor.Code));
         });
 
         // Job 15: warehouse pickup.

@@ -84,6 +84,8 @@ namespace Mobile.Tests
             var vm = ThemePage();
 
             vm.ThemeSortViewContinueTapped.Execute(new SortSelect { Value = option });
+            // A later sort that was cancelled leaves the list as the grid shows it.
+            vm.ThemeSortViewCancelTapped.Execute(null);
 
             Assert.Equal(expected, string.Join(",", vm.ContentThemes.Select(t => t.Name)));
         }

@@ -1369,6 +1369,7 @@ namespace Mobile.ViewModels
                 if (Template.SelectedObject.Contains(point))
                 {
                     GetFontPropertiesOfSelectedTemplateText();
+                    ChangeControlView();
                 }
             }
         }
@@ -1815,6 +1816,8 @@ namespace Mobile.ViewModels
             {
                 Template.ChangeSelectedObject(Template.GetFirstTextPlaceholder());
                 GetFontPropertiesOfSelectedTemplateText();
+                // Rebuilt now that the text's values are read, so the font panels start from them.
+                ChangeControlView();
                 if (string.IsNullOrEmpty(EntryText))
                 {
                     EditText();

@@ -214,7 +214,6 @@ namespace Mobile.ViewModels
         }
         private void ThemeSortViewCancel()
         {
-            ContentThemes = new ObservableRangeCollection<Theme>(ContentThemesSearching);
             PageEnabled = true;
             RemoveSortViewPop();
         }

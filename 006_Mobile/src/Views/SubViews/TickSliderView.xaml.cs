@@ -66,12 +66,12 @@ namespace Mobile.Views.SubViews
                     slider.ItemSourceCount = ItemSource.Count();
                     slider.ItemSource = ItemSource;
 
-                    // Minimum/Maximum of a slider can't be set if the range is 1 so we avoid the exception here
+                    // Maximum is set before Minimum so that raising the range from the slider's
+                    // default of 0 to 1 never leaves Minimum above Maximum. Minimum can't equal
+                    // Maximum, so a single size is set as the Maximum only.
+                    slider.Maximum = ItemSource.Max();
                     if(ItemSource.Count() > 1)
                     {
-                        // Maximum is set before Minimum so that raising the range from the
-                        // slider's default of 0 to 1 never leaves Minimum above Maximum.
-                        slider.Maximum = ItemSource.Max();
                         slider.Minimum = ItemSource.Min();
                     }
                 }
@@ -181,8 +181,8 @@ namespace Mobile.Views.SubViews
 
                     // Value - Minimum / Maximum - Minimum * Stack Width = (X-Position of Tickmark)
                     var XPositionDouble =
-                        ((ItemSource.ElementAt(i) - ItemSource.Min()) /
-                            (double)(ItemSource.Max() - ItemSource.Min()) * slider.SeekBarWidth) - 5 + slider.X;
+                        ((ItemSource.ElementAt(i) - slider.Minimum) /
+                            (slider.Maximum - slider.Minimum) * slider.SeekBarWidth) - 5 + slider.X;
 
                     // For the first tick this is its distance from the left edge.
                     TickWidth = XPositionDouble - PreviousXDouble;
@@ -232,6 +232,9 @@ namespace Mobile.Views.SubViews
                         };
 
                         LabelStack.Children.Add(box);
+                        // A single size has no later pass to carry its label, so it is added here.
+                        if (ItemSource.Count() == 1)
+                            LabelStack.Children.Add(new Label { Text = ItemSource.ElementAt(0).ToString(), LineBreakMode = LineBreakMode.NoWrap });
                         continue;
                     }
 
