@@ -128,6 +128,7 @@ namespace Mobile.Tests
             var projects = App.Container.GetInstance<IProjectCache>();
             var cartService = App.Container.GetInstance<ICartService>();
             var print = NewPrint(cartService, Card);
+            print.Template.AddObject(new TemplateText());
             var project = new SavedProjectTemplate { Product = print, Theme = new Theme { Id = "card-balloons", PageNames = new[] { "Front", "Inside" } }, PreviewImage = new byte[] { 1, 2, 3 } };
 
             await projects.SaveProject(project);
@@ -136,6 +137,16 @@ namespace Mobile.Tests
             Assert.Equal("card-balloons", loaded.Theme.Id);
             Assert.Same(Card, loaded.Product.Product);
             Assert.Equal(new byte[] { 1, 2, 3 }, File.ReadAllBytes(loaded.PreviewPath));
+
+            // The loaded project, its text changed, added to a cart that holds its card at 3: one
+            // line, the edited card, at the line's quantity.
+            await cartService.Clear();
+            await cartService.AddToCart(print);
+            print.RelativeQuantity = 3;
+            ((TemplateText)loaded.Product.Template.Objects.Last()).SetUserText("Edited");
+            await cartService.AddToCart(loaded.Product);
+            var line = Assert.Single(cartService.CurrentCart.GetAllItems());
+            Assert.Equal(("Edited", 3), (((TemplateText)line.Template.Objects.Last()).UserText, line.RelativeQuantity));
 
             await projects.DeleteProject(loaded);
             Assert.DoesNotContain(await projects.LoadProjects("Card"), p => p.ProjectId == project.ProjectId);

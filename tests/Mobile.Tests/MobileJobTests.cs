@@ -319,6 +319,10 @@ namespace Mobile.Tests
             var line = cart.CurrentCart.GetAllItems().Single();
             var text = line.Templates[0].GetFirstTextPlaceholder();
             Assert.Equal(("CARD5X7", "Simple Thanks", 10, 36f, "#ff000000"), (line.ProductSku, line.ThemeName, line.RelativeQuantity, text.FontSize, text.FontColor.Code));
+
+            // The line's Edit opens that card in the builder.
+            await ((CartLandingPageViewModel)Top.BindingContext).CropPrint(line);
+            Assert.Same(line, ((MultiSurfaceProductBuilderViewModel)Top.BindingContext).Print);
         });
 
         // Job 15: warehouse pickup.

@@ -126,13 +126,20 @@ namespace Mobile.Models
         #region Items
 
         /// <summary>
-        /// Adds an item after the other items of its product type.
+        /// Adds an item after the other items of its product type. An item with the Id of a line
+        /// (a saved project opened again) takes that line's place and keeps its quantity.
         /// </summary>
         public void Add(MobilePrint print)
         {
             var items = GetAllItems();
             var lastOfType = items.LastOrDefault(p => p.ProductType == print.ProductType);
-            items.Insert(lastOfType == null ? items.Count : items.IndexOf(lastOfType) + 1, print);
+            var line = items.FindIndex(p => p.Id == print.Id);
+            if (line >= 0)
+            {
+                (print.MinQTY, print.RelativeQuantity, print.PreviousQuantity) = (items[line].MinQTY, items[line].RelativeQuantity, items[line].PreviousQuantity);
+                items[line] = print;
+            }
+            else items.Insert(lastOfType == null ? items.Count : items.IndexOf(lastOfType) + 1, print);
             RebuildCells(items);
             UpdateUnitPrices(print.Product);
             RaiseCountChanged();

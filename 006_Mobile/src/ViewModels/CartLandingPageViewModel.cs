@@ -120,7 +120,9 @@ namespace Mobile.ViewModels
             App.WorkingProduct = print.Product;
             if (print.Product.Type.Attributes.IsMultiPage(App.CultureInfo.Name))
             {
-                await Navigation.PushAsync(new MultiSurfaceProductBuilder(print));
+                // The card opens as Card projects opens it, with the theme of its saved project.
+                var project = (await _projectCache.LoadProjects(print.Product.Type.Name)).First(p => p.Product?.Id == print.Id);
+                await Navigation.PushAsync(new MultiSurfaceProductBuilder(project.Theme, print, Enumerations.MultiSurfaceBuilderEnums.MultiSurfaceBuilderState.Edit));
             }
             else
             {

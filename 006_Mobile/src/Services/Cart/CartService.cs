@@ -195,14 +195,11 @@ namespace Mobile.Services.Cart
         }
 
         /// <summary>
-        /// An item already in the cart (the same Id) is kept once.
+        /// An item already in the cart (the same Id) stays one line, which now holds this item.
         /// </summary>
         public Task AddToCart(MobilePrint print)
         {
-            if (!CurrentCart.GetAllItems().Any(p => p.Id == print.Id))
-            {
-                CurrentCart.Add(print);
-            }
+            CurrentCart.Add(print);
             CurrentCart.RefreshTotals();
             return Task.CompletedTask;
         }
