@@ -190,6 +190,34 @@ namespace Mobile.Tests
             Assert.Equal("PRT5X7", App.WorkingProduct.Sku);
         });
 
+        // Jobs 5 and 6: card categories and themes.
+        [Fact]
+        public Task ASubcategorysThemesFilteredToOneOpenItsPreviewAndBackReturnsToTheFilteredList() => UiThread.Run(async () =>
+        {
+            App.WorkingProduct = App.TenantContext.GetProductBySku("CARD5X7");
+            var categories = new ProductCategoriesPage("CARD5X7", "Greeting Cards");
+            await App.MainNavgation.PushAsync(categories);
+            var shown = ((ProductCategoriesPageViewModel)categories.BindingContext).ContentCategories;
+            await Until(() => shown.Any());
+            categories.FindByName<FlowListView>("ProductCategoriesListView").FlowPerformTap(null, shown.Single(c => c.Name == "Birthday"));
+            var subCategories = Assert.IsType<ProductSubCategoriesPage>(Top);
+            subCategories.FindByName<FlowListView>("ProductCategoriesListView").FlowPerformTap(null, ((ProductSubCategoriesPageViewModel)subCategories.BindingContext).SubCategories.Single(c => c.Name == "For Her"));
+            var themes = Assert.IsType<ProductThemePage>(Top);
+            await Until(() => themes.Themes.Count == 3);
+
+            var filter = themes.FindByName<Views.SubViews.FilterThemeControl>("FilterThemeLayout");
+            Tap(themes.FindByName<Label>("FilterLabel"));
+            Tap(Find<ExpandableListElement>(filter).Single(row => row.ViewModel.LabelName == "Landscape"));
+            filter.FindByName<Button>("ThemeFilterContinue").SendClicked();
+            var garden = ((ProductThemePageViewModel)themes.BindingContext).ContentThemes.Single();
+            Find<FlowListView>(themes).Single().FlowPerformTap(null, garden);
+            await Until(() => Top is ProductPreviewPage);
+            Application.Current.MainPage.SendBackButtonPressed();
+
+            Assert.Same(themes, Top);
+            Assert.Equal(new[] { garden }, ((ProductThemePageViewModel)themes.BindingContext).ContentThemes);
+        });
+
         // Job 7: photo choice.
         [Fact]
         public Task PhotosTickedInACloudAlbumForPrintsEachPutOnePrintInTheCart() => UiThread.Run(async () =>

@@ -82,10 +82,23 @@ namespace Mobile.Tests
         public void ThemesAreSortedByTheChosenOption(SortingOptionEnum option, string expected)
         {
             var vm = ThemePage();
+            var sort = new SortingThemeControl { BindingContext = vm };
+            var rows = sort.FindByName<StackLayout>("SortThemeControlPage").Children.OfType<Mobile.Controls.ExpandableListElement>().ToList();
+            var other = rows[((int)option + 1) % rows.Count];
+            void Sort(string button, params View[] tapped)
+            {
+                vm.OpenSortingOptionsCommand.Execute(null);
+                foreach (var row in tapped)
+                    row.GestureRecognizers.OfType<TapGestureRecognizer>().Single().SendTapped(row);
+                sort.FindByName<Button>(button).SendClicked();
+            }
 
-            vm.ThemeSortViewContinueTapped.Execute(new SortSelect { Value = option });
-            // A later sort that was cancelled leaves the list as the grid shows it.
-            vm.ThemeSortViewCancelTapped.Execute(null);
+            Sort("ThemeSortContinue", rows[(int)option]);
+            // A later sort that was cancelled, then one whose option was tapped again to untick it,
+            // leave the list as the grid shows it, and so does a Continue with no option chosen.
+            Sort("ThemeSortCancel", other);
+            Sort("ThemeSortContinue");
+            Sort("ThemeSortContinue", other, other);
 
             Assert.Equal(expected, string.Join(",", vm.ContentThemes.Select(t => t.Name)));
         }

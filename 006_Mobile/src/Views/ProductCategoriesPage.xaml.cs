@@ -16,10 +16,6 @@ namespace Mobile.Views
 
             _viewModel = new ProductCategoriesPageViewModel(product, Navigation, productCategoryTitle);
             BindingContext = _viewModel;
-
-            // Setting IsBusy hides the category grid and shows the loading indicator and
-            // translated message until it is cleared.
-            _viewModel.IsBusy = true;
         }
     }
 }

@@ -16,7 +16,7 @@ namespace Mobile.Views
     {
         ProductThemePageViewModel _viewModel;
 
-        public ObservableRangeCollection<Bradetec.Libraries.Common.Models.Content.Theme> Themes => _viewModel.ContentThemes;
+        public ObservableRangeCollection<Bradetec.Libraries.Common.Models.Content.Theme> Themes => _viewModel.ContentThemesSearching;
 
         public ProductThemePage(string product, Bradetec.Libraries.Common.Models.Content.Category category, Bradetec.Libraries.Common.Models.Content.Category subCategory)
         {

@@ -70,6 +70,8 @@ namespace Mobile.Views.SubViews
                 {
                     TappedOption.SetValue(AutomationProperties.HelpTextProperty, TappedOption.ViewModel.LabelName + AppResources.AccessibilityNotSelected);
                     SelectedSortOption = null;
+                    lastTappedOption = null;
+                    ThemeSortContinue.CommandParameter = null;
                     return;
                 }
                 SelectedSortOption = new SortSelect()
@@ -109,6 +111,9 @@ namespace Mobile.Views.SubViews
         private void UnselectAllOption(object sender, System.EventArgs e)
         {
             AvailableSortOptions.ToList().ForEach(x => x.ViewModel.UnselectRadioButtonMethod());
+            SelectedSortOption = null;
+            lastTappedOption = null;
+            ThemeSortContinue.CommandParameter = null;
             return;
         }
     }
