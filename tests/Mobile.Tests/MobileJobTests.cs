@@ -70,7 +70,7 @@ namespace Mobile.Tests
         /// <summary>Waits until the other work that the running job set going has ended.</summary>
         static Task Settle() => Until(() => UiThread.Pending == 2);
 
-        static void Tap(View view) => view.GestureRecognizers.OfType<TapGestureRecognizer>().Single().SendTapped(view);
+        internal static void Tap(View view) => view.GestureRecognizers.OfType<TapGestureRecognizer>().Single().SendTapped(view);
 
         static Page Top => App.MainNavgation.NavigationStack.Last();
 
@@ -209,13 +209,14 @@ namespace Mobile.Tests
             Tap(themes.FindByName<Label>("FilterLabel"));
             Tap(Find<ExpandableListElement>(filter).Single(row => row.ViewModel.LabelName == "Landscape"));
             filter.FindByName<Button>("ThemeFilterContinue").SendClicked();
-            var garden = ((ProductThemePageViewModel)themes.BindingContext).ContentThemes.Single();
+            var shownThemes = ((ProductThemePageViewModel)themes.BindingContext).ContentThemes;
+            var garden = shownThemes.Single();
             Find<FlowListView>(themes).Single().FlowPerformTap(null, garden);
             await Until(() => Top is ProductPreviewPage);
             Application.Current.MainPage.SendBackButtonPressed();
 
             Assert.Same(themes, Top);
-            Assert.Equal(new[] { garden }, ((ProductThemePageViewModel)themes.BindingContext).ContentThemes);
+            Assert.Equal(new[] { garden }, shownThemes);
         });
 
         // Job 7: photo choice.

@@ -89,7 +89,7 @@ namespace Mobile.Tests
             {
                 vm.OpenSortingOptionsCommand.Execute(null);
                 foreach (var row in tapped)
-                    row.GestureRecognizers.OfType<TapGestureRecognizer>().Single().SendTapped(row);
+                    MobileJobTests.Tap(row);
                 sort.FindByName<Button>(button).SendClicked();
             }
 

@@ -132,14 +132,17 @@ namespace Mobile.Models
         public void Add(MobilePrint print)
         {
             var items = GetAllItems();
-            var lastOfType = items.LastOrDefault(p => p.ProductType == print.ProductType);
             var line = items.FindIndex(p => p.Id == print.Id);
             if (line >= 0)
             {
                 (print.MinQTY, print.RelativeQuantity, print.PreviousQuantity) = (items[line].MinQTY, items[line].RelativeQuantity, items[line].PreviousQuantity);
                 items[line] = print;
             }
-            else items.Insert(lastOfType == null ? items.Count : items.IndexOf(lastOfType) + 1, print);
+            else
+            {
+                var lastOfType = items.LastOrDefault(p => p.ProductType == print.ProductType);
+                items.Insert(lastOfType == null ? items.Count : items.IndexOf(lastOfType) + 1, print);
+            }
             RebuildCells(items);
             UpdateUnitPrices(print.Product);
             RaiseCountChanged();
