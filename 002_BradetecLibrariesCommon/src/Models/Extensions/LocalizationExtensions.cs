@@ -160,7 +160,7 @@ namespace Bradetec.Libraries.Common.Models.Extensions
             {
                 var foundLocal = localizations.FirstOrDefault(x =>
                     x.Name.Equals(key, StringComparison.InvariantCultureIgnoreCase) &&
-                    x.Culture.Equals(culture, StringComparison.InvariantCultureIgnoreCase));
+                    string.Equals(x.Culture, culture, StringComparison.InvariantCultureIgnoreCase));
                 result = foundLocal != null ? foundLocal.Value : string.Empty;
             }
 
