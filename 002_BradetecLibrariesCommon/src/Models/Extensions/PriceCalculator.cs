@@ -93,7 +93,7 @@ namespace Bradetec.Libraries.Common.Models.Extensions
             }
             else if (costQueryType == CostQueryType.DisplayCost)
             {
-                return dUnitCost * quantity;
+                return dUnitCost;
             }
 
             return 0M;
