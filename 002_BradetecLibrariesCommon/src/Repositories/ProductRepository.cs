@@ -190,8 +190,8 @@ namespace Bradetec.Libraries.Common.Repositories
             return products;
         }
         /// <summary>
-        /// Returns whatever is cached under the SKU itself; the GetAll result is discarded, so a
-        /// cache miss still returns null.
+        /// Returns whatever is cached under the SKU itself; on a cache miss the GetAll result is
+        /// searched for the SKU.
         /// </summary>
         public async Task<Product> Get(string sku)
         {
@@ -201,6 +201,7 @@ namespace Bradetec.Libraries.Common.Repositories
             if (null == product)
             {
                 List<Product> all = await GetAll();
+                product = all?.FirstOrDefault(p => p.Sku == sku);
             }
 
             return product;
