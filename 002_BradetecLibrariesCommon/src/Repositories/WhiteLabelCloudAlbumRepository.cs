@@ -256,18 +256,20 @@ namespace Bradetec.Libraries.Common.Repositories
             GetPhotoRequestBody getPhotoRequestBody = new GetPhotoRequestBody { provider = _provider, userid = _userId, photourl = url };
             string jsonDataStr = JsonConvert.SerializeObject(getPhotoRequestBody);
 
-            HttpClient httpClient = new HttpClient();
+            using (HttpClient httpClient = new HttpClient())
+            {
+                httpClient.DefaultRequestHeaders.Add("x-functions-key", _wlApiFunctionsKey);
 
-            httpClient.DefaultRequestHeaders.Add("x-functions-key", _wlApiFunctionsKey);
+                httpClient.DefaultRequestHeaders.Accept.Clear();
+                httpClient.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/octet-stream"));
+                var bodyContent = new StringContent(jsonDataStr, Encoding.UTF8, "application/json");
 
-            httpClient.DefaultRequestHeaders.Accept.Clear();
-            httpClient.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/octet-stream"));
-            var bodyContent = new StringContent(jsonDataStr, Encoding.UTF8, "application/json");
-
-            HttpResponseMessage response = await httpClient.PostAsync(_wlApiUrl + GET_PHOTO_COMMAND, bodyContent);
-
-            if (response.StatusCode == HttpStatusCode.OK)
-                ret = await response.Content.ReadAsByteArrayAsync();
+                using (HttpResponseMessage response = await httpClient.PostAsync(_wlApiUrl + GET_PHOTO_COMMAND, bodyContent))
+                {
+                    if (response.StatusCode == HttpStatusCode.OK)
+                        ret = await response.Content.ReadAsByteArrayAsync();
+                }
+            }
 
             return ret;
         }
@@ -530,6 +532,7 @@ namespace Bradetec.Libraries.Common.Repositories
                 photos = uploadPhotos.ToArray()
             };
             HttpResponseMessage response = await PostCommandToWLApi(UPLOAD_PHOTOS_COMMAND, uploadRequestBody);
+            response.EnsureSuccessStatusCode();
         }
 
         #endregion
