@@ -235,6 +235,8 @@ namespace Bradetec.Libraries.TemplateRender
         public void SetCrop(TemplateSize dmSrc, TemplateRect rctCrop, bool maintainRotationAngle = false)
         {
 
+            Zoom = 1.0f;
+            FixCrop();
             var srcRect = new TemplateRect(0, 0, dmSrc.Width, dmSrc.Height);
             var nPreRotate = 0;
             GetCropRect(ref srcRect, ref nPreRotate, false);
