@@ -474,7 +474,10 @@ namespace Bradetec.Libraries.TemplateRender
                     : SKBitmap.Decode(bytes);
                 if (photo.Orientation != 0)
                 {
-                    skbmp = TemplateHelper.Rotate(photo, skbmp);
+                    var rotated = TemplateHelper.Rotate(photo, skbmp);
+                    if (!ReferenceEquals(rotated, skbmp))
+                        skbmp.Dispose();
+                    skbmp = rotated;
                 }
 
                 return skbmp;
@@ -542,7 +545,10 @@ namespace Bradetec.Libraries.TemplateRender
             // side over the limit, so this check still runs.
             if (ShouldResizeBitmap(size, skbmp))
             {
+                var original = skbmp;
                 TemplateHelper.ResizeBitmap(ref skbmp, TemplateHelper.maxThumbSize, SKFilterQuality.High);
+                if (!ReferenceEquals(original, skbmp))
+                    original.Dispose();
             }
             return skbmp;
         }
