@@ -13,11 +13,11 @@ namespace Bradetec.Libraries.TemplateRender
         public const float DEFAULT_DPI = 300;
         public const float TWIPS_PER_INCH = 1440;
         /// <summary>
-        /// Scale starts at 1 while DPI starts at 300, so pixel rects equal twip rects until
+        /// Scale starts at DEFAULT_DPI / TWIPS_PER_INCH, matching the initial DPI, until
         /// SetDeviceRes changes the scale.
         /// </summary>
-        private float fScaleX = 1;
-        private float fScaleY = 1;
+        private float fScaleX = DEFAULT_DPI / TWIPS_PER_INCH;
+        private float fScaleY = DEFAULT_DPI / TWIPS_PER_INCH;
 
         protected TemplatePaint _pen = null;
         protected TemplatePaint _brush = null;
@@ -183,8 +183,8 @@ namespace Bradetec.Libraries.TemplateRender
         }
         public virtual void SetDeviceRes(float X, float Y, bool forceOnSame)
         {
-            // Calling with 300,300 on a new object changes nothing, because DPI already matches.
-            // Pass forceOnSame to set the scale.
+            // Calling with 300,300 on a new object changes nothing, because DPI and scale already match.
+            // Pass forceOnSame to recompute the scale anyway.
             if ((DPI.X != X || DPI.Y != Y) || forceOnSame == true)
             {
                 DPI = new TemplatePoint(X, Y);
