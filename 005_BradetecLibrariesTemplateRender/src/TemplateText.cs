@@ -206,9 +206,9 @@ namespace Bradetec.Libraries.TemplateRender
                     else
                     {
                         // When not even the first word fits, the rest is emitted as one line and
-                        // the loop ends on an empty remainder.
+                        // returned.
                         results.Add(string.Join(" ", secondLineWords));
-                        text = string.Empty;
+                        return results.ToArray();
                     }
                 }
             }
@@ -219,7 +219,7 @@ namespace Bradetec.Libraries.TemplateRender
 
         private void DrawText(SKCanvas canvas)
         {
-            var text = UserText == null ? DefaultPlaceHolderText : UserText;
+            var text = (UserText == null ? DefaultPlaceHolderText : UserText) ?? string.Empty;
             SKPoint point = CalculateTextStartPosition();
 
             var rect = GetPixelRect();
@@ -403,9 +403,17 @@ namespace Bradetec.Libraries.TemplateRender
 
             if (MultiLine)
             {
-                // Multi-line state comes from the last DrawTextArea call, so it is current only
-                // after a draw.
-                return _isTextCropped;
+                // Multi-line text is wrapped and measured with the current font attributes.
+                var rect = GetPixelRect();
+                var lines = UserText.Split('\n', '\u2028')
+                                    .SelectMany(l => SplitLine(_paint, rect.Width, l)).ToArray();
+                _paint.GetFontMetrics(out SKFontMetrics fontMetrics);
+                var totalHeight = (lines.Length * (fontMetrics.Descent - fontMetrics.Ascent)) +
+                    ((lines.Length - 1) * fontMetrics.Leading);
+                var longestLine = lines.Aggregate((max, cur) => max.Length > cur.Length ? max : cur);
+                var longestLineSize = new SKRect();
+                _paint.MeasureText(longestLine, ref longestLineSize);
+                return _isTextCropped = longestLineSize.Width > rect.Width || totalHeight > rect.Height;
             }
 
             var box = getTextBounds();
