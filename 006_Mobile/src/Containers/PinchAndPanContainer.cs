@@ -107,6 +107,8 @@ namespace Mobile.Containers
                     ChangeSwipingState?.Invoke(false);
                     startX = e.TotalX;
                     startY = e.TotalY;
+                    _lastX = e.TotalX;
+                    _lastY = e.TotalY;
                     Content.AnchorX = 0;
                     Content.AnchorY = 0;
                     break;
@@ -138,6 +140,8 @@ namespace Mobile.Containers
 
                     xOffset = Content.TranslationX;
                     yOffset = Content.TranslationY;
+                    startX = e.TotalX;
+                    startY = e.TotalY;
                     break;
                 case GestureStatus.Completed:
                     /// store the translation delta's of the wrapped user interface element
