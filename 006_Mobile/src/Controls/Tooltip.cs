@@ -445,6 +445,10 @@ namespace Mobile.Controls
         public void Dispose()
         {
             IsVisible = false;
+            if (_tooltip != null)
+            {
+                _tooltip.IsVisible = false;
+            }
             _tooltip = null;
             SetLayoutActive(true);
         }
