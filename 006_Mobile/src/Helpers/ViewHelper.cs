@@ -96,16 +96,17 @@ namespace Mobile.Helpers
             // When the font is taller than the box, the height becomes FontSize + 5 and the top
             // moves up by half of that. For example, top 100, height 10 and font 20 give height 25
             // and top 87.5.
-            if (entry.FontSize > layout.Height)
+            if ((flags & (AbsoluteLayoutFlags.HeightProportional | AbsoluteLayoutFlags.YProportional)) == 0
+                && entry.FontSize > layout.Height)
             {
                 var adjustedHeight = entry.FontSize + 5;
                 var adjustedTop = GetAdjustedTop(layout.Top, adjustedHeight);
 
                 var newLayout = new Rectangle(layout.Left, adjustedTop, layout.Width, adjustedHeight);
 
-                // The caller's flags are dropped on this path, so the new rectangle is always read
-                // in absolute units.
-                SetViewAbsoluteLayout(entry, newLayout, AbsoluteLayoutFlags.None);
+                // This path only runs when the top and height are absolute units, so the caller's
+                // flags still apply to the new rectangle.
+                SetViewAbsoluteLayout(entry, newLayout, flags);
 
                 return newLayout;
             }
@@ -118,14 +119,15 @@ namespace Mobile.Helpers
 
         public static Rectangle SetEditorAbsoluteLayoutBounds(Editor editor, Rectangle layout, AbsoluteLayoutFlags flags = AbsoluteLayoutFlags.None)
         {
-            if (editor.FontSize > layout.Height)
+            if ((flags & (AbsoluteLayoutFlags.HeightProportional | AbsoluteLayoutFlags.YProportional)) == 0
+                && editor.FontSize > layout.Height)
             {
                 var adjustedHeight = editor.FontSize + 5;
                 var adjustedTop = GetAdjustedTop(layout.Top, adjustedHeight);
 
                 var newLayout = new Rectangle(layout.Left, adjustedTop, layout.Width, adjustedHeight);
 
-                SetViewAbsoluteLayout(editor, newLayout, AbsoluteLayoutFlags.None);
+                SetViewAbsoluteLayout(editor, newLayout, flags);
 
                 return newLayout;
             }
