@@ -449,7 +449,8 @@ namespace Mobile.Helpers
                 if(isvalid!=null && isvalid.Equals(false)){
                     label = ValidateForEmptyString(entry, stack);
                     // The placeholder becomes the field name, e.g. "Email:" becomes "email.".
-                    label.Text = AppResources.EnterValidText + entry.Placeholder.Replace("_label", ".").Replace(":", ".").ToLower();
+                    if (label != null)
+                        label.Text = AppResources.EnterValidText + entry.Placeholder.Replace("_label", ".").Replace(":", ".").ToLower();
                 }
             }
 
