@@ -34,10 +34,14 @@ namespace Mobile.Services.FontFamily
                     {
                         var uri = new System.Uri(font);
                         HttpResponseMessage response = await client.GetAsync(uri);
-                        using (var fs = new FileStream(fullFontFilePath, FileMode.CreateNew))
+                        // A failed answer is not cached, so the font is fetched again next time.
+                        if (!response.IsSuccessStatusCode) continue;
+                        string partialFontFilePath = fullFontFilePath + ".part";
+                        using (var fs = new FileStream(partialFontFilePath, FileMode.Create))
                         {
                             await response.Content.CopyToAsync(fs);
                         }
+                        File.Move(partialFontFilePath, fullFontFilePath);
                     }
                 }
             }
