@@ -121,6 +121,8 @@ namespace Mobile.ViewModels
 
                 if (pricing.Price < lowestPrice)
                 {
+                    if (numOfLowest >= 1)
+                        singlePrice = false;
                     lowestPrice = pricing.Price;
                     numOfLowest++;
                 }
