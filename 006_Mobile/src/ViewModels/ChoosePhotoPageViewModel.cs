@@ -469,8 +469,8 @@ namespace Mobile.ViewModels
                 {
                     foreach (var p in photos)
                     {
-                        // Removal here is by UIPhoto instance, not by Photo.
-                        SelectedImages.Remove(p);
+                        // Removal here is by Photo, so entries left over from before a refresh also go.
+                        SelectedImages.RemoveAll(x => x.Photo.Equals(p.Photo));
                     }
 
                     if (PhotosForPrints)
