@@ -110,7 +110,18 @@ namespace Mobile.ViewModels
             // below. The task re-enables it once the thumbnail is set.
             Task.Run(async () =>
             {
-                await ChangeDeviceThumbnail();
+                try
+                {
+                    await ChangeDeviceThumbnail();
+                }
+                catch (System.Exception ex)
+                {
+                    System.Diagnostics.Debug.WriteLine(ex);
+                }
+                finally
+                {
+                    Device.BeginInvokeOnMainThread(() => IsEnabled = true);
+                }
             });
 
             IsEnabled = true;
