@@ -173,10 +173,16 @@ namespace Mobile.ViewModels
 		public async Task GetItemDetailsForOrder()
 		{
 			_loadingPageService.ShowLoadingPage();
-			var itemDetailsResponse = await _orderDetailsService.GetItemDetailsForOrder(_orderID);
-			_orderItemGroups = itemDetailsResponse.Order.ItemGroup;
-			OrderItems = convertToOrderCancellationModel(itemDetailsResponse.Order.ItemGroup);
-			_loadingPageService.HideLoadingPage();
+			try
+			{
+				var itemDetailsResponse = await _orderDetailsService.GetItemDetailsForOrder(_orderID);
+				_orderItemGroups = itemDetailsResponse.Order.ItemGroup;
+				OrderItems = convertToOrderCancellationModel(itemDetailsResponse.Order.ItemGroup);
+			}
+			finally
+			{
+				_loadingPageService.HideLoadingPage();
+			}
 		}
 
 		/// <summary>
