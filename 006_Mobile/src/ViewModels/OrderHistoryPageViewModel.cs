@@ -58,7 +58,18 @@ namespace Mobile.ViewModels
             Title = Localization.Resx.AppResources.OrderStatusTitle;
             Orders = new ObservableRangeCollection<OrderViewModel>();
             IsBusy = true;
-            GetOrderHistoryCommand = new Command(async () => await GetOrders());
+            GetOrderHistoryCommand = new Command(async () =>
+            {
+                try
+                {
+                    await GetOrders();
+                }
+                catch (Exception)
+                {
+                    IsBusy = false;
+                    OverlayColor = _baseColor;
+                }
+            });
         }
 
         public async Task GetOrders()
