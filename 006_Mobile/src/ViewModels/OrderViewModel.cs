@@ -121,12 +121,16 @@ namespace Mobile.ViewModels
                 {
                     _order.PreviewPath = result.Order.PreviewPath;
                     _order.Status = result.Order.Status;
+                    OnPropertyChanged(nameof(PreviewPath));
+                    OnPropertyChanged(nameof(OrderStatus));
+                    OnPropertyChanged(nameof(Status));
 
                     // OrderData and PaymentData are overwritten only by non-blank values, so an
                     // earlier value survives a response that omits them.
                     if(!string.IsNullOrWhiteSpace(result.Order.OrderData))
                     {
                         OrderData = result.Order.OrderData;
+                        OnPropertyChanged(nameof(OrderData));
                     }
 
                     if(!string.IsNullOrWhiteSpace(result.Order.PaymentData))
@@ -134,6 +138,7 @@ namespace Mobile.ViewModels
                         // PaymentData is JSON text. A malformed payload throws here and is logged
                         // below, after preview and status have already been updated.
                         TransactionDetails = JsonConvert.DeserializeObject<PaymentTransactionDetails>(result.Order.PaymentData);
+                        OnPropertyChanged(nameof(TransactionDetails));
                     }
                 }
             }
