@@ -160,14 +160,13 @@ namespace Mobile.ViewModels
             // Kept in the shared helper so other screens can read the current step.
             Mobile.Helpers.ViewModel.CurrentQuantity = SelectedItem;
         }
-        private async void IsValidQuantity()
+        private void IsValidQuantity()
         {
             if (SelectedItem != null)
             {
                 // User didn't change quantity
                 if (SelectedQuantity == MPrint.PreviousQuantity)
                 {
-                    await Navigation.PopPopupAsync();
                     return;
                 }
                 var validQuantity = Mobile.Helpers.Settings.IsQuantityValid(SelectedQuantity, out var quantity);
