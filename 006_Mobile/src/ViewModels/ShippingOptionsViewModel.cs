@@ -315,11 +315,11 @@ namespace Mobile.ViewModels
         {
             ShowFulfillmentNotification = false;
             // With no choice made, Apply behaves like Cancel.
-            if (ProductFulfillmentOption == ProductFulfillmentOption.RemoveFromCart)
+            if (OptionOneSelected && ProductFulfillmentOption == ProductFulfillmentOption.RemoveFromCart)
             {
                 RemoveItemsFromCartBySku();
             } 
-            else if (ProductFulfillmentOption == ProductFulfillmentOption.SwitchWarehouse)
+            else if (OptionTwoSelected && ProductFulfillmentOption == ProductFulfillmentOption.SwitchWarehouse)
             {
                 await OpenWarehouseSelection();
             }
@@ -329,7 +329,7 @@ namespace Mobile.ViewModels
             }
 
             // ResetSelectedOptions clears only the two flags. ProductFulfillmentOption keeps its
-            // last value, so applying again repeats the previous choice.
+            // last value, so the flags decide whether a choice was made.
             AreButtonsEnabled = true;
             ResetSelectedOptions();
         }
@@ -418,6 +418,7 @@ namespace Mobile.ViewModels
         {
             if (AreButtonsEnabled)
             { AreButtonsEnabled = false; }
+            (ShipToHomeCommand as Command)?.ChangeCanExecute();
 
             IsBusy = true;
 
@@ -460,7 +461,9 @@ namespace Mobile.ViewModels
                 await _dialogService.ShowMessage(AppResources.NoServiceMessagebody, AppResources.ServiceNotAvailable, AppResources.OK);
             }
 
+            IsBusy = false;
             AreButtonsEnabled = true;
+            (ShipToHomeCommand as Command)?.ChangeCanExecute();
         }
 
 
