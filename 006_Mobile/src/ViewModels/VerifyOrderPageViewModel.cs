@@ -312,6 +312,7 @@ namespace Mobile.ViewModels
             finally
             {
                 Device.BeginInvokeOnMainThread(_loadingPageService.HideLoadingPage);
+                Device.BeginInvokeOnMainThread(() => IsBusy = false);
             }
         }
 
@@ -390,7 +391,7 @@ namespace Mobile.ViewModels
                 // A blank entry sends nothing; only the loading page is shown and hidden.
                 if (!string.IsNullOrWhiteSpace(PromoEnteredByUser))
                 {
-                    PromoEnteredByUser.ToUpperInvariant();
+                    PromoEnteredByUser = PromoEnteredByUser.ToUpperInvariant();
                     var result = await _applyDiscountService.GetDiscountResponse(PromoEnteredByUser, _userEmail, true, CultureInfo.CurrentCulture, Discounts);
                     if (result != null)
                     {
@@ -462,6 +463,10 @@ namespace Mobile.ViewModels
             catch (Exception ex)
             {
                 _telemetryService.TrackError(ex, new Dictionary<string, string> { { "VerifyOrderPageViewModel::GetDetailsForOrder", "Error" } });
+            }
+            finally
+            {
+                AreButtonsEnabled = true;
             }
         }
 
