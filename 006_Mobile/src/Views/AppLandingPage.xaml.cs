@@ -141,6 +141,11 @@ namespace Mobile.Views
                 }
                 else
                 {
+                    if (x > 0)
+                    {
+                        x = 0;
+                        y++;
+                    }
                     ProductTypes.Children.Add(productBlock1, x, y);
                     Grid.SetColumnSpan(productBlock1, 2);
 
