@@ -365,6 +365,24 @@ namespace Mobile.Views
             _loadingPageService.ShowLoadingPage();
         }
 
+        private static Task RunOnMainThreadAsync(Action action)
+        {
+            var tcs = new TaskCompletionSource<bool>();
+            Device.BeginInvokeOnMainThread(() =>
+            {
+                try
+                {
+                    action();
+                    tcs.TrySetResult(true);
+                }
+                catch (Exception ex)
+                {
+                    tcs.TrySetException(ex);
+                }
+            });
+            return tcs.Task;
+        }
+
         /// <summary>
         /// Returns false only when every selected size was already present and none were
         /// deselected. For example, with 2 sizes before, 2 selected and no removals, nothing
@@ -471,16 +489,11 @@ namespace Mobile.Views
                         {
                             _printUpdatesDone = true;
 
-                            // This insert is posted to the main thread a second time, so it runs
-                            // after the removals and after Save has been started further down in
-                            // the outer block.
-                            Device.BeginInvokeOnMainThread(() =>
-                            {
-                                viewModel.CurrentCart.InsertPrintItems(printsToAdd);
-                                _cartService.CurrentCart.SetupPrintGlobalQuantities();
-                                App.CartLandingPage.CartCollection.ScrollTo(printsToAdd.Last(), -1, ScrollToPosition.Center, false);
-                            });
-
+                            // This insert runs in the same main-thread block, before the removals
+                            // and before Save is started further down.
+                            viewModel.CurrentCart.InsertPrintItems(printsToAdd);
+                            _cartService.CurrentCart.SetupPrintGlobalQuantities();
+                            App.CartLandingPage.CartCollection.ScrollTo(printsToAdd.Last(), -1, ScrollToPosition.Center, false);
                         }
 
                         if (doRemoves && sizesToRemove.Count > 0)
@@ -601,7 +614,7 @@ namespace Mobile.Views
                     {
                         _printUpdatesDone = true;
                         //mutex lock and main thread lock
-                        Device.BeginInvokeOnMainThread(() => viewModel.CurrentCart.InsertPrintItems(printsToAdd));
+                        await RunOnMainThreadAsync(() => viewModel.CurrentCart.InsertPrintItems(printsToAdd));
                         // Unit prices are updated once per product Id, using the first print of
                         // each group as its representative.
                         skusToUpdatePrices = printsToAdd.GroupBy(p => p.Product.Id).Select(g => g.First());
@@ -610,13 +623,13 @@ namespace Mobile.Views
                     if (doRemoves && printsToRemove.Count > 0)
                     {
                         _printUpdatesDone = true;
-                        Device.BeginInvokeOnMainThread(() =>
+                        await RunOnMainThreadAsync(() =>
                         {
                             // We are running this statement on a separate thread,
                             // so lets make sure that the CartService and a Cart exists.
                             _cartService?.RemoveMultipleItems(printsToRemove);
                         });
-                        skusToUpdatePrices = printsToRemove.GroupBy(p => p.Product.Id).Select(g => g.First());
+                        skusToUpdatePrices = skusToUpdatePrices.Concat(printsToRemove.GroupBy(p => p.Product.Id).Select(g => g.First()));
                     }
 
                     foreach (MobilePrint print in skusToUpdatePrices)
@@ -938,6 +951,7 @@ namespace Mobile.Views
 
         async Task UpdatePrintUI()
         {
+            bool showedSpinner = false;
             try
             {
                 _cartService.Lock();
@@ -946,6 +960,7 @@ namespace Mobile.Views
                 // each product string takes noticeably long.
                 if (prints.Count > 1000)
                 {
+                    showedSpinner = true;
                     Device.BeginInvokeOnMainThread(() =>
                     {
                         _loadingPageService.ShowLoadingPage();
@@ -965,6 +980,16 @@ namespace Mobile.Views
             finally
             {
                 _cartService.Unlock();
+                if (showedSpinner)
+                {
+                    Device.BeginInvokeOnMainThread(() =>
+                    {
+                        if (_loadingPageService.IsShowing)
+                        {
+                            _loadingPageService.HideLoadingPage();
+                        }
+                    });
+                }
             }
 
         }
