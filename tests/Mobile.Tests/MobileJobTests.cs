@@ -232,9 +232,16 @@ namespace Mobile.Tests
 
             var photos = await OpenAlbum("Summer");
             Assert.All(((ChooseAlbumPageViewModel)albums.BindingContext).Albums, a => DateTime.ParseExact(a.AlbumDateStr, "MMM dd, yyyy", null));
+            // The rows come on screen, as the phone shows them, and their photos' resolution is checked.
+            var grid = photos.FindByName<FlowListView>("ImageListView");
+            foreach (var row in ((ITemplatedItemsView<Cell>)grid).TemplatedItems)
+                grid.SendCellAppearing(row);
+            await Settle();
             TickAll(photos);
 
             await Until(() => cart.CurrentCart.GetAllItems().Count() == 3);
+            // Each of the album's low-resolution photos warns as it is ticked.
+            Assert.Equal(3, _server.Alerts.Count(a => a.StartsWith("Do you want to continue?")));
             Assert.Equal("3 Selected", photos.FindByName<Label>("ImagesSelected").Text);
             Assert.All(cart.CurrentCart.GetAllItems(), print => Assert.Equal("PRT4X6", print.ProductSku));
         });

@@ -140,12 +140,13 @@ namespace Mobile.Views
             if (!(photo.Photo.Width > 0)) return;
 
             // The low-resolution warning shows only for a photo whose resolution is flagged and
-            // whose IsSelected is false at this point.
-            if (!photo.IsResolutionOkay && !photo.IsSelected)
+            // whose IsSelected is true at this point.
+            if (!photo.IsResolutionOkay && photo.IsSelected)
             {
                 var LowResContinue = await DisplayAlert(AppResources.WishToContinue, AppResources.LowResolutionWarning, AppResources.OK, AppResources.Cancel);
                 if (!LowResContinue)
                 {
+                    photo.IsSelected = false;
                     return;
                 }
             }
