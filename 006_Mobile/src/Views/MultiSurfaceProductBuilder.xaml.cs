@@ -537,7 +537,7 @@ namespace Mobile.Views
         {
             // While the guided tour has the layout disabled, back presses are consumed so the page
             // cannot be left mid-tour.
-            if (_tooltip.LayoutDisabled)
+            if (_tooltip != null && _tooltip.LayoutDisabled)
             {
                 return true; //Back button event handled
             }
