@@ -90,12 +90,15 @@ namespace Mobile.Views.SubViews
             var firstMobileAddress = _addresses.FirstOrDefault();
             var lastMobileAddress = _addresses.LastOrDefault();
             
-            _addresses.Clear();
+            if (firstMobileAddress != null)
+            {
+                _addresses.Clear();
 
-            _addresses.Add(lastMobileAddress);
-            _addresses.Add(firstMobileAddress);
+                _addresses.Add(lastMobileAddress);
+                _addresses.Add(firstMobileAddress);
+            }
 
-            if (_addresses != null)
+            if (_addresses.Count > 0)
             {
                 // Labels are set by position: index 0 is the entered address and index 1 is the
                 // suggestion. ItemTapped depends on these labels.
