@@ -90,7 +90,7 @@ namespace Mobile.Views.SubViews
             // Runs after any render, on the main thread, so the view always ends with Photo.Source
             // and the spinner off.
             Device.BeginInvokeOnMainThread(() => {
-                currentimage.Source = Photo.Source;
+                currentimage.Source = Photo?.Source;
                 SetSpinners(false);
             });
         }
@@ -120,18 +120,19 @@ namespace Mobile.Views.SubViews
 
                         var streamPixmap = new SKDynamicMemoryWStream();
                         SKPixmap.Encode(streamPixmap, resizedimage, SKEncodedImageFormat.Jpeg, 90);
+                        var jpegBytes = streamPixmap.DetachAsData().ToArray();
                         
                         // The factory wraps the encoded JPEG bytes in a new stream starting at
                         // position 0.
                         Photo.Source = ImageSource.FromStream(() => {
-                            var stream = new MemoryStream(streamPixmap.DetachAsData().ToArray()) { 
+                            var stream = new MemoryStream(jpegBytes) { 
                                 Position = 0
                             };
                             return stream;
                         });
 
                         // The bitmap can be released here because the JPEG bytes now live in the
-                        // write stream.
+                        // byte array.
                         resizedimage.Dispose();
                     });
                 }
