@@ -36,9 +36,11 @@ namespace Mobile.Views.SubViews
 
                 if (_viewModel?.FontColorList != null)
                 {
-                    selectedFontColorIndex = previousFontColorIndex;
+                    ThemeContainer.Children.Clear();
 
                     AddFontColorButtons(_viewModel.FontColorList.ToArray());
+
+                    selectedFontColorIndex = previousFontColorIndex;
 
                     SetUpApplyCancelCommandForMultiSurfaceBuilder();
                 }
