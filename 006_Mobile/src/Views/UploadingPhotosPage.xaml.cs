@@ -51,12 +51,14 @@ namespace Mobile.Views
             // hidden.
             if (Photos == null || Photos.Count <= 0) return;
             bool complete = false;
+            bool albumExisted = true;
 
             try
             {
                 // A new token source on each attempt keeps a cancel from an earlier attempt from
                 // stopping a retry.
                 CancelUpload = new CancellationTokenSource();
+                albumExisted = (await App.CloudProvider.GetProvider(RepositorySource.AlrezaPhoto).GetAll()).Any(x => x.DisplayName == AlbumName);
                 var totalUploadSize = _orderUploadService.CalculateMB(Photos.Sum(x => x.Size));
                 UploadStatusCtrl.StartUploadStatusWatch(totalUploadSize, true, CancelUpload);
 
@@ -125,8 +127,8 @@ namespace Mobile.Views
                 var albums = await App.CloudProvider.GetProvider(RepositorySource.AlrezaPhoto).GetAll();
                 // A failure can still leave the album created, for example when the album request
                 // blob was written but a later step threw. Finding an album with the same display
-                // name therefore counts the attempt as complete.
-                if (albums.Any(x => x.DisplayName == AlbumName))
+                // name that did not exist before this attempt therefore counts the attempt as complete.
+                if (!albumExisted && albums.Any(x => x.DisplayName == AlbumName))
                 {
                     complete = true;
                 }
