@@ -114,7 +114,7 @@ namespace Mobile.Views
             Device.BeginInvokeOnMainThread(() => _cartService.Clear());
         }
 
-        void DisplayPaymentDetails()
+        async void DisplayPaymentDetails()
         {
             // Payment details appear only for ship-to-home orders with payment authorization. If
             // the lookup returns null, the section stays hidden.
@@ -122,8 +122,9 @@ namespace Mobile.Views
             {
                 paymentView.IsVisible = true;
                 SetActivityIndicator(true);
-                var task = Task.Run(() => _orderDetailsService.GetPaymentDetailsForOrder(App.CartLandingPage.CurrentCart.StartOrderResult.OrderId));
-                if (task.Result != null) GetPaymentDetails(task.Result.Order.PaymentData);
+                var orderId = App.CartLandingPage.CurrentCart.StartOrderResult.OrderId;
+                var details = await Task.Run(() => _orderDetailsService.GetPaymentDetailsForOrder(orderId));
+                if (details != null) GetPaymentDetails(details.Order.PaymentData);
                 else paymentView.IsVisible = false;
                 SetActivityIndicator(false);
             }
@@ -137,7 +138,7 @@ namespace Mobile.Views
             // The handler is detached while this order runs, so further taps on the button cannot
             // start a second upload; the finally block attaches it again.
             verifyOrderButton.Clicked -= PlaceOrderClicked;
-            if (await MultiTapHandler.IsMultiButtonTap()) return;
+            if (await MultiTapHandler.IsMultiButtonTap()) { verifyOrderButton.Clicked += PlaceOrderClicked; return; }
 
             try
             {
