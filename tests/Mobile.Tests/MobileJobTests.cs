@@ -135,7 +135,7 @@ namespace Mobile.Tests
             public bool IsPhotobookDeleted(int photobookId) => false;
         }
 
-        // Job 2: the side menu.
+        // The side menu.
         [Fact]
         public Task MenuOpensEachItemsPageAndHomeClosesTheApp() => UiThread.Run(async () =>
         {
@@ -157,7 +157,7 @@ namespace Mobile.Tests
             Assert.IsType<AppLandingPage>(Top);
         });
 
-        // Job 3: home.
+        // Home.
         [Fact]
         public Task HomeShowsEachProductTypeWithItsStartingPriceAndOpensItsLandingPage() => UiThread.Run(async () =>
         {
@@ -174,7 +174,7 @@ namespace Mobile.Tests
             Assert.Equal("PRT4X6", App.WorkingProduct.Sku);
         });
 
-        // Job 4: product choice.
+        // Product choice.
         [Fact]
         public Task CreateNewListsThePrintSizesAndTheOneTappedIsMade() => UiThread.Run(async () =>
         {
@@ -190,7 +190,7 @@ namespace Mobile.Tests
             Assert.Equal("PRT5X7", App.WorkingProduct.Sku);
         });
 
-        // Jobs 5 and 6: card categories and themes.
+        // Card categories and themes.
         [Fact]
         public Task ASubcategorysThemesFilteredToOneOpenItsPreviewAndBackReturnsToTheFilteredList() => UiThread.Run(async () =>
         {
@@ -219,7 +219,7 @@ namespace Mobile.Tests
             Assert.Equal(new[] { garden }, shownThemes);
         });
 
-        // Job 7: photo choice.
+        // Photo choice.
         [Fact]
         public Task PhotosTickedInACloudAlbumForPrintsEachPutOnePrintInTheCart() => UiThread.Run(async () =>
         {
@@ -272,7 +272,7 @@ namespace Mobile.Tests
         static void Tab(MultiSurfaceProductBuilder builder, ObjectType type) => builder.FindByName<FlowListView>("TabView")
             .FlowPerformTap(null, ((MultiSurfaceProductBuilderViewModel)builder.BindingContext).ProductOperationTabs.Single(t => t.OperationForObjectType == type));
 
-        // Job 10: the builder.
+        // The builder.
         [Fact]
         public Task TextAndPhotoPutInTheBuilderReachTheSavedProject() => UiThread.Run(async () =>
         {
@@ -305,7 +305,7 @@ namespace Mobile.Tests
                 && front.GetFirstTextPlaceholder().UserText == "Happy 30th Anna" && ((TemplateImage)front.GetFirstImagePlaceholder()).Photo?.DisplayName == "photo7.jpg");
         });
 
-        // Job 11: review and cart line.
+        // Review and cart line.
         [Fact]
         public Task ReviewedCardGoesIntoTheCartWithItsThemesMinimumQuantity() => UiThread.Run(async () =>
         {
@@ -361,7 +361,7 @@ namespace Mobile.Tests
             Assert.Same(line, ((MultiSurfaceProductBuilderViewModel)Top.BindingContext).Print);
         });
 
-        // Job 15: warehouse pickup.
+        // Warehouse pickup.
         [Fact]
         public Task PickupAtAStoreFoundByZipIsTaxedTheSameAfterAHomeAddress() => UiThread.Run(async () =>
         {
@@ -381,7 +381,7 @@ namespace Mobile.Tests
             Assert.Equal((0m, 0m), (cart.CurrentCart.TaxRate, cart.CurrentCart.Tax));
         });
 
-        // Job 16: address verification.
+        // Address verification.
         [Fact]
         public Task ShipToHomeKeepsARefusedAddressAndTakesTheSuggestedOneIntoTheCart() => UiThread.Run(async () =>
         {
@@ -410,7 +410,7 @@ namespace Mobile.Tests
             Assert.Equal(0.0625m, cart.CurrentCart.TaxRate);
         });
 
-        // Job 18: payment.
+        // Payment.
         [Fact]
         public Task PaymentDeclinedReturnsAndPaymentApprovedAuthorisesTheOrder() => UiThread.Run(async () =>
         {
@@ -447,7 +447,7 @@ namespace Mobile.Tests
             }
         });
 
-        // Job 19: place order.
+        // Place order.
         [Fact]
         public Task PlacingAPickupOrderUploadsItAndConfirmsItsNumber() => UiThread.Run(async () =>
         {
@@ -482,7 +482,7 @@ namespace Mobile.Tests
             (cart.CurrentCart.PrintBorder, cart.CurrentCart.PrintAutoCorrect) = (false, true);
         });
 
-        // Job 21: settings and sign-out.
+        // Settings and sign-out.
         [Fact]
         public Task SettingsShowTheAccountAndSignOutOfThePhotoCenter() => UiThread.Run(async () =>
         {
@@ -504,7 +504,7 @@ namespace Mobile.Tests
             Assert.False(await App.CloudProvider.GetProvider(RepositorySource.AlrezaPhoto).HasRepoToken());
         });
 
-        // Job 22: upload to the Photo Center.
+        // Upload to the Photo Center.
         [Fact]
         public Task DevicePhotosTickedForUploadMakeAPhotoCenterAlbumOfThem() => UiThread.Run(async () =>
         {
@@ -528,7 +528,7 @@ namespace Mobile.Tests
             Assert.Equal(new[] { "photo1.jpg", "photo2.jpg" }, (await center.GetPhotosForAlbum(album)).Select(p => p.DisplayName));
         });
 
-        // Job 23: help, terms and privacy.
+        // Help, terms and privacy.
         [Fact]
         public void HelpTermsAndPrivacyShowTheirPagesOfTheHelpSite()
         {
