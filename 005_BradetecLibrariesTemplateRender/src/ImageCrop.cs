@@ -187,8 +187,8 @@ namespace Bradetec.Libraries.TemplateRender
         public bool GetCropRect(ref TemplateRect srcRect, ref int nPreRotate, bool NoRotateCrop = false)
         {
 
-            var d1 = srcRect.Width;
-            var d2 = srcRect.Height;
+            var rotatedWidth = srcRect.Width;
+            var rotatedHeight = srcRect.Height;
 
             var RotatedCrop = false;
 
@@ -196,17 +196,17 @@ namespace Bradetec.Libraries.TemplateRender
             // sides and swapped back to source axes.
             if ((RotationAngle == 90) || (RotationAngle == 270))
             {
-                d1 = srcRect.Height;
-                d2 = srcRect.Width;
+                rotatedWidth = srcRect.Height;
+                rotatedHeight = srcRect.Width;
                 RotatedCrop = true;
             }
 
 
-            srcRect.Left = (_dXo * d1);
-            srcRect.Right = (srcRect.Left + _dXw * d1);
+            srcRect.Left = (_dXo * rotatedWidth);
+            srcRect.Right = (srcRect.Left + _dXw * rotatedWidth);
 
-            srcRect.Top = (_dYo * d2);
-            srcRect.Bottom = (srcRect.Top + _dYw * d2);
+            srcRect.Top = (_dYo * rotatedHeight);
+            srcRect.Bottom = (srcRect.Top + _dYw * rotatedHeight);
 
             nPreRotate = RotationAngle;
             if (RotatedCrop)
@@ -326,15 +326,15 @@ namespace Bradetec.Libraries.TemplateRender
 
             }
 
-            var dTest = (_dXo + _dXw);
-            var dTest1 = (_dYo + _dYw);
+            var dRight = (_dXo + _dXw);
+            var dBottom = (_dYo + _dYw);
 
-            if (dTest > 1.0)
+            if (dRight > 1.0)
             {
                 _dXo = 1.0f - _dXw;
             }
 
-            if (dTest1 > 1.0)
+            if (dBottom > 1.0)
             {
                 _dYo = 1.0f - _dYw;
 

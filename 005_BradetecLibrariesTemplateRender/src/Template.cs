@@ -447,12 +447,12 @@ namespace Bradetec.Libraries.TemplateRender
 
         public void SetDeviceRes(TemplateRect desiredOutputSize, bool forceOnSame = false)
         {
-            TemplateRect wnr = GetShowRect(RectType.Bounding);
+            TemplateRect showRect = GetShowRect(RectType.Bounding);
 
             // Desired pixels over size in inches gives DPI. Example: a bounding width of 10 inches
             // in twips and 3000 desired pixels gives 300.
-            float x = desiredOutputSize.Width / (wnr.Width / TWIPS_PER_INCH);
-            float y = desiredOutputSize.Height / (wnr.Height / TWIPS_PER_INCH);
+            float x = desiredOutputSize.Width / (showRect.Width / TWIPS_PER_INCH);
+            float y = desiredOutputSize.Height / (showRect.Height / TWIPS_PER_INCH);
 
             SetDeviceRes(x, y, forceOnSame);
         }
@@ -709,17 +709,17 @@ namespace Bradetec.Libraries.TemplateRender
             TemplateRect r = this.BoundingRect;
             // Width and height trade places at the origin. Example: 1800 x 1200 becomes 1200 x
             // 1800.
-            TemplateRect bR = new TemplateRect(0, 0, r.Height, r.Width);
-            this.BoundingRect = bR;
+            TemplateRect swappedRect = new TemplateRect(0, 0, r.Height, r.Width);
+            this.BoundingRect = swappedRect;
 
             foreach (var obj in this.Objects)
             {
-                TemplateRect or = obj.BoundingRect;
+                TemplateRect objectRect = obj.BoundingRect;
 
-                float top = or.Top;
-                float left = or.Left;
-                float bottom = or.Bottom;
-                float right = or.Right;
+                float top = objectRect.Top;
+                float left = objectRect.Left;
+                float bottom = objectRect.Bottom;
+                float right = objectRect.Right;
 
                 if (obj.Type == ObjectType.TOT_IMAGE)
                 {
@@ -741,14 +741,14 @@ namespace Bradetec.Libraries.TemplateRender
             // Swaps the template's own dimensions as well as the object's rect, and re-renders
             // with the last flags.
             TemplateRect r = this.BoundingRect;
-            TemplateRect bR = new TemplateRect(0, 0, r.Height, r.Width);
-            this.BoundingRect = bR;
+            TemplateRect swappedRect = new TemplateRect(0, 0, r.Height, r.Width);
+            this.BoundingRect = swappedRect;
 
-            TemplateRect or = obj.BoundingRect;
-            float top = or.Top;
-            float left = or.Left;
-            float bottom = or.Bottom;
-            float right = or.Right;
+            TemplateRect objectRect = obj.BoundingRect;
+            float top = objectRect.Top;
+            float left = objectRect.Left;
+            float bottom = objectRect.Bottom;
+            float right = objectRect.Right;
             obj.BoundingRect = new TemplateRect(top, left, bottom, right);
             ReRender();
             return true;
@@ -823,12 +823,12 @@ namespace Bradetec.Libraries.TemplateRender
                     // the full pixel rect. A failed crop falls back to the whole bitmap.
                     if(extractRegion != GetRect(RectType.Pixel))
                     {
-                        SKBitmap ni = new SKBitmap();
+                        SKBitmap subsetBitmap = new SKBitmap();
                         // SKRectI takes left, top, right and bottom. The casts truncate toward
                         // zero.
-                        if (Image.ExtractSubset(ni, new SKRectI((int)extractRegion.Left, (int)extractRegion.Top, (int)extractRegion.Right, (int)extractRegion.Bottom)))
+                        if (Image.ExtractSubset(subsetBitmap, new SKRectI((int)extractRegion.Left, (int)extractRegion.Top, (int)extractRegion.Right, (int)extractRegion.Bottom)))
                         {
-                            if (!ni.PeekPixels(pixmap)) return Stream.Null;
+                            if (!subsetBitmap.PeekPixels(pixmap)) return Stream.Null;
                             bExtracted = true;
                         }
                     }

@@ -110,27 +110,25 @@ namespace Bradetec.Libraries.TemplateRender
         /// Converts pixels at the given DPI to twips, 1440 per inch: 600 px at 300 DPI is 2 in, or
         /// 2880 twips.
         /// </summary>
-        public static TemplateRect ConvertPixelRect(float left, float top, float width, float height, float DPI = 300)
+        public static TemplateRect ConvertPixelRect(float left, float top, float width, float height, float DPI = TemplateObject.DEFAULT_DPI)
         {
-            float fLeft = (left / DPI) * 1440;
-            float fTop = (top / DPI) * 1440;
-            float fWidth = (width / DPI) * 1440;
-            float fHeight = (height / DPI) * 1440;
+            float fLeft = (left / DPI) * TemplateObject.TWIPS_PER_INCH;
+            float fTop = (top / DPI) * TemplateObject.TWIPS_PER_INCH;
+            float fWidth = (width / DPI) * TemplateObject.TWIPS_PER_INCH;
+            float fHeight = (height / DPI) * TemplateObject.TWIPS_PER_INCH;
 
-            var result = new TemplateRect(
+            return new TemplateRect(
                 fLeft,
                 fTop,
                 fLeft + fWidth,
                 fTop + fHeight);
-
-            return result;
         }
         
         private static Template CreateBaseTemplate(float width, float height)
         {
             // Width and height are in inches; all template geometry is in twips.
-            float widthTwips = width * 1440;
-            float heightTwips = height * 1440;
+            float widthTwips = width * TemplateObject.TWIPS_PER_INCH;
+            float heightTwips = height * TemplateObject.TWIPS_PER_INCH;
             var boundingRect = new TemplateRect(0, 0, widthTwips, heightTwips);
             var t = new Template
             {
@@ -147,7 +145,7 @@ namespace Bradetec.Libraries.TemplateRender
             return t;
         }
 
-        public static Template CreatePrintTemplate(float width, float height, float bleedX = 0f, float bleedY = 0f, float initialDPI = 300)
+        public static Template CreatePrintTemplate(float width, float height, float bleedX = 0f, float bleedY = 0f, float initialDPI = TemplateObject.DEFAULT_DPI)
         {
             // Math.Abs means a negative bleed still enlarges the page; the sign only selects the
             // overlay mode in AddBleed.
@@ -166,10 +164,10 @@ namespace Bradetec.Libraries.TemplateRender
                 // Bleed is split evenly between the two edges: a 0.25 in bleed gives a 0.125 in
                 // (180 twip) margin on each side, inside a bounding rect already enlarged by the
                 // full 0.25 in.
-                float fLeft = Math.Abs(bleedX) / 2 * 1440;
-                float fTop = Math.Abs(bleedY) / 2 * 1440;
-                float fRight = template.BoundingRect.Width - (Math.Abs(bleedX) / 2 * 1440);
-                float fBottom = template.BoundingRect.Height - (Math.Abs(bleedY) / 2 * 1440);
+                float fLeft = Math.Abs(bleedX) / 2 * TemplateObject.TWIPS_PER_INCH;
+                float fTop = Math.Abs(bleedY) / 2 * TemplateObject.TWIPS_PER_INCH;
+                float fRight = template.BoundingRect.Width - (Math.Abs(bleedX) / 2 * TemplateObject.TWIPS_PER_INCH);
+                float fBottom = template.BoundingRect.Height - (Math.Abs(bleedY) / 2 * TemplateObject.TWIPS_PER_INCH);
                 TemplateRect rctBleed = new TemplateRect(fLeft, fTop, fRight, fBottom);
 
                 // A negative bleed brings the print boundaries in from the outside so an
@@ -203,7 +201,7 @@ namespace Bradetec.Libraries.TemplateRender
             }
         }
 
-        public static Template CreateWrapTemplate(float width, float height, float wrap = 0f, float initialDPI = 300)
+        public static Template CreateWrapTemplate(float width, float height, float wrap = 0f, float initialDPI = TemplateObject.DEFAULT_DPI)
         {
             // The wrap is added on all four sides, so a 10 x 8 in canvas with a 1.5 in wrap
             // becomes 13 x 11 in.
@@ -265,7 +263,7 @@ namespace Bradetec.Libraries.TemplateRender
 
         private static void AddWrap(this Template template, float wrap)
         {
-            float wrapTwips = wrap * 1440;
+            float wrapTwips = wrap * TemplateObject.TWIPS_PER_INCH;
             // Strip order 0..3 matches the top, bottom, left, right cases in GetWrapRect.
             for (int i = 0; i < 4; i++) // 4 wrap colors
             {
@@ -450,8 +448,7 @@ namespace Bradetec.Libraries.TemplateRender
                 return null;
             try
             {
-                SKBitmap skbmp = SKBitmap.Decode(bytes);
-                return skbmp;
+                return SKBitmap.Decode(bytes);
             }
             catch (Exception)
             {

@@ -175,17 +175,17 @@ namespace Bradetec.Libraries.TemplateRender
             TemplateRect rcImage = new TemplateRect(0, 0, fullsizedimensions.Width, fullsizedimensions.Height);
             ImageCrop.GetCropRect(ref rcImage, ref nRotation);
 
-            float fWidthIn72Inches = rcImage.Width / (BoundingRect.Width / TWIPS_PER_INCH);
-            float fHeightIn72Inches = rcImage.Height / (BoundingRect.Height / TWIPS_PER_INCH);
+            float fWidthDpi = rcImage.Width / (BoundingRect.Width / TWIPS_PER_INCH);
+            float fHeightDpi = rcImage.Height / (BoundingRect.Height / TWIPS_PER_INCH);
 
             // At 90 or 270 degrees the crop's height spans the box's width, so the axes swap.
             if ((nRotation == 90) || (nRotation == 270))
             {
-                fWidthIn72Inches = rcImage.Height / (BoundingRect.Width / TWIPS_PER_INCH);
-                fHeightIn72Inches = rcImage.Width / (BoundingRect.Height / TWIPS_PER_INCH);
+                fWidthDpi = rcImage.Height / (BoundingRect.Width / TWIPS_PER_INCH);
+                fHeightDpi = rcImage.Width / (BoundingRect.Height / TWIPS_PER_INCH);
             }
 
-            if (fWidthIn72Inches < minDPI || fHeightIn72Inches < minDPI)
+            if (fWidthDpi < minDPI || fHeightDpi < minDPI)
                 bOK = false;
 
             // This is set on every call, so a passing check clears an earlier warning.
@@ -204,10 +204,10 @@ namespace Bradetec.Libraries.TemplateRender
             TemplateRect rcImage = new TemplateRect(0, 0, fullsizedimensions.Width, fullsizedimensions.Height);
             ImageCrop.GetCropRect(ref rcImage, ref nRotation);
 
-            float sourceAr = fullsizedimensions.Width * fullsizedimensions.Height;
-            float croppedAr = rcImage.Width * rcImage.Height;
+            float sourceArea = fullsizedimensions.Width * fullsizedimensions.Height;
+            float croppedArea = rcImage.Width * rcImage.Height;
 
-            if (((sourceAr - croppedAr) / sourceAr) > warningThreshold)
+            if (((sourceArea - croppedArea) / sourceArea) > warningThreshold)
             {
                 // Only ever set to true here. A later passing check leaves it set.
                 CroppedWarningPresent = true;
@@ -287,14 +287,13 @@ namespace Bradetec.Libraries.TemplateRender
             int top = (int)Math.Round(imageRect.Top);
             int bottom = (int)Math.Round(imageRect.Bottom);
 
-            Crop crop = new Crop(top, bottom, left, right);
-            return crop;
+            return new Crop(top, bottom, left, right);
         }
 
         private void DrawEmptyPhotoplaceholderLabel(SKCanvas canvas)
         {
             SetTextPaintAttributes();
-            canvas.DrawRect((SKRect)GetPixelRect(), _paintForRectBg);
+            canvas.DrawRect(GetPixelRect(), _paintForRectBg);
             var rect = GetPixelRect();
             SKPoint startPoint = GetStartPositionForText(rect);
             // U+2028 marks explicit line breaks. Each piece is then wrapped to the box width.
@@ -359,31 +358,31 @@ namespace Bradetec.Libraries.TemplateRender
                 {
                     var arrayWords = text.Split();
                     int currentLength = 0;
-                    var list = new List<string>();
-                    var list2 = new List<string>();
+                    var firstLineWords = new List<string>();
+                    var secondLineWords = new List<string>();
                     foreach (var word in arrayWords)
                     {
                         currentLength += word.Length;
                         if (currentLength <= lengthText)
                         {
-                            list.Add(word);
+                            firstLineWords.Add(word);
                         }
                         else
                         {
-                            list2.Add(word);
+                            secondLineWords.Add(word);
                         }
                         currentLength++;
                     }
                     // The first word alone is too long, so the remainder is emitted as one line.
                     // Emptying text ends the loop, because 0 characters fit 0 length.
-                    if (list.Count == 0)
+                    if (firstLineWords.Count == 0)
                     {
-                        outputArray.Add(string.Join(" ", list2));
+                        outputArray.Add(string.Join(" ", secondLineWords));
                         text = string.Empty;
                         continue;
                     }
-                    outputArray.Add(string.Join(" ", list));
-                    text = string.Join(" ", list2);
+                    outputArray.Add(string.Join(" ", firstLineWords));
+                    text = string.Join(" ", secondLineWords);
                 }
             }
             

@@ -251,13 +251,13 @@ namespace Bradetec.Libraries.TemplateRender
             var boundries = GetPixelRect();
 
             _paint.GetFontMetrics(out SKFontMetrics fontMetrics);
-            var ascent = fontMetrics.Descent - fontMetrics.Ascent;
+            var lineHeight = fontMetrics.Descent - fontMetrics.Ascent;
             // Centres the glyph box on the rectangle's midpoint; every vertical case below
             // overwrites this Y.
-            var descent = (fontMetrics.Bottom - fontMetrics.Top) / 2f - fontMetrics.Bottom;
+            var baselineOffsetY = (fontMetrics.Bottom - fontMetrics.Top) / 2f - fontMetrics.Bottom;
 
 
-            var point = new SKPoint((boundries.MidX), (boundries.MidY + descent));
+            var point = new SKPoint((boundries.MidX), (boundries.MidY + baselineOffsetY));
 
             switch (VerticalJustify)
             {
@@ -268,14 +268,14 @@ namespace Bradetec.Libraries.TemplateRender
                     break;
                 case TemplateTextAlignment.BOTTOM:
                     {
-                        point.Y = boundries.Bottom - ascent + Math.Abs(fontMetrics.Ascent);
+                        point.Y = boundries.Bottom - lineHeight + Math.Abs(fontMetrics.Ascent);
                     }
                     break;
                 default:
                     {
                         // Vertical centring of one line: e.g. height 100 and line height 40 put
                         // the top 30 below the box top.
-                        point.Y = ((boundries.Height - ascent) / 2f) + boundries.Top + Math.Abs(fontMetrics.Ascent);
+                        point.Y = ((boundries.Height - lineHeight) / 2f) + boundries.Top + Math.Abs(fontMetrics.Ascent);
                     }
                     break;
             }
