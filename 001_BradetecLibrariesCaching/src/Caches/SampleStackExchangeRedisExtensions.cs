@@ -22,23 +22,21 @@ namespace Bradetec.Libraries.Caching.Caches
             using (var memoryStream = new MemoryStream())
             {
                 serializer.WriteObject(memoryStream, o);
-                byte[] objectDataAsStream = memoryStream.ToArray();
-                return objectDataAsStream;
+                return memoryStream.ToArray();
             }
         }
 
-        static T Deserialize<T>(byte[] stream)
+        static T Deserialize<T>(byte[] bytes)
         {
-            if (stream == null)
+            if (bytes == null)
             {
                 return default(T);
             }
 
             var serializer = new DataContractSerializer(typeof(T));
-            using (var memoryStream = new MemoryStream(stream))
+            using (var memoryStream = new MemoryStream(bytes))
             {
-                var result = (T)serializer.ReadObject(memoryStream);
-                return result;
+                return (T)serializer.ReadObject(memoryStream);
             }
         }
     }

@@ -156,8 +156,7 @@ namespace Bradetec.Libraries.Common.Repositories
         private ProfileCart GetCartFromCache()
         {
             // A cache value that is not a string becomes null here and is treated as no cart.
-            ProfileCart cart = DeserializeCart(_cacheRepository.Get(CART_CACHE_KEYWORD) as string);
-            return cart;
+            return DeserializeCart(_cacheRepository.Get(CART_CACHE_KEYWORD) as string);
         }
 
         private ProfileCart GetCacheCart()

@@ -15,7 +15,7 @@ namespace Bradetec.Libraries.Common.Repositories
         /// </summary>
         public Task<List<Order>> GetOrders()
         {
-            List<OrderItem> oi = new List<OrderItem>()
+            List<OrderItem> orderItems = new List<OrderItem>()
             {
                 new OrderItem()
                 {
@@ -42,28 +42,28 @@ namespace Bradetec.Libraries.Common.Repositories
                     CreationDate = DateTime.Now,
                     RollId = "Y8K9D3JJ721",
                     Status = OrderStatus.Submitted,
-                    Items = oi
+                    Items = orderItems
                 },
                 new Order()
                 {
                     CreationDate = DateTime.Now.AddDays(-4),
                     RollId = "PP39GH129JK",
                     Status = OrderStatus.Completed,
-                    Items = oi
+                    Items = orderItems
                 },
                 new Order()
                 {
                     CreationDate = DateTime.Now.AddDays(-2),
                     RollId = "MM2AGH996AC",
                     Status = OrderStatus.Completed,
-                    Items = oi
+                    Items = orderItems
                 },
                 new Order()
                 {
                     CreationDate = DateTime.Now.AddDays(-20),
                     RollId = "Y1Z34BB92BP",
                     Status = OrderStatus.Cancelled,
-                    Items = oi
+                    Items = orderItems
                 },
             };
 

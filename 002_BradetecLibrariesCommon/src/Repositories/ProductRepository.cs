@@ -65,16 +65,16 @@ namespace Bradetec.Libraries.Common.Repositories
         public async Task<List<ProductType>> GetProductTypes()
         {
             List<Product> products = await GetAll();
-            List<Product> distinctproducttypes = products.Distinct(new Product.ProductTypeComparer()).ToList();
+            List<Product> productsOfDistinctTypes = products.Distinct(new Product.ProductTypeComparer()).ToList();
 
-            List<ProductType> returnIDs = new List<ProductType>();
+            List<ProductType> productTypes = new List<ProductType>();
 
-            foreach (var item in distinctproducttypes)
+            foreach (var item in productsOfDistinctTypes)
             {
-                returnIDs.Add(item.Type);
+                productTypes.Add(item.Type);
             }
 
-            return returnIDs;
+            return productTypes;
         }
 
         public async Task<List<Product>> GetProducts(int productTypeId)
@@ -122,8 +122,7 @@ namespace Bradetec.Libraries.Common.Repositories
             }
             else
             {
-                List<Product> cached = JsonConvert.DeserializeObject<List<Product>>(cacheObj.ToString());
-                products = cached;
+                products = JsonConvert.DeserializeObject<List<Product>>(cacheObj.ToString());
             }
 
 
@@ -177,12 +176,12 @@ namespace Bradetec.Libraries.Common.Repositories
         {
             List<Product> products = new List<Product>();
 
-            foreach (ProductTypeResponseModel productType in responseModels)
+            foreach (ProductTypeResponseModel responseModel in responseModels)
             {
-                ProductType pt = productType.ProductType;
-                foreach (Product p in pt.Products)
+                ProductType productType = responseModel.ProductType;
+                foreach (Product p in productType.Products)
                 {
-                    p.Type = pt;
+                    p.Type = productType;
                     products.Add(p);
                 }
             }

@@ -384,7 +384,7 @@ namespace Bradetec.Libraries.Common.Repositories
         /// </summary>
         public UploadAlbumPhotosRequestBody GetUploadAlbumRequest(string albumName, List<UploadPhotoInfo> photos)
         {
-            UploadAlbumPhotosRequestBody albumForUpload = new UploadAlbumPhotosRequestBody
+            return new UploadAlbumPhotosRequestBody
             {
                 provider = _provider,
                 userid = _userId,
@@ -393,7 +393,6 @@ namespace Bradetec.Libraries.Common.Repositories
                 albumname = albumName,
                 photos = photos.ToArray()
             };
-            return albumForUpload;
         }
 
         #endregion
@@ -437,9 +436,7 @@ namespace Bradetec.Libraries.Common.Repositories
 
             var bodyContent = new StringContent(jsonDataStr, Encoding.UTF8, "application/json");
 
-            HttpResponseMessage response = await httpClient.PostAsync(_wlApiUrl + command, bodyContent);
-
-            return response;
+            return await httpClient.PostAsync(_wlApiUrl + command, bodyContent);
         }
 
         private Photo ConvertPhotoModelToPhoto(PhotoCenterPhotoModel photoModel, Album album)
@@ -549,9 +546,8 @@ namespace Bradetec.Libraries.Common.Repositories
                 HttpResponseMessage response = await PostCommandToWLApi(GET_UPLOAD_SAS_TOKEN, request);
                 if (response.IsSuccessStatusCode)
                 {
-                    string sasToken = await response.Content.ReadAsStringAsync();
-                    PhotoCenterUploadResult uploadResult = JsonConvert.DeserializeObject<PhotoCenterUploadResult>(sasToken);
-                    return uploadResult;
+                    string responseJson = await response.Content.ReadAsStringAsync();
+                    return JsonConvert.DeserializeObject<PhotoCenterUploadResult>(responseJson);
                 }
             }
             catch

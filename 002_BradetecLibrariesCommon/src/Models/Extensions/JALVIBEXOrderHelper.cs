@@ -207,8 +207,8 @@ namespace Bradetec.Libraries.Common.Models.Extensions
 		private static string OriginalRollId = "OriginalRollId";
 		private static string OriginalItemId = "OriginalItemId";
 
-		private static readonly XmlSerializer Xs = new XmlSerializer(typeof(JALVIBEXOrder), new XmlRootAttribute("TPXXML"));
-		private static readonly JsonSerializer Js = new JsonSerializer();
+		private static readonly XmlSerializer OrderXmlSerializer = new XmlSerializer(typeof(JALVIBEXOrder), new XmlRootAttribute("TPXXML"));
+		private static readonly JsonSerializer OrderJsonSerializer = new JsonSerializer();
 
 		public static string BuildExternalId(string rollId, int itemNumber)
 		{
@@ -569,8 +569,8 @@ namespace Bradetec.Libraries.Common.Models.Extensions
 
 		private static string GetSpecificValue(this JALVIBEXOrderItem item, string key)
 		{
-			var specificValue = GetSpecific(item.Specifics, key);
-			return specificValue == null ? string.Empty : specificValue.Value;
+			var specific = GetSpecific(item.Specifics, key);
+			return specific == null ? string.Empty : specific.Value;
 		}
 
 		public static string GetSpecificValue(this JALVIBEXOrderItem item, SpecificationKey key)
@@ -584,11 +584,11 @@ namespace Bradetec.Libraries.Common.Models.Extensions
 		/// </summary>
 		private static void SetSpecificValue(this JALVIBEXOrderItem item, string key, string value)
 		{
-			var specificValue = GetSpecific(item.Specifics, key);
-			if (specificValue == null)
+			var specific = GetSpecific(item.Specifics, key);
+			if (specific == null)
 				item.AddSpecific(key, value);
 			else
-				specificValue.Value = value;
+				specific.Value = value;
 		}
 
 		public static string GetParentItemId(this JALVIBEXOrderItem item)
@@ -817,7 +817,7 @@ namespace Bradetec.Libraries.Common.Models.Extensions
 
 			using (TextReader reader = new StringReader(orderXml))
 			{
-				return Xs.Deserialize(reader) as JALVIBEXOrder;
+				return OrderXmlSerializer.Deserialize(reader) as JALVIBEXOrder;
 			}
 		}
 
@@ -826,7 +826,7 @@ namespace Bradetec.Libraries.Common.Models.Extensions
 		/// </summary>
 		public static JALVIBEXOrder Deserialize(Stream orderXml)
 		{
-			return Xs.Deserialize(orderXml) as JALVIBEXOrder;
+			return OrderXmlSerializer.Deserialize(orderXml) as JALVIBEXOrder;
 		}
 		#endregion
 
@@ -853,7 +853,7 @@ namespace Bradetec.Libraries.Common.Models.Extensions
 			{
 				writer.Formatting = System.Xml.Formatting.Indented;
 
-				Xs.Serialize(writer, order);
+				OrderXmlSerializer.Serialize(writer, order);
 				stream = (MemoryStream)writer.BaseStream;
 				var xml = encoding.GetString(stream.ToArray());
 				stream.Dispose();
@@ -875,7 +875,7 @@ namespace Bradetec.Libraries.Common.Models.Extensions
 			using (StreamReader streamReader = new StreamReader(stream))
 			using (JsonTextReader jsonReader = new JsonTextReader(streamReader))
 			{
-				return Js.Deserialize<JALVIBEXOrder>(jsonReader);
+				return OrderJsonSerializer.Deserialize<JALVIBEXOrder>(jsonReader);
 			}
 		}
 
@@ -903,7 +903,7 @@ namespace Bradetec.Libraries.Common.Models.Extensions
 			JALVIBEXOrder actualOrder;
 			using (TextReader reader = new StreamReader(orderPath))
 			{
-				actualOrder = (JALVIBEXOrder)Xs.Deserialize(reader);
+				actualOrder = (JALVIBEXOrder)OrderXmlSerializer.Deserialize(reader);
 				reader.Close();
 			}
 			order.BirthCertificate = actualOrder.BirthCertificate;
@@ -927,7 +927,7 @@ namespace Bradetec.Libraries.Common.Models.Extensions
 			{
 				using (TextWriter writer = new StreamWriter(fs))
 				{
-					Xs.Serialize(writer, order);
+					OrderXmlSerializer.Serialize(writer, order);
 					writer.Close();
 					fs.Close();
 				}

@@ -71,27 +71,27 @@ namespace Bradetec.Libraries.Common.Models.Extensions
         /// <summary>
         ///     Returns the value inside a <see cref="Localization" /> with a default value of string.Empty if none is found
         /// </summary>
-        /// <param name="specification">A localized object</param>
+        /// <param name="localization">A localized object</param>
         /// <returns>An empty string if the value is not found; otherwise returns the value</returns>
-        public static string GetString(this Localization specification)
+        public static string GetString(this Localization localization)
         {
-            return specification.GetString(string.Empty);
+            return localization.GetString(string.Empty);
         }
 
         /// <summary>
         ///     Returns the value inside a <see cref="Localization" />
         /// </summary>
-        /// <param name="specification">A localized object</param>
+        /// <param name="localization">A localized object</param>
         /// <param name="defaultVal">The value to return if the localization was found but the value was empty</param>
         /// <returns>The default value if the value is not found; otherwise returns the value</returns>
-        public static string GetString(this Localization specification, string defaultVal)
+        public static string GetString(this Localization localization, string defaultVal)
         {
-            if (string.IsNullOrWhiteSpace(specification.Value))
+            if (string.IsNullOrWhiteSpace(localization.Value))
             {
                 return defaultVal;
             }
 
-            return specification.Value;
+            return localization.Value;
         }
 
         /// <summary>
