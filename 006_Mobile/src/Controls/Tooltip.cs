@@ -338,7 +338,7 @@ namespace Mobile.Controls
 
         Xamarin.Forms.StackLayout GenerateTooltip(View viewOne, View viewTwo, View viewThree)
         {
-            var view = new Xamarin.Forms.StackLayout
+            return new Xamarin.Forms.StackLayout
             {
                 Orientation = StackOrientation.Horizontal,
                 Children =
@@ -348,8 +348,6 @@ namespace Mobile.Controls
                     viewThree
                 }
             };
-
-            return view;
         }
 
         /// <summary>

@@ -70,14 +70,14 @@ namespace Mobile.Views
 
             foreach (var p in _viewModel.ProductTypes)
             {
-                var productBlock1 = new ProductBlock();
-                productBlock1.ProductImage =
+                var productBlock = new ProductBlock();
+                productBlock.ProductImage =
                     p.Images.GetProductImagePath(ProductImageType.Banner, App.CultureInfo.Name, p.SmallPreviewImageFileName);
 
-                productBlock1.ProductTitle = p.GetLocalization("Title", App.CultureInfo.Name);
-                productBlock1.ProductType = p.Name;
-                productBlock1.Type = p;
-                productBlock1.SetTappedGesture(_viewModel.ProductTappedGesture);
+                productBlock.ProductTitle = p.GetLocalization("Title", App.CultureInfo.Name);
+                productBlock.ProductType = p.Name;
+                productBlock.Type = p;
+                productBlock.SetTappedGesture(_viewModel.ProductTappedGesture);
 
                 var startingPrice = p.GetLocalization("StartingPrice", App.CultureInfo.Name);
                 // A localized StartingPrice is used as it is. A computed lowest price is used only
@@ -89,29 +89,29 @@ namespace Mobile.Views
 
                     if (sameProductPrice)
                     {
-                        productBlock1.ProductPrice = String.Format(Localization.Resx.AppResources.SamePriceFormat, App.TenantContext.FormatPrice((decimal) lowestPrice));
+                        productBlock.ProductPrice = String.Format(Localization.Resx.AppResources.SamePriceFormat, App.TenantContext.FormatPrice((decimal) lowestPrice));
                     }
 
                     // Photo books and mugs replace the same-price text set above. Other products
                     // get the best-price text.
-                    if (productBlock1.ProductType.EqualsIgnoreCase(ProductType.PhotoBook))
+                    if (productBlock.ProductType.EqualsIgnoreCase(ProductType.PhotoBook))
                     {
-                        productBlock1.ProductPrice = String.Format(
+                        productBlock.ProductPrice = String.Format(
                             Localization.Resx.AppResources.TwoPackPriceFormat, App.TenantContext.FormatPrice((decimal) lowestPrice));
                     }
-                    else if (productBlock1.ProductType.EqualsIgnoreCase(ProductType.Mug))
+                    else if (productBlock.ProductType.EqualsIgnoreCase(ProductType.Mug))
 					{
-						productBlock1.ProductPrice = String.Format(
+						productBlock.ProductPrice = String.Format(
 							Localization.Resx.AppResources.SamePriceFormat, (App.TenantContext.FormatPrice((decimal)lowestPrice)));
 					}
                     else
                     {
-                        productBlock1.ProductPrice = string.Format(Localization.Resx.AppResources.BestPriceFormat, App.TenantContext.FormatPrice((decimal)lowestPrice));
+                        productBlock.ProductPrice = string.Format(Localization.Resx.AppResources.BestPriceFormat, App.TenantContext.FormatPrice((decimal)lowestPrice));
                     }
                 }
                 else
                 {
-                    productBlock1.ProductPrice = p.GetLocalization("StartingPrice", App.CultureInfo.Name);
+                    productBlock.ProductPrice = p.GetLocalization("StartingPrice", App.CultureInfo.Name);
                 }
 
                 var displayType = p.Attributes.GetDisplayType(App.CultureInfo.Name);
@@ -120,24 +120,24 @@ namespace Mobile.Views
                 var tieredPriceFormat = p.GetDescription("TieredPriceFormat", App.TenantContext.Culture.Name);
                 if (!string.IsNullOrWhiteSpace(tieredPriceFormat))
                 {
-                    productBlock1.ProductPrice = tieredPriceFormat;
+                    productBlock.ProductPrice = tieredPriceFormat;
                 }
 
                 // Built after the final price is set, so the id matches the price shown.
-                productBlock1.StyleId = $"AppLandingPage-{productBlock1.ProductTitle}{productBlock1.ProductPrice}";
+                productBlock.StyleId = $"AppLandingPage-{productBlock.ProductTitle}{productBlock.ProductPrice}";
 
                 if (displayType == ProductDisplayType.DoubleColumn)
                 {
-                    productBlock1.SetWideText(tieredPriceFormat);
+                    productBlock.SetWideText(tieredPriceFormat);
                 }
 
-                productBlock1.BindingContext = productBlock1;
+                productBlock.BindingContext = productBlock;
 
                 if (displayType == ProductDisplayType.SingleColumn)
                 {
-                    ProductTypes.Children.Add(productBlock1, x, y);
+                    ProductTypes.Children.Add(productBlock, x, y);
                     x += 1;
-                    productBlock1.TabIndex++;
+                    productBlock.TabIndex++;
                 }
                 else
                 {
@@ -146,8 +146,8 @@ namespace Mobile.Views
                         x = 0;
                         y++;
                     }
-                    ProductTypes.Children.Add(productBlock1, x, y);
-                    Grid.SetColumnSpan(productBlock1, 2);
+                    ProductTypes.Children.Add(productBlock, x, y);
+                    Grid.SetColumnSpan(productBlock, 2);
 
                     x += 2;
                 }

@@ -337,8 +337,7 @@ namespace Mobile.Views
 
         public async Task<bool> DisplayConfirmationAlert (string title, string body, string accept, string cancel)
         {
-            var confirm = await DisplayAlert(title, body, accept, cancel);
-            return confirm;
+            return await DisplayAlert(title, body, accept, cancel);
 
         }
         public void SetLayoutActive(bool isActive)

@@ -67,23 +67,23 @@ namespace Mobile.Views
 
                 // Prints of this size only; the photo count below is taken over prints of every
                 // size.
-                IEnumerable<MobilePrint> result1 = _cartService.CurrentCart.GetItemsOfType(ProductType.Print).Where(p => p.Product == _printSize);
+                IEnumerable<MobilePrint> printsOfSize = _cartService.CurrentCart.GetItemsOfType(ProductType.Print).Where(p => p.Product == _printSize);
                 List<MobilePrint> list = _cartService.CurrentCart.GetItemsOfType(ProductType.Print);
                 int numberOfPhotos = list.Select(p => p.FirstPhoto).Distinct().Count();
 
-                IEnumerable<int> result2 = result1.Select(p => p.RelativeQuantity).Distinct();
+                IEnumerable<int> quantitiesOfSize = printsOfSize.Select(p => p.RelativeQuantity).Distinct();
 
-                int numberOfPhotos2 = result1.Select(p => p.FirstPhoto).Distinct().Count();
+                int photoCountOfSize = printsOfSize.Select(p => p.FirstPhoto).Distinct().Count();
                 // Example: the cart holds prints of 3 photos and this size covers 2, or its prints
                 // carry quantities 1 and 2. Either way the box is left blank instead of showing a
                 // value that isn't shared.
-                if (result2.Count() != 1 || numberOfPhotos != numberOfPhotos2) // not same quantity on all photos for same size
+                if (quantitiesOfSize.Count() != 1 || numberOfPhotos != photoCountOfSize) // not same quantity on all photos for same size
                 {
                     PrintQuantity.Text = string.Empty;
                 }
                 else
                 {
-                    PrintQuantity.Text = result2.First().ToString();
+                    PrintQuantity.Text = quantitiesOfSize.First().ToString();
                 }
             }
             catch (Exception) // no print of that size

@@ -68,10 +68,10 @@ namespace Mobile.Views
             if (await MultiTapHandler.IsMultiButtonTap() == true)
                 return;
 
-            var removePrintBtn = sender as Button;
+            var cropPrintBtn = sender as Button;
             // The button inherits the row's binding context, so this is the print shown in this
             // row.
-            var mPrint = removePrintBtn.BindingContext as MobilePrint;
+            var mPrint = cropPrintBtn.BindingContext as MobilePrint;
             ((CartLandingPageViewModel)App.CartLandingPage.BindingContext).CropPrint(mPrint);
         }
 
@@ -238,7 +238,7 @@ namespace Mobile.Views
 
             // Touching the overlay does not close the popup, so it closes only through the Done
             // button, which also removes the highlight.
-            BubblePopup toolpTip = new BubblePopup(view)
+            BubblePopup toolTip = new BubblePopup(view)
             {
                 Padding = 10,
                 Margin = 10,
@@ -257,11 +257,11 @@ namespace Mobile.Views
                 }
                 
             };
-            toolpTip.SetValue(AutomationProperties.IsInAccessibleTreeProperty, true);
+            toolTip.SetValue(AutomationProperties.IsInAccessibleTreeProperty, true);
             // Screen readers hear the message and the button label as one help text.
-            toolpTip.SetValue(AutomationProperties.HelpTextProperty, $"{messageLabel.Text}-{toolTipDismissBtn.Text}");
+            toolTip.SetValue(AutomationProperties.HelpTextProperty, $"{messageLabel.Text}-{toolTipDismissBtn.Text}");
 
-            toolpTip.IsVisible = true;
+            toolTip.IsVisible = true;
 
             // The list holds only the tapped warning icon, so Done turns off the highlight on the
             // same view.
@@ -270,7 +270,7 @@ namespace Mobile.Views
             ((CartLandingPageViewModel)App.CartLandingPage.BindingContext).ToggleHighLight(_viewsForToolTip, true);
 
             // Only the most recent popup is kept; Done hides this one.
-            _modalPopup = toolpTip;
+            _modalPopup = toolTip;
         }
 
         private void MessageDone_Clicked(object sender, EventArgs e)

@@ -146,14 +146,14 @@ namespace Mobile.Views
             {
                 return;
             }
-            var args = this.Navigation.NavigationStack;
+            var navigationStack = this.Navigation.NavigationStack;
             // Cropping is allowed only while the cart landing page is on top of the navigation
             // stack. This assumes the stack is not empty.
-            if (args[(args.Count - 1)].GetType() != typeof(CartLandingPage))
+            if (navigationStack[(navigationStack.Count - 1)].GetType() != typeof(CartLandingPage))
             {
                 return;
             }
-            Button removePrintBtn = sender as Button;
+            Button cropPrintBtn = sender as Button;
             MobilePrint mPrint = this.BindingContext as MobilePrint;
 
             await ((CartLandingPageViewModel)App.CartLandingPage.BindingContext).CropPrint(mPrint);
@@ -331,8 +331,7 @@ namespace Mobile.Views
 
             if (hasRemoves)
             {
-                var confirmRemove = await ((CartLandingPageViewModel)App.CartLandingPage.BindingContext).DisplayConfirmRemoveItemMessage();
-                doRemoves = confirmRemove;
+                doRemoves = await ((CartLandingPageViewModel)App.CartLandingPage.BindingContext).DisplayConfirmRemoveItemMessage();
             }
             if (!hasDifference)
             {
@@ -1044,9 +1043,9 @@ namespace Mobile.Views
 
         private void CreateMessage(string warningMessage, View view)
         {
-            Forms9Patch.Button customButton = new Forms9Patch.Button() { Padding = 5, Text = AppResources.TooltipDoneCommand, TextColor = Color.FromHex("#3071A9"), OutlineColor = Color.White, FontSize = 13, FontFamily = "Roboto", WidthRequest = 50, AutomationId = AppResources.TooltipDoneCommand };
+            Forms9Patch.Button doneButton = new Forms9Patch.Button() { Padding = 5, Text = AppResources.TooltipDoneCommand, TextColor = Color.FromHex("#3071A9"), OutlineColor = Color.White, FontSize = 13, FontFamily = "Roboto", WidthRequest = 50, AutomationId = AppResources.TooltipDoneCommand };
 
-            customButton.Clicked += MessageDone_Clicked;
+            doneButton.Clicked += MessageDone_Clicked;
 
             Forms9Patch.Label Message = new Forms9Patch.Label() { Text = warningMessage, FontSize = 16.5, FontFamily = "Roboto", TextColor = Color.FromHex("#5F5F5F"), HorizontalOptions = LayoutOptions.Start, WidthRequest = 230 };
 
@@ -1054,7 +1053,7 @@ namespace Mobile.Views
 
             BubblePopup modalPopup = new BubblePopup(view)
             {
-                Content = new StackLayout { Orientation = StackOrientation.Horizontal, Children = { Message, boxview, customButton } },
+                Content = new StackLayout { Orientation = StackOrientation.Horizontal, Children = { Message, boxview, doneButton } },
                 Padding = 10,
                 Margin = 10,
                 PointerLength = 8,
@@ -1074,7 +1073,7 @@ namespace Mobile.Views
             ((CartLandingPageViewModel)App.CartLandingPage.BindingContext).ToggleHighLight(_viewsForToolTip, true);
 
             modalPopup.SetValue(AutomationProperties.IsInAccessibleTreeProperty, true);
-            modalPopup.SetValue(AutomationProperties.HelpTextProperty, Message.Text + "-" + customButton.Text);
+            modalPopup.SetValue(AutomationProperties.HelpTextProperty, Message.Text + "-" + doneButton.Text);
             modalPopup.IsVisible = true;
 
             _modalPopup = modalPopup;

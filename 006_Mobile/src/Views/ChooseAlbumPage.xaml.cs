@@ -193,8 +193,8 @@ namespace Mobile.Views
 
 		private async void LoginPage_OnAuthLoginComplete()
 		{
-			var cls = DependencyService.Get<ILoadingPageService>();
-			cls.InitLoadingPage(new LoadingIndicatorPage());
+			var loadingPageService = DependencyService.Get<ILoadingPageService>();
+			loadingPageService.InitLoadingPage(new LoadingIndicatorPage());
 
 			try
 			{

@@ -519,14 +519,11 @@ namespace Mobile.Views
 
         private async Task<bool> ConfirmPhotoUnselect(string messageBody)
         {
-            var remove = await DisplayAlert(AppResources.WishToContinue, messageBody, AppResources.OK, AppResources.Cancel);
-
-            return remove;
+            return await DisplayAlert(AppResources.WishToContinue, messageBody, AppResources.OK, AppResources.Cancel);
         }
         private EnlargedImageViewPage InitializeEnlargePhotoPage(ChoosePhotoPageViewModel vm)
         {
-            EnlargedImageViewPage enlargedPhoto = new EnlargedImageViewPage(vm);
-            return enlargedPhoto;
+            return new EnlargedImageViewPage(vm);
         }
     }
 }

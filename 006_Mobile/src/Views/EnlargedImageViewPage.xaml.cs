@@ -96,9 +96,7 @@ namespace Mobile.Views
         private async Task<bool> ConfirmPhotoUnselect(string messageBody, string proceed, string cancel)
         {
             // True when the user taps proceed, false on cancel.
-            var wishToUnassignPhoto = await DisplayAlert(AppResources.WishToContinue, messageBody, proceed, cancel);
-
-            return wishToUnassignPhoto;
+            return await DisplayAlert(AppResources.WishToContinue, messageBody, proceed, cancel);
         }
     }
 }

@@ -149,8 +149,7 @@ namespace Mobile.Views
             var doRemoves = true;
             if (hasRemoves)
             {
-                var result = await ((Mobile.ViewModels.CartLandingPageViewModel)App.CartLandingPage.BindingContext).DisplayConfirmRemoveItemMessage();
-                doRemoves = result;
+                doRemoves = await ((Mobile.ViewModels.CartLandingPageViewModel)App.CartLandingPage.BindingContext).DisplayConfirmRemoveItemMessage();
             }
 
             _loadingPageService.ShowLoadingPage();
@@ -239,14 +238,14 @@ namespace Mobile.Views
 
         private bool CheckForDifferenceBetweenSelectionAndPreSelection(ObservableRangeCollection<ProductSelect> selections, bool hasRemoves)
         {
-            int selectionpreCount = 0;
+            int selectedCount = 0;
             foreach (var prod in selections)
             {
                 if (prod.isSelected)
-                    selectionpreCount++;
+                    selectedCount++;
             }
 
-            if (selectionpreCount == _printSizesBeforeAddRemove.Count() && !hasRemoves)
+            if (selectedCount == _printSizesBeforeAddRemove.Count() && !hasRemoves)
                 return false;
             return true;
         }

@@ -202,7 +202,7 @@ namespace Mobile.Views
 
 		void SegControlSurface_ValueChanged(object sender, Forms9Patch.SegmentedControlEventArgs e)
 		{
-			FinishType surfaceType = GetMatteOrLustureType(App.TenantContext.Code);
+			FinishType surfaceType = GetMatteOrGlossType(App.TenantContext.Code);
 			// Segment 0 is Lustre. Segment 1 is Matte for Mirefen and Gloss for every other
 			// retailer, which is the mapping that InitializeGlobalPrintPropertySettings reads
 			// back.
@@ -223,7 +223,7 @@ namespace Mobile.Views
 				print.updateProductString();
 		}
 
-		private static FinishType GetMatteOrLustureType(RetailerCode retailer)
+		private static FinishType GetMatteOrGlossType(RetailerCode retailer)
 		{
 			return App.TenantContext.Code == RetailerCode.Mirefen ? FinishType.Matte : FinishType.Gloss;
 		}

@@ -41,7 +41,7 @@ namespace Mobile.Views
 			
 			if (source != null)
 			{
-				//IBX-727 Web service functionality requires network access
+				//Web service functionality requires network access
 				if (source.RepositorySource != RepositorySource.Device 
 				    && source.RepositorySource != RepositorySource.Camera)
 				{
@@ -63,16 +63,16 @@ namespace Mobile.Views
 
 				// Starts true so sources other than Google go ahead without a prompt; choosing
 				// Disagree skips the command but the pick is still logged.
-				var serverStorageMessage = true;
+				var userAgreed = true;
 
-				//IBX-723; Google uploads will only work if the user uploads to Google Cloud
+				//Google uploads will only work if the user uploads to Google Cloud
 				if (source.RepositorySource == RepositorySource.GooglePhoto)
 				{
-					serverStorageMessage = await DisplayAlert(string.Empty, AppResources.GoogleServerUploadMessage,
+					userAgreed = await DisplayAlert(string.Empty, AppResources.GoogleServerUploadMessage,
 						AppResources.Agree, AppResources.Disagree);
 				}
 
-				if (serverStorageMessage)
+				if (userAgreed)
 				{
 					// The lambda reads vm.IsBusy when it runs on the main thread, not when it is
 					// queued, so it may reflect state set by the command below.

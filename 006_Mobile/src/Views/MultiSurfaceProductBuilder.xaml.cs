@@ -261,14 +261,14 @@ namespace Mobile.Views
         {
             _tooltipMessages.Add(AppResources.TooltipTabOptionsMessage);
 
-            if (ThemeHasPhotoPlaceholders() && ThemeHasTextPlaceholders()) return;
+            if (ThemeHasNoPhotoPlaceholders() && ThemeHasNoTextPlaceholders()) return;
 
-            if (!ThemeHasPhotoPlaceholders())
+            if (!ThemeHasNoPhotoPlaceholders())
             {
                 _tooltipMessages.Add(AppResources.TooltipPhotoPlaceholderMessage);
             }
 
-            if (!ThemeHasTextPlaceholders())
+            if (!ThemeHasNoTextPlaceholders())
             {
                 _tooltipMessages.Add(AppResources.TooltipTextPlaceholderMessage);
             }
@@ -276,12 +276,12 @@ namespace Mobile.Views
             _tooltipMessages.Add(AppResources.TooltipEmptyPlaceholderMessage);
         }
 
-        private bool ThemeHasTextPlaceholders()
+        private bool ThemeHasNoTextPlaceholders()
         {
             return _viewModel.ThemeHasZeroTextPlaceholders();
         }
 
-        private bool ThemeHasPhotoPlaceholders()
+        private bool ThemeHasNoPhotoPlaceholders()
         {
             return _viewModel.ThemeHasZeroPhotos();
         }
@@ -551,10 +551,10 @@ namespace Mobile.Views
 
             foreach (var templateObject in photoPlaceholdersAndText)
             {
-                var xBounds = this.CanvasView.Width / this.CanvasView.CanvasSize.Width;
-                var ybounds = this.CanvasView.Height / this.CanvasView.CanvasSize.Height;
+                var xFactor = this.CanvasView.Width / this.CanvasView.CanvasSize.Width;
+                var yFactor = this.CanvasView.Height / this.CanvasView.CanvasSize.Height;
 
-                var rectBounds = _viewModel.GetOnScreenCoordinateOfTemplateObjectRect(templateObject, xBounds, ybounds);
+                var rectBounds = _viewModel.GetOnScreenCoordinateOfTemplateObjectRect(templateObject, xFactor, yFactor);
 
                 // Transparent frames over the placeholders give screen readers a named target for
                 // each photo or text area.
@@ -710,8 +710,7 @@ namespace Mobile.Views
 
         private async Task DisplayCropWarning(View target)
         {
-            string cropWarningText = GetCropWarningMessage();
-            await _dialogService.BubblePopUp(cropWarningText, target);
+            await _dialogService.BubblePopUp(GetCropWarningMessage(), target);
         }
 
         private string GetCropWarningMessage()
@@ -746,13 +745,13 @@ namespace Mobile.Views
         {
             // Hides icons whose object id is no longer in Template.Objects. The icons stay in the
             // dictionaries and the layout.
-            IList<string> templateObjects = _viewModel.Template.Objects.Select(x => x.Id.ToString()).ToList();
+            IList<string> templateObjectIds = _viewModel.Template.Objects.Select(x => x.Id.ToString()).ToList();
             List<string> keys = CropWarningViews.Keys.ToList();
             keys.AddRange(LowResWarningViews.Keys.ToList());
 
             foreach (var key in keys)
             {
-                if (templateObjects.Contains(key)) continue;
+                if (templateObjectIds.Contains(key)) continue;
                 View _view;
                 if (CropWarningViews.ContainsKey(key))
                 {

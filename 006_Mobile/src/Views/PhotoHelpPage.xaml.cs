@@ -28,7 +28,7 @@ namespace Mobile.Views
             if (App.TenantContext.GetProductTypes().Count > 0)
                 ViewModel.SetupCartIcon(this, CartToolbarItem);
 
-            HelpContentWeb.Source = (WebViewSource) Settings.GetPhotoHelpUrl(Settings.UrlHelpContentHelp);
+            HelpContentWeb.Source = Settings.GetPhotoHelpUrl(Settings.UrlHelpContentHelp);
 
             // Network state is read once, when the page is built. Both handlers below use this
             // value, so regaining a connection later still cancels every navigation.

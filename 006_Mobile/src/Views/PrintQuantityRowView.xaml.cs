@@ -26,16 +26,16 @@ namespace Mobile.Views
         {
             base.OnBindingContextChanged();
 
-            var BindingContext = this.BindingContext as GlobalQuantityRow;
+            var quantityRow = this.BindingContext as GlobalQuantityRow;
 
             // A null context, or one that is not a GlobalQuantityRow, leaves the existing entries
             // in place.
-            if (BindingContext != null)
+            if (quantityRow != null)
             {
                 // Removes the previous entries so a rebind doesn't stack new ones on top.
                 GlobalSizeContainer.Children.Clear();
 
-                List<Product> ProductsInRow = BindingContext.CurrentSizesDisplayed;
+                List<Product> ProductsInRow = quantityRow.CurrentSizesDisplayed;
 
                 int i = 0;
                 foreach (Product product in ProductsInRow)

@@ -166,7 +166,7 @@ namespace Mobile.Views {
         /// <summary>
         /// Bound to the wrap stack's recognizer in XAML, so this toggles the template wrap.
         /// </summary>
-        private void ColorControl_Tapped(object sender, System.EventArgs e) {
+        private void WrapControl_Tapped(object sender, System.EventArgs e) {
             ((ProductEditPage)BindingContext).ToggleTemplateWrap();
         }
 
@@ -177,12 +177,12 @@ namespace Mobile.Views {
         private async void ReplacePhoto_Tapped(object sender, System.EventArgs e) {
             // Yields one flag per stacked page, true where its type equals the cart landing page's
             // type.
-            var notCart = from Page p in App.MainNavgation.NavigationStack
-                          select p.GetType().Equals(App.CartLandingPage.GetType());
-            bool NavStackIsCartPage = notCart.ToList().Exists(n => n);
+            var isCartPageFlags = from Page p in App.MainNavgation.NavigationStack
+                                  select p.GetType().Equals(App.CartLandingPage.GetType());
+            bool cartPageInStack = isCartPageFlags.ToList().Exists(n => n);
             // When no page in the navigation stack is a cart landing page, this page is popped
             // instead of asking the editor to replace the photo.
-            if (!NavStackIsCartPage) {
+            if (!cartPageInStack) {
 
                 await this.Navigation.PopAsync();
             }

@@ -19,8 +19,6 @@ using ViewModel = Mobile.Helpers.ViewModel;
 using Xamarin.Essentials;
 using Xamarin.Forms.Xaml;
 using SkiaSharp;
-using SerialRect = Bradetec.Libraries.TemplateRender.TemplateRect;
-using SerialPoint = Bradetec.Libraries.TemplateRender.TemplatePoint;
 using Label = Xamarin.Forms.Label;
 using SkiaSharp.Views.Forms;
 using Mobile.ViewModels;
@@ -201,7 +199,7 @@ namespace Mobile.Views
         protected override void OnSizeAllocated(double width, double height)
         {
             base.OnSizeAllocated(width, height);
-            int padding = 333; 
+            int landscapeWidth = 333; 
             View headerStackContent = HeaderStack.Content;
             // Layout is redone only when the size really changes, because Forms calls this
             // repeatedly with the same values.
@@ -211,9 +209,9 @@ namespace Mobile.Views
                 this.height = height;
                 if (width > height)
                 {
-                    canvasView.WidthRequest = padding;
+                    canvasView.WidthRequest = landscapeWidth;
                     canvasView.HorizontalOptions = LayoutOptions.StartAndExpand;
-                    ProductControls.WidthRequest = padding;
+                    ProductControls.WidthRequest = landscapeWidth;
                     ProductControls.HorizontalOptions = LayoutOptions.FillAndExpand;
                     Controls.Orientation = StackOrientation.Vertical;
                     ProductControls.VerticalOptions = LayoutOptions.EndAndExpand;
@@ -446,10 +444,10 @@ namespace Mobile.Views
                     // the same rectangle to map touches.
                     var rectBounds = (SKRect)canvas.DeviceClipBounds;
                     rectBounds = SKRect.Inflate(rectBounds, -20, -20);
-                    rectBounds = (SKRect)TemplateHelper.AdjustRectForAspect((SerialRect)rectBounds, _viewModel.UseTemplate);
+                    rectBounds = (SKRect)TemplateHelper.AdjustRectForAspect((TemplateRect)rectBounds, _viewModel.UseTemplate);
                     _rectBounds = rectBounds;
 
-                    _viewModel.UseTemplate.SetDeviceRes((SerialRect)rectBounds, false);
+                    _viewModel.UseTemplate.SetDeviceRes((TemplateRect)rectBounds, false);
                     _viewModel.UseTemplate.Render(true, false);
 
                     var resWidth = _viewModel.UsePhoto.GetWidth();
@@ -561,9 +559,9 @@ namespace Mobile.Views
                 // Touch points are made relative to the rectangle last painted, so selection
                 // matches what is on screen. Before the first paint that rectangle is empty and
                 // the point is left as is.
-                SKPoint sender1 = e.Location - _rectBounds.Location;
+                SKPoint touchPoint = e.Location - _rectBounds.Location;
 
-                if (_viewModel.UseTemplate != null) _viewModel.UseTemplate.SelectObject((SerialPoint)sender1, true);
+                if (_viewModel.UseTemplate != null) _viewModel.UseTemplate.SelectObject((TemplatePoint)touchPoint, true);
 
                 _lastPinchDistance = 0;
                 e.Handled = true;
@@ -574,23 +572,23 @@ namespace Mobile.Views
                 {
                     if (_lastLoc.Count () == 1)
                     {
-                        int delta = _lastTickCount [e.Id];
+                        int pressTickCount = _lastTickCount [e.Id];
                         // Tick counts are only stored on press, so for the first 150 ms of contact
                         // a single finger selects without panning. Integer subtraction keeps this
                         // working when Environment.TickCount wraps past int.MaxValue.
-                        if ((Environment.TickCount - delta) > 150 /* Move is a bit slower */)
+                        if ((Environment.TickCount - pressTickCount) > 150 /* Move is a bit slower */)
                         {
                             var bounds = _rectBounds;
                             var location = e.Location;
                             var lastLoc = _lastLoc [e.Id];
-                            SKPoint delta2 = lastLoc - location;
+                            SKPoint dragDelta = lastLoc - location;
                             // Dragging is mapped into units of 1/10000 of the drawn rectangle, so
-                            // the crop moves the same relative amount at any screen size. The
+                            // the crop moves the same relative amount at any screen size. The drag
                             // delta is last minus current, so dragging right gives a negative X.
                             // Example: a 50 px drag right on a 500 px wide rectangle gives X =
                             // -1000.
-                            var dp = new TemplateSize (delta2.X / bounds.Width * 10000,
-									delta2.Y / (bounds.Height) * 10000);
+                            var dp = new TemplateSize (dragDelta.X / bounds.Width * 10000,
+									dragDelta.Y / (bounds.Height) * 10000);
                             if(_viewModel.UseTemplate!=null && _viewModel.UseTemplate.SelectedObject != null)
                                 if (_viewModel.UseTemplate.SelectedObject.Type == ObjectType.TOT_IMAGE)
                                     ((TemplateImage)_viewModel.UseTemplate.SelectedObject).MoveCrop(dp);
@@ -600,9 +598,9 @@ namespace Mobile.Views
                     {
                         // Dictionary order does not matter here, because the distance is the same
                         // whichever finger comes first.
-                        var loc1 = _lastLoc.Keys.ElementAt(0);
-                        var loc2 = _lastLoc.Keys.ElementAt(1);
-                        var pinch = _lastLoc[loc1] - _lastLoc [loc2];
+                        var firstTouchId = _lastLoc.Keys.ElementAt(0);
+                        var secondTouchId = _lastLoc.Keys.ElementAt(1);
+                        var pinch = _lastLoc[firstTouchId] - _lastLoc [secondTouchId];
                         // This is the squared finger distance, so the zoom factor below is a ratio
                         // of squares. Example: fingers going from 100 px to 110 px apart give
                         // 10000 then 12100, a factor of 1.21.
@@ -909,7 +907,7 @@ namespace Mobile.Views
             };
             button.Clicked += Btn_Clicked;
             
-            var labelText = new Forms9Patch.Label
+            var messageLabel = new Forms9Patch.Label
             {
                 Text = message,
                 FontSize = 16.5,
@@ -945,19 +943,19 @@ namespace Mobile.Views
                     Orientation = StackOrientation.Horizontal,
                     Children =
                     {
-                        labelText,
+                        messageLabel,
                         middleBorder,
                         button
                     }
                 }
             };
             tooltip.SetValue(AutomationProperties.IsInAccessibleTreeProperty, true);
-            tooltip.SetValue(AutomationProperties.HelpTextProperty, labelText.Text + "-" + button.Text);
+            tooltip.SetValue(AutomationProperties.HelpTextProperty, messageLabel.Text + "-" + button.Text);
             
             button.SetValue(AutomationProperties.IsInAccessibleTreeProperty, true);
             button.SetValue(AutomationProperties.HelpTextProperty, button.Text);
             tooltip.SetValue(AutomationProperties.IsInAccessibleTreeProperty, true);
-            var helpTextValue = labelText.Text;
+            var helpTextValue = messageLabel.Text;
             // This second assignment replaces the one above, so the popup's help text ends up as
             // the message alone.
             tooltip.SetValue(AutomationProperties.HelpTextProperty, helpTextValue);

@@ -245,7 +245,7 @@ namespace Mobile.Views
         /// <param name="args">Arguments that containe the data</param>
         private void ValidateEntryText(object sender, TextChangedEventArgs args)
         {
-            bool isValid = true;
+            bool showCheckLabel = true;
             var entry = sender as Entry;
             if (!string.IsNullOrWhiteSpace(args.NewTextValue.Trim()))
             {
@@ -254,35 +254,35 @@ namespace Mobile.Views
                     // The flag is the check label's visibility, not validity. It is true when the
                     // behavior reports the text invalid, and stays true for blank text, so a blank
                     // entry shows its label.
-                    isValid = !EmailBehavior.IsValid;
+                    showCheckLabel = !EmailBehavior.IsValid;
                 }
                 else if (entry.Equals(PhoneNumber))
                 {
-                    isValid = !PhoneNumberBehavior.IsValid;
+                    showCheckLabel = !PhoneNumberBehavior.IsValid;
                 }
                 else if (entry.Equals(MembershipNumber))
                 {
-                    isValid = !MembershipBehavior.IsValid;
+                    showCheckLabel = !MembershipBehavior.IsValid;
                 }
                 else
                 {
                     // Other entries with any non-blank text hide their label.
-                    isValid = false;
+                    showCheckLabel = false;
                 }
             }
-            EntryCheck(isValid, (Entry)sender);
+            EntryCheck(showCheckLabel, (Entry)sender);
         }
 
         /// <summary>
         /// Toggles the entry check labels,
         /// </summary>
-        /// <param name="isValid">Validation value</param>
-        /// <param name="e">Entry element</param>
-        private void EntryCheck(bool isValid, Entry e)
+        /// <param name="showCheckLabel">Whether the entry's check label is shown</param>
+        /// <param name="entry">Entry element</param>
+        private void EntryCheck(bool showCheckLabel, Entry entry)
         {
-            var label = this.FindByName<Label>(e.ClassId);
+            var label = this.FindByName<Label>(entry.ClassId);
 
-            label.IsVisible = isValid;
+            label.IsVisible = showCheckLabel;
         }
 
         /// <summary>

@@ -64,7 +64,7 @@ namespace Mobile.Views
         {
             // The zero padding and large corner radius make the frame a round outline around the
             // button. Its border colour shows whether the button is selected.
-            var frameAroundButtons = new Frame
+            return new Frame
             {
                 BorderColor = Color.FromHex("#000000"),
                 CornerRadius = 40,
@@ -72,7 +72,6 @@ namespace Mobile.Views
                 HasShadow = false,
                 Padding = new Thickness(0)
             };
-            return frameAroundButtons;
         }
 
         protected override void OnPropertyChanged([System.Runtime.CompilerServices.CallerMemberName] string propertyName = null)
@@ -226,9 +225,9 @@ namespace Mobile.Views
                 var selectedIndex = _productPreviewVm.GetSelectedTheme().ThemeColorIndex;
 
                 // selectedIndex must be less than the number of colours, or the indexer throws.
-                var SelectedBtn = ThemeContainer.Children[selectedIndex] as Frame;
+                var selectedFrame = ThemeContainer.Children[selectedIndex] as Frame;
 
-                var selectedBtn = SelectedBtn.Content as Button;
+                var selectedBtn = selectedFrame.Content as Button;
                 SetSelectedRadioButton(selectedBtn);
             }
         }

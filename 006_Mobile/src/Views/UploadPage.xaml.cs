@@ -104,7 +104,7 @@ namespace Mobile.Views
         {
             // un-register the event, and pop the login page.
             SetActivityIndicator(false, false);
-            // Cancelling leaves the page content hidden (control false) before popping.
+            // Cancelling leaves the page content hidden (showContent false) before popping.
             RemoveAuthLoginHandlers();
             await Navigation.PopAsync();
         }
@@ -145,11 +145,11 @@ namespace Mobile.Views
         }
 
         //FunctionToCreateTheActivityIndicator
-        private void SetActivityIndicator(bool isBusy, bool control)
+        private void SetActivityIndicator(bool isBusy, bool showContent)
         {
-            // Content visibility (control) and the busy overlay (isBusy) are set separately, so
+            // Content visibility (showContent) and the busy overlay (isBusy) are set separately, so
             // content can stay hidden after loading ends.
-            PageStack.IsVisible = control;
+            PageStack.IsVisible = showContent;
             FrameLayerIndicator.IsVisible = isBusy;
             FrameLayerIndicator.IsRunning = isBusy;
             FrameLayer.IsVisible = isBusy;

@@ -29,7 +29,7 @@ namespace Mobile.Views
             .GetInstance<ITelemetryService>();
         private IOrderUploadService _orderUploadService = App.Container
             .GetInstance<IOrderUploadService>();
-        private string _getPhotoCenterRegion;
+        private string _uploadCompleteMessage;
         private CancellationTokenSource CancelUpload = new CancellationTokenSource();
 
         public UploadingPhotosPage(string albumName, List<Photo> photosToUpload)
@@ -41,8 +41,8 @@ namespace Mobile.Views
             ContentPageHelper.SetBackButtonVisibility(false);
             StartUploads();
 
-            if (App.TenantContext.Code == RetailerCode.Mirefen) _getPhotoCenterRegion = AppResources.UploadedPhotosToPhotoCenterBodyCA;
-            else _getPhotoCenterRegion = AppResources.UploadedPhotosToPhotoCenterBody;
+            if (App.TenantContext.Code == RetailerCode.Mirefen) _uploadCompleteMessage = AppResources.UploadedPhotosToPhotoCenterBodyCA;
+            else _uploadCompleteMessage = AppResources.UploadedPhotosToPhotoCenterBody;
         }
 
         private async Task StartUploads()
@@ -140,7 +140,7 @@ namespace Mobile.Views
                 UploadStatusCtrl.StopUploadStatusWatch();
                 if (complete)
                 {
-                    await DisplayAlert(AppResources.UploadsComplete, _getPhotoCenterRegion, AppResources.Continue);
+                    await DisplayAlert(AppResources.UploadsComplete, _uploadCompleteMessage, AppResources.Continue);
                     ContentPageHelper.SetBackButtonVisibility(true);
                     await Navigation.PopToRootAsync();
                 }

@@ -291,7 +291,7 @@ namespace Mobile.Views
             }
         }
 
-        // retries up to MaxRetries times while the order status is still 0
+        // retries up to MaxRetries times while the order status is still NotProcessed
         async Task NavigateToOrderConfirmationPage(int retry, int delay)
         {
             var currentOrderDetails = new OrderDetails() { OrderId = App.CartLandingPage.CurrentCart.StartOrderResult.OrderId };
@@ -307,7 +307,7 @@ namespace Mobile.Views
             }
             else
             {
-                if(selectedOrder.OrderStatus == 0 && retry < MaxRetries)
+                if(selectedOrder.OrderStatus == (int)OrderSubmissionStatus.NotProcessed && retry < MaxRetries)
                 {
                     await NavigateToOrderConfirmationPage(++retry, RetryDelay);
                 }
@@ -344,8 +344,7 @@ namespace Mobile.Views
         /// </summary>
         async Task<bool> SubmitOrder(MobileOrder mobileOrder, double uploadSize, CancellationTokenSource cancelToken)
         {
-            var result = await HasInternet();
-            if (result == false)
+            if (!await HasInternet())
             {
                 return false;
             }
@@ -405,10 +404,10 @@ namespace Mobile.Views
             App.MainNavgation.PushAsync(new PaymentPage());
         }
 
-        void DisplayUploadStatus(double totalCount)
+        void DisplayUploadStatus(double totalMB)
         {
             UploadStatusCtrl.IsVisible = true;
-            UploadStatusCtrl.StartUploadStatusWatch(totalCount, false, CancelUpload);
+            UploadStatusCtrl.StartUploadStatusWatch(totalMB, false, CancelUpload);
         }
 
         void HideUploadStatus()

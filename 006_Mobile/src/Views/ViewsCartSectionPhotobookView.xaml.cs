@@ -115,29 +115,29 @@ namespace Mobile.Views
         void Qty_Unfocused(object sender, FocusEventArgs e)
         {
 
-            ImageEntry quantity = sender as ImageEntry;
-            MobilePrint product = BindingContext as MobilePrint;
+            ImageEntry quantityEntry = sender as ImageEntry;
+            MobilePrint print = BindingContext as MobilePrint;
 
-            if (quantity.Text.Equals(product.PreviousQuantity)) return;
+            if (quantityEntry.Text.Equals(print.PreviousQuantity)) return;
 
             int parsedQTY;
             // Anything unparsable or below MinQTY falls back to MinQTY. With MinQTY 1, "abc"
             // becomes quantity 1.
-            if (Settings.IsQuantityValid(quantity.Text, out parsedQTY) && parsedQTY >= product.MinQTY)
+            if (Settings.IsQuantityValid(quantityEntry.Text, out parsedQTY) && parsedQTY >= print.MinQTY)
             {
-                product.RelativeQuantity = parsedQTY;
+                print.RelativeQuantity = parsedQTY;
             }
             else
             {
-                product.RelativeQuantity = product.MinQTY;
+                print.RelativeQuantity = print.MinQTY;
                 // The Text binding is OneWay, so the fallback must be written to the entry here.
-                quantity.Text = product.MinQTY.ToString();
+                quantityEntry.Text = print.MinQTY.ToString();
             }
 
             App.CartLandingPage.UpdateTotals();
             // Stores the final text, after any fallback, so unfocusing again with the same text
             // returns early.
-            product.PreviousQuantity = quantity.Text;
+            print.PreviousQuantity = quantityEntry.Text;
         }
 
         void PhotobookListView_ItemTapped(object sender, ItemTappedEventArgs e)

@@ -114,9 +114,9 @@ namespace Mobile.Views.SubViews
                         // 0.5 and roughly 3000x2000; the codec returns the nearest size it can
                         // decode to.
                         SKSizeI scaledSize = sKCodec.GetScaledDimensions(3000f / Math.Max(originalInfo.Width, originalInfo.Height));
-                        SKImageInfo croppedInfo = new SKImageInfo(scaledSize.Width, scaledSize.Height);
+                        SKImageInfo scaledInfo = new SKImageInfo(scaledSize.Width, scaledSize.Height);
 
-                        var resizedimage = SKBitmap.Decode(sKCodec, croppedInfo);
+                        var resizedimage = SKBitmap.Decode(sKCodec, scaledInfo);
 
                         var streamPixmap = new SKDynamicMemoryWStream();
                         SKPixmap.Encode(streamPixmap, resizedimage, SKEncodedImageFormat.Jpeg, 90);

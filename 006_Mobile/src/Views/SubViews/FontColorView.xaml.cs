@@ -92,9 +92,7 @@ namespace Mobile.Views.SubViews
 
         Frame CreateFrameAroundFontColorButton(Button button)
         {
-            Frame frame = new Frame() { BorderColor = Color.FromHex("#000000"), CornerRadius = 40, Content = button, HasShadow = false, Padding = 0 };
-
-            return frame;
+            return new Frame() { BorderColor = Color.FromHex("#000000"), CornerRadius = 40, Content = button, HasShadow = false, Padding = 0 };
         }
 
         /// <summary>

@@ -24,12 +24,12 @@ namespace Mobile.Views.SubViews
         /// <summary>
         /// Yields 2, 4, …, 40, each x+x for x from 1 to 20.
         /// </summary>
-        IEnumerable<int> squares = Enumerable.Range(1, 20).Select(x => x+x);
+        IEnumerable<int> evenQuantities = Enumerable.Range(1, 20).Select(x => x+x);
         
         public QuantityView()
 		{			
 			InitializeComponent();
-            foreach(var item in squares)
+            foreach(var item in evenQuantities)
             {
                 ItemQuantities.Add(item);
             }

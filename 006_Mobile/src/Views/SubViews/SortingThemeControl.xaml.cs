@@ -36,7 +36,7 @@ namespace Mobile.Views.SubViews
             ContentTapped.Tapped += ContentTappedAction;
 
 
-            int ii = 0;
+            int index = 0;
             foreach (string SortingTitle in Models.FilterSelection_testdata_.SortingOptions.SortingTitle)
             {
                 ExpandableListElement eleSortOption = new ExpandableListElement(SortingTitle);
@@ -46,13 +46,13 @@ namespace Mobile.Views.SubViews
                 eleSortOption.GestureRecognizers.Add(ContentTapped);
                 // The row's position becomes its value and is later cast to SortingOptionEnum, so
                 // the titles must stay in enum order; the third title maps to enum value 2.
-                eleSortOption.ViewModel.Value = ii;
+                eleSortOption.ViewModel.Value = index;
 
                 SortThemeControlPage.Children.Add(eleSortOption);
 
-                BoxView bxiTopLine = new BoxView() { HeightRequest = 1, BackgroundColor = Color.Black, HorizontalOptions = LayoutOptions.FillAndExpand };
-                SortThemeControlPage.Children.Add(bxiTopLine);
-                ii++;
+                BoxView separator = new BoxView() { HeightRequest = 1, BackgroundColor = Color.Black, HorizontalOptions = LayoutOptions.FillAndExpand };
+                SortThemeControlPage.Children.Add(separator);
+                index++;
             }
         }
 

@@ -36,10 +36,10 @@ namespace Mobile.Views.SubViews
         {
             SurfaceButtons.Clear();
             int index = 0;
-            foreach (var button in buttonNames)
+            foreach (var buttonName in buttonNames)
             {
                 var btn = new CustomButton();
-                btn.Text = button;
+                btn.Text = buttonName;
                 btn.WidthRequest = 67;
                 btn.HeightRequest = 40;
                 btn.Padding = 0;

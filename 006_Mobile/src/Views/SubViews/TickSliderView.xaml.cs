@@ -329,7 +329,7 @@ namespace Mobile.Views.SubViews
         private void UpdateSize()
         {
             CurrentSelectedFontSize = Convert.ToInt32(slider.Value);
-            _viewModel.SelectedFontSize = Convert.ToInt32(CurrentSelectedFontSize);
+            _viewModel.SelectedFontSize = CurrentSelectedFontSize;
             _viewModel.HasContent = false;
         }
     }
