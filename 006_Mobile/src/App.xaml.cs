@@ -430,10 +430,10 @@ namespace Mobile
 
             // Each default applies per key when the response lacks that key. The cache times are
             // in seconds: 1200 is 20 minutes, 3600 is 1 hour and 86400 is 24 hours.
-            Settings.CropWarningThreshold = response.Settings.GetDouble(ConfigKey.CropWarningThreshold, 0.05f);
-            Settings.SettingsCacheTime = response.Settings.GetInt(ConfigKey.SettingsCacheTime, 1200);
-            Settings.ProductCacheTime = response.Settings.GetInt(ConfigKey.ProductCacheTime, 3600);
-            Settings.ProductImageCacheTime = response.Settings.GetInt(ConfigKey.ProductImageCacheTime, 86400);
+            Settings.CropWarningThreshold = response.Settings.GetDouble(ConfigKey.CropWarningThreshold, Settings.CropWarningThresholdDefault);
+            Settings.SettingsCacheTime = response.Settings.GetInt(ConfigKey.SettingsCacheTime, Settings.SettingsCacheTimeDefault);
+            Settings.ProductCacheTime = response.Settings.GetInt(ConfigKey.ProductCacheTime, Settings.ProductCacheTimeDefault);
+            Settings.ProductImageCacheTime = response.Settings.GetInt(ConfigKey.ProductImageCacheTime, Settings.ProductImageCacheTimeDefault);
             Settings.ServicesPromoEngine = response.Settings.GetBool(ConfigKey.ServicesPromoEngine, false);
             Settings.ServicesShipToHome = response.Settings.GetBool(ConfigKey.ServicesShipToHome, false);
             Settings.ServicesShipToStore = response.Settings.GetBool(ConfigKey.ServicesShipToStore, true);
@@ -457,8 +457,8 @@ namespace Mobile
             // The current value is passed as the default, so a missing key keeps the previous
             // regex.
             Settings.POBoxRegex = response.Settings.GetString(ConfigKey.POBoxValidatorRegex, Settings.POBoxRegex);
-            Settings.CatalogueId = response.Settings.GetInt(ConfigKey.CatalogueId, 9);
-            Settings.ContentCatalogueId = response.Settings.GetInt(ConfigKey.ContentCatalogueId, 0);
+            Settings.CatalogueId = response.Settings.GetInt(ConfigKey.CatalogueId, Settings.DefaultProductCatalogueId);
+            Settings.ContentCatalogueId = response.Settings.GetInt(ConfigKey.ContentCatalogueId, Settings.DefaultContentCatalogueId);
             Settings.IsOrderCancellationEnabled = response.Settings.GetBool(ConfigKey.IsOrderCancellationEnabled, false);
             Settings.StorePhoneNumberForOrderCancellation = response.Settings.GetString(ConfigKey.StorePhoneNumberForOrderCancellation, "N/A");
 

@@ -118,8 +118,7 @@ namespace Mobile.Helpers
         {
             // Matches on the type Id rather than the instance, so a ProductType object from
             // elsewhere still matches.
-            List<Product> workingProducts = App.TenantContext.Products.FindAll(p => p.Type.Id == type.Id);
-            return workingProducts;
+            return App.TenantContext.Products.FindAll(p => p.Type.Id == type.Id);
         }
 
         public static void LoadSize(ChangeSizeView changeSizeView, ProductType type, IEnumerable<Product> initialSelections, bool multiSelect = true)
@@ -181,10 +180,8 @@ namespace Mobile.Helpers
             if (border == 0)
             {
                 // Print.
-                Template template = TemplateHelper.CreatePrintTemplate(
+                return TemplateHelper.CreatePrintTemplate(
                   widthInches, heightInches, innerMarginInches, outerMarginInches, 10);
-
-                return template;
             }
 
             // Wrap canvas.
@@ -227,8 +224,7 @@ namespace Mobile.Helpers
                 }
             }
 
-            MobilePrint print = _cartService.CreateItem(useTemplate, product);
-            return print;
+            return _cartService.CreateItem(useTemplate, product);
         }
 
         public static async Task<MobilePrint> SetupTemplate(Photo usePhoto, Product product, bool prints, bool noLoad, Template oldtemplate)
@@ -653,8 +649,7 @@ namespace Mobile.Helpers
 
             TemplateSize photoSize = new TemplateSize(print.FirstPhoto.Width, print.FirstPhoto.Height);
             var dpi = print.Product.GetMinimumDpi();
-            var resolutionCheckResult = firstImage.IsResolutionOK(photoSize, dpi);
-            return resolutionCheckResult;
+            return firstImage.IsResolutionOK(photoSize, dpi);
         }
 
         public static async Task<bool> IsResolutionOkay(Photo photo, TemplateSize productSize, float minDpiProduct)
@@ -691,27 +686,27 @@ namespace Mobile.Helpers
             // All divisions are float divisions. A zero height or size gives infinity or NaN
             // instead of an exception.
             float fImageAspect = (float)photo.Width / (float)photo.Height;
-            float fPhotoAspect = (float)useWidth / useHeight;
+            float fProductAspect = useWidth / useHeight;
             float fNewWidth = photo.Width;
             float fNewHeight = photo.Height;
             // A wider photo loses width. Otherwise it loses height.
-            if (fImageAspect > fPhotoAspect)
+            if (fImageAspect > fProductAspect)
             {
-                fNewWidth = fPhotoAspect* photo.Height;
+                fNewWidth = fProductAspect* photo.Height;
                 fNewHeight = photo.Height;
             }
             else
             {
                 fNewWidth = photo.Width;
-                fNewHeight = photo.Width / fPhotoAspect;
+                fNewHeight = photo.Width / fProductAspect;
             }
 
-                float fXDPI = (float)fNewWidth / useWidth;
-                float fYDPI = (float)fNewHeight / useHeight;
+                float fXDPI = fNewWidth / useWidth;
+                float fYDPI = fNewHeight / useHeight;
 
                 // The lower axis decides, though after an exact aspect crop both are normally
                 // equal.
-                fDPI = (float)Math.Min(fXDPI, fYDPI);
+                fDPI = Math.Min(fXDPI, fYDPI);
 
             return fDPI;
         }

@@ -31,7 +31,7 @@ namespace Mobile.ViewModels
         private TemplateSize _workProductSize;
         private ChoosePhotoActions _choosePhotoAction;
 
-        private UIPhoto _SeletedPhotoForEnlargeContainer;
+        private UIPhoto _selectedEnlargedPhoto;
         public string AlbumName { get; set; }
         public string SelectedPhotoName
         {
@@ -61,10 +61,10 @@ namespace Mobile.ViewModels
 
         public UIPhoto SelectedEnlargedPhoto
         {
-            get => _SeletedPhotoForEnlargeContainer;
+            get => _selectedEnlargedPhoto;
             protected set
             {
-                _SeletedPhotoForEnlargeContainer = value;
+                _selectedEnlargedPhoto = value;
                 OnPropertyChanged(nameof(SelectedEnlargedPhoto));
             }
         }
@@ -230,9 +230,9 @@ namespace Mobile.ViewModels
         {
             var photos = new List<Photo>();
 
-            foreach (var use in uiPhotos)
+            foreach (var uiPhoto in uiPhotos)
             {
-                photos.Add(use.Photo);
+                photos.Add(uiPhoto.Photo);
             }
 
             TelemtryService.TrackEvent("RemovePhotoFromCart", new Dictionary<string, string>()
@@ -265,7 +265,7 @@ namespace Mobile.ViewModels
             foreach (var p in photosList)
             {
 
-                var choosePhotoViewModel = new UIPhoto
+                var uiPhoto = new UIPhoto
                 {
                     Photo = p,
                     Index = index
@@ -275,11 +275,11 @@ namespace Mobile.ViewModels
                 // checked photos checked.
                 if (SelectedImages.Any(x => x.Photo.Id.Equals(p.Id)))
                 {
-                    choosePhotoViewModel.IsSelected = SelectedImages.Where(x => x.Photo.Equals(p)).First().IsSelected;
+                    uiPhoto.IsSelected = SelectedImages.Where(x => x.Photo.Equals(p)).First().IsSelected;
                 }
 
 
-                Photos.Add(choosePhotoViewModel);
+                Photos.Add(uiPhoto);
 
                 // The count is checked before adding, so at most 101 photos go to the prerender
                 // queue; later photos are not queued here.
@@ -315,13 +315,13 @@ namespace Mobile.ViewModels
             // must be a UIPhoto or the foreach cast throws.
             if (_choosePhotoAction != ChoosePhotoActions.UploadToPhotoCenter && e.Item is ObservableCollection<object>)
             {
-                var array = e.Item as ObservableCollection<object>;
+                var photoGroup = e.Item as ObservableCollection<object>;
 
                 // Resolution is flagged only for print products and multi-page products; other
                 // products leave IsResolutionOkay unchanged.
                 if (App.WorkingProduct.IsTypePrint() || App.WorkingProduct.Type.Attributes.IsMultiPage(App.CultureInfo.Name))
                 {
-                    foreach (UIPhoto uiPhoto in array)
+                    foreach (UIPhoto uiPhoto in photoGroup)
                     {
                         uiPhoto.IsResolutionOkay = await CheckResolution(uiPhoto.Photo);
                     }
@@ -496,9 +496,7 @@ namespace Mobile.ViewModels
             if (bytes == 0) return 0;
 
             // 1048576 is 1024 × 1024, so three photos of 2097152 bytes each give 6 MB.
-            var fileSize = (decimal)bytes / 1048576;
-
-            return fileSize;
+            return (decimal)bytes / 1048576;
         }
 
         public async Task SelectNextEnlargedPhoto(UIPhoto photo)

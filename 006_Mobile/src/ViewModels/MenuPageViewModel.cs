@@ -108,12 +108,12 @@ namespace Mobile.ViewModels
         {
             // Type of the page on top of the navigation stack. The stack must not be empty, or the
             // index of Count - 1 throws.
-            var currentStack = App.MainNavgation.NavigationStack[App.MainNavgation.NavigationStack.Count - 1].GetType();
+            var currentPageType = App.MainNavgation.NavigationStack[App.MainNavgation.NavigationStack.Count - 1].GetType();
 
             // The login modal counts as Upload already being open, so choosing Upload there does
             // nothing. Only types are compared, so a page is never pushed on top of itself.
-            if (currentStack.Equals(type) ||
-                (currentStack == typeof(PhotoCenterLoginModalPage) && type == typeof(UploadPage)))
+            if (currentPageType.Equals(type) ||
+                (currentPageType == typeof(PhotoCenterLoginModalPage) && type == typeof(UploadPage)))
                 return;
 
             // ShipToHomePage is built with true. Every other target needs a public parameterless

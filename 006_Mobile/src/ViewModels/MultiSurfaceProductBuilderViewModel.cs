@@ -415,7 +415,7 @@ namespace Mobile.ViewModels
                 _themeColorIndex = value;
                 GetFontColor();
                 SetAvailableFontColorsWhenThemeIsChanged();
-                UpdateTemplateSchemeForBothSides(value);
+                UpdateTemplateSchemeForAllSurfaces(value);
                 CanvasView.InvalidateSurface();
                 OnPropertyChanged(nameof(ThemeColorIndex));
             }
@@ -982,8 +982,7 @@ namespace Mobile.ViewModels
                 // taken makes it non-null, so the save runs only when no snapshot was produced. On
                 // other surfaces it stays null until the front surface has been painted, so each
                 // paint saves.
-                bool wasNull = _previewImage == null;
-                if (wasNull)
+                if (_previewImage == null)
                 {
                     await SaveProject();
                 }
@@ -1378,8 +1377,8 @@ namespace Mobile.ViewModels
         {
             // This picks the middle entry of the available sizes, or the upper-middle one for an
             // even count. Five sizes give index 2, four give index 2, and one gives index 0.
-            int fontSize = FontSizes.Count() == 1 ? 0 : FontSizes.Count() / 2;
-            SelectedFontSize = FontSizes[fontSize];
+            int fontSizeIndex = FontSizes.Count() == 1 ? 0 : FontSizes.Count() / 2;
+            SelectedFontSize = FontSizes[fontSizeIndex];
             // templateTextObjects is filled from the first loaded surface only, in
             // LoadTemplatesIfNull.
             GetTemplateTextObjects().ForEach(t => SetFontPropertyForTemplateText(t as TemplateText));
@@ -1387,9 +1386,9 @@ namespace Mobile.ViewModels
 
         private void SetFontPropertyForTemplateText(TemplateText templateText)
         {
-            string[] autoFonColors = _selectedTheme.Types[ThemeColorIndex].AvailableFontColors;
+            string[] availableFontColors = _selectedTheme.Types[ThemeColorIndex].AvailableFontColors;
             FontColorIndex = templateText.CurrentFontColorIndex;
-            templateText.SetFontColor(autoFonColors[FontColorIndex]);
+            templateText.SetFontColor(availableFontColors[FontColorIndex]);
         }
 
         private void SetAvailableFontColorsWhenThemeIsChanged()
@@ -1400,10 +1399,10 @@ namespace Mobile.ViewModels
             foreach (TemplateObject tObj in tTextObjs)
             {
                 TemplateText tText = tObj as TemplateText;
-                string[] autoFonColors = _selectedTheme.Types[ThemeColorIndex].AvailableFontColors;
+                string[] availableFontColors = _selectedTheme.Types[ThemeColorIndex].AvailableFontColors;
                 // The backing field, so that the selected text object keeps its own colour, size and font.
                 _fontColorIndex = tText.CurrentFontColorIndex;
-                tText.SetFontColor(autoFonColors[_fontColorIndex]);
+                tText.SetFontColor(availableFontColors[_fontColorIndex]);
             }
         }
 
@@ -1697,8 +1696,7 @@ namespace Mobile.ViewModels
         {
             try
             {
-                var obj = tab;
-                switch (obj)
+                switch (tab)
                 {
                     case ProductOperation.ThemeColor:
                         break;
@@ -1770,21 +1768,21 @@ namespace Mobile.ViewModels
         /// </summary>
         public void ChangeTheControlForSelectedObj()
         {
-            ObjectType operationProductOperationType = Template.SelectedObject == null
+            ObjectType selectedObjectType = Template.SelectedObject == null
                 ? ObjectType.TOT_DONTCARE
                 : Template.SelectedObject.Type;
 
-            if (ProductOperationTabs.Any(x => x.OperationForObjectType == operationProductOperationType))
+            if (ProductOperationTabs.Any(x => x.OperationForObjectType == selectedObjectType))
             {
-                var temp = ProductOperationTabs.Where(x => x.OperationForObjectType == operationProductOperationType).First();
-                ChangeSelectedProductOperationTab(temp);
+                var matchingTab = ProductOperationTabs.Where(x => x.OperationForObjectType == selectedObjectType).First();
+                ChangeSelectedProductOperationTab(matchingTab);
                 ChangeControlView();
             }
         }
 
-        public void ChangeSelectedProductOperationTab(ProductOperationTab newSelectedProduct)
+        public void ChangeSelectedProductOperationTab(ProductOperationTab newSelectedTab)
         {
-            SelectedProductOperationTab = newSelectedProduct;
+            SelectedProductOperationTab = newSelectedTab;
         }
 
         /// <summary>
@@ -1842,9 +1840,8 @@ namespace Mobile.ViewModels
 
             var builderControlsView = new BuilderControlsView(SelectedProductOperationTab.Operations);
             builderControlsView.GetSelectedTheme += GetTheTheme;
-            var view = builderControlsView;
-            view.BindingContext = this;
-            MultiSurfaceControlView = view;
+            builderControlsView.BindingContext = this;
+            MultiSurfaceControlView = builderControlsView;
 
             if (ShowFontColorControl &&
                 (SelectedProductOperationTab.Operations
@@ -1926,14 +1923,14 @@ namespace Mobile.ViewModels
             return _selectedTheme;
         }
 
-        private void UpdateTemplateSchemeForBothSides(int value)
+        private void UpdateTemplateSchemeForAllSurfaces(int value)
         {
             List<Bradetec.Libraries.TemplateRender.Template> templateList = Print.Templates;
-            foreach (var tempLate in templateList)
+            foreach (var template in templateList)
             {
                 // Schemes are numbered from 1 while ThemeColorIndex starts at 0, so index 0 maps
                 // to scheme 1. Every surface is updated, not only the one on screen.
-                tempLate.CurrentScheme = value + 1;
+                template.CurrentScheme = value + 1;
             }
         }
 
@@ -2170,9 +2167,9 @@ namespace Mobile.ViewModels
         {
             foreach (var template in Print.Templates)
             {
-                IList<TemplateImage> backgrounds = template.Objects
+                IList<TemplateImage> placeholders = template.Objects
                     .Where(x => x.Type == ObjectType.TOT_IMAGE && x.Placeholder).Cast<TemplateImage>().ToList();
-                if (backgrounds.Any(x => x.GetImage() == null && x.Photo != null))
+                if (placeholders.Any(x => x.GetImage() == null && x.Photo != null))
                 {
                     return true;
                 }
@@ -2182,8 +2179,7 @@ namespace Mobile.ViewModels
 
         public async Task LoadBackgroundImagesIfNeeded()
         {
-            var isReloadingRequried = IsReloadingTemplateBackgroundRequired();
-            if (isReloadingRequried)
+            if (IsReloadingTemplateBackgroundRequired())
             {
                 await LoadBackgroundImages();
             }
@@ -2199,8 +2195,7 @@ namespace Mobile.ViewModels
 
         public async Task LoadPlaceholderImagesIfNeeded()
         {
-            var isReloadingRequried = IsReloadingImagePlaceholderRequired();
-            if (isReloadingRequried)
+            if (IsReloadingImagePlaceholderRequired())
             {
                 await LoadPlaceholderImages();
             }
@@ -2286,8 +2281,7 @@ namespace Mobile.ViewModels
 
         public List<TemplateImage> GetAllEmptyImageplaceholder()
         {
-            List<TemplateImage> allEmptyImages = TemplateHelper.GetAllEmptyImageplaceholderOfTemplates(Print.Templates);
-            return allEmptyImages;
+            return TemplateHelper.GetAllEmptyImageplaceholderOfTemplates(Print.Templates);
 
         }
 
@@ -2342,25 +2336,23 @@ namespace Mobile.ViewModels
             // bottom 20 versus 15 and 15).
             var thickness = new Thickness(30, 20, 25, 20);
 
-            double xamarinCordinatesOfRectCross = TemplateHelper.GetXamarinCordinates(templateObject, scaleFactorX, RectBounds.Left);
-            double yamarinCordinatesOfRectCross = TemplateHelper.GetXamarinCordinates(templateObject, scaleFactorY, RectBounds.Top);
+            double rectBoundsLeftScaled = TemplateHelper.GetXamarinCordinates(templateObject, scaleFactorX, RectBounds.Left);
+            double rectBoundsTopScaled = TemplateHelper.GetXamarinCordinates(templateObject, scaleFactorY, RectBounds.Top);
 
             var leftOfTemplateInScreenCordinates = onScreenPositionOfCanvas[0] + TemplateHelper.GetXamarinCordinates(templateObject,
-                                                      scaleFactorX, templateObject.GetPixelRect().Left - (float)thickness.Left) + xamarinCordinatesOfRectCross;
+                                                      scaleFactorX, templateObject.GetPixelRect().Left - (float)thickness.Left) + rectBoundsLeftScaled;
 
             var topOfTemplateInScreenCordinates = onScreenPositionOfCanvas[1] + TemplateHelper.GetXamarinCordinates(templateObject,
-                                                      scaleFactorY, templateObject.GetPixelRect().Top - (float)thickness.Top) + yamarinCordinatesOfRectCross;
+                                                      scaleFactorY, templateObject.GetPixelRect().Top - (float)thickness.Top) + rectBoundsTopScaled;
 
             var rightOfTemplateInScreenCordinates = onScreenPositionOfCanvas[0] + TemplateHelper.GetXamarinCordinates(templateObject,
-                                                      scaleFactorX, templateObject.GetPixelRect().Right - (float)thickness.Right) + xamarinCordinatesOfRectCross;
+                                                      scaleFactorX, templateObject.GetPixelRect().Right - (float)thickness.Right) + rectBoundsLeftScaled;
 
             var bottomOfTemplateInScreenCordinates = onScreenPositionOfCanvas[1] + TemplateHelper.GetXamarinCordinates(templateObject, 
-                                                      scaleFactorY, templateObject.GetPixelRect().Bottom - (float)thickness.Bottom) + yamarinCordinatesOfRectCross;
+                                                      scaleFactorY, templateObject.GetPixelRect().Bottom - (float)thickness.Bottom) + rectBoundsTopScaled;
 
-            var templateRect =
-                new TemplateRect((float)leftOfTemplateInScreenCordinates, (float)topOfTemplateInScreenCordinates,
-                                  (float)rightOfTemplateInScreenCordinates, (float)bottomOfTemplateInScreenCordinates);
-            return templateRect;
+            return new TemplateRect((float)leftOfTemplateInScreenCordinates, (float)topOfTemplateInScreenCordinates,
+                                    (float)rightOfTemplateInScreenCordinates, (float)bottomOfTemplateInScreenCordinates);
         }
 
         private void SetTemplateObjectsParentOnInitialBuild()

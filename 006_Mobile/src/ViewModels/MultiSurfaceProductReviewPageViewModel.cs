@@ -48,7 +48,7 @@ namespace Mobile.ViewModels
 		private bool _isReviewMode;
 		private string _templateSurfaceName;
 
-		private readonly MultiSurfaceBuilderEnums.MultiSurfaceBuilderState _multSurfaceBuilderState;
+		private readonly MultiSurfaceBuilderEnums.MultiSurfaceBuilderState _multiSurfaceBuilderState;
 
 		private MobilePrint _product { get; set; }
 
@@ -182,7 +182,7 @@ namespace Mobile.ViewModels
 		public MultiSurfaceProductReviewPageViewModel(Theme currentTheme, MobilePrint mobilePrint,
 			MultiSurfaceBuilderEnums.MultiSurfaceBuilderState multiSurfaceBuilderState, int surfaceIndex = 0)
 		{
-			_multSurfaceBuilderState = multiSurfaceBuilderState;
+			_multiSurfaceBuilderState = multiSurfaceBuilderState;
 			_product = mobilePrint;
 			_imageIndex = surfaceIndex;
 			CurrentTheme = currentTheme;
@@ -276,7 +276,7 @@ namespace Mobile.ViewModels
 			{
 				if (!SkipEnvelopeReviewPage)
 				{
-					await Navigation.PushAsync(new EnvelopeReviewPage(CurrentTheme, _product, _multSurfaceBuilderState));
+					await Navigation.PushAsync(new EnvelopeReviewPage(CurrentTheme, _product, _multiSurfaceBuilderState));
 				}
 				else
 				{
@@ -305,7 +305,7 @@ namespace Mobile.ViewModels
 
 					App.WorkingMobilePrints.Clear();
 					Settings.UserHasBeenToCart = true;
-					_multSurfaceBuilderState.GotoCartLandingPage.Execute(Navigation);
+					_multiSurfaceBuilderState.GotoCartLandingPage.Execute(Navigation);
 					_loadingPageService.HideLoadingPage();
 
 

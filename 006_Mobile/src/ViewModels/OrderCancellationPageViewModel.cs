@@ -161,8 +161,8 @@ namespace Mobile.ViewModels
 			var itemSkus = $"{String.Join(",", GetOrderItemsSku(uncancellableOrders))}";
 			var popUpTitle = AppResources.Attention;
 			var popUpMessage = AppResources.CallWareHouseToCancelOrderMessage;
-			var wareHouseNumber = Settings.StorePhoneNumberForOrderCancellation;
-			popUpMessage = string.Format(popUpMessage, itemSkus, wareHouseNumber);
+			var warehousePhoneNumber = Settings.StorePhoneNumberForOrderCancellation;
+			popUpMessage = string.Format(popUpMessage, itemSkus, warehousePhoneNumber);
 			await _dialogService.ShowMessage(popUpMessage, popUpTitle);
 		}
 

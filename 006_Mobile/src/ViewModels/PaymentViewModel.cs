@@ -29,7 +29,7 @@ namespace Mobile.ViewModels
 
         private const string PAYMENT_MESSAGE_KEY = "message";
         private const string PAYMENT_UID_KEY = "uID";
-        private const string PAYMNET_CODE_KEY = "code";
+        private const string PAYMENT_CODE_KEY = "code";
         private const string PAYMENT_ACTION_KEY = "action";
         private const string PAYMENT_SUCCESS_MESSAGE = "Success";
         private const string PAYMENT_ERROR_KEY = "error";
@@ -65,8 +65,7 @@ namespace Mobile.ViewModels
                 { "PaymentType", "Credit_Card" },
                 { "Language", paymentCultureCode }
             };
-            ByteArrayContent content = GetPaymentData(paymentValuesDictionary);
-            return content;
+            return GetPaymentData(paymentValuesDictionary);
         }
 
         private string GetPaymentUid(ByteArrayContent byteContent)
@@ -193,7 +192,7 @@ namespace Mobile.ViewModels
                     }
 
                     // success url should have values for code, message and uid.
-                    string code = HttpUtility.ParseQueryString(queryString).Get(PAYMNET_CODE_KEY);
+                    string code = HttpUtility.ParseQueryString(queryString).Get(PAYMENT_CODE_KEY);
                     string uid = HttpUtility.ParseQueryString(queryString).Get(PAYMENT_UID_KEY);
 
                     if (string.IsNullOrWhiteSpace(code) || string.IsNullOrWhiteSpace(message) ||

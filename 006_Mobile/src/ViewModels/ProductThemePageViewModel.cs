@@ -194,9 +194,9 @@ namespace Mobile.ViewModels
             {
                 ContentThemes.AddRange(result.Themes, NotifyCollectionChangedAction.Add);
                 ContentThemesSearching.AddRange(result.Themes, NotifyCollectionChangedAction.Add);
-                foreach (var themes in ContentThemes)
+                foreach (var theme in ContentThemes)
                 {
-                    _contentTheme.Name = themes.Name;
+                    _contentTheme.Name = theme.Name;
                 }
                 // With exactly one theme the list is skipped. The early return leaves the loading
                 // page up for NavigateToNextPage to hide after it navigates.
@@ -223,12 +223,12 @@ namespace Mobile.ViewModels
         /// </summary>
         private async Task ThemeSortViewContinue(object selectedSort)
         { 
-            var tempThemes = new MvvmHelpers.ObservableRangeCollection<Theme>();
-            tempThemes.AddRange(ContentThemes, NotifyCollectionChangedAction.Add);
+            var unsortedThemes = new MvvmHelpers.ObservableRangeCollection<Theme>();
+            unsortedThemes.AddRange(ContentThemes, NotifyCollectionChangedAction.Add);
             ContentThemes?.Clear();
             if (selectedSort == null)
             {
-                ContentThemes.AddRange(tempThemes, NotifyCollectionChangedAction.Add);
+                ContentThemes.AddRange(unsortedThemes, NotifyCollectionChangedAction.Add);
             }
             if (selectedSort is SortSelect)
             {
@@ -238,20 +238,20 @@ namespace Mobile.ViewModels
                     case SortingOptionEnum.AtoZ:
                         // AddRange from MvvmHelpers raises one collection notification for the
                         // whole batch rather than one per item.
-                        ContentThemes.AddRange(tempThemes.OrderBy(x => x.Name).ToList(), NotifyCollectionChangedAction.Add);
+                        ContentThemes.AddRange(unsortedThemes.OrderBy(x => x.Name).ToList(), NotifyCollectionChangedAction.Add);
                         break;
                     case SortingOptionEnum.ZtoA:
-                        ContentThemes.AddRange(tempThemes.OrderByDescending(x => x.Name).ToList(), NotifyCollectionChangedAction.Add);
+                        ContentThemes.AddRange(unsortedThemes.OrderByDescending(x => x.Name).ToList(), NotifyCollectionChangedAction.Add);
                         break;
                     case SortingOptionEnum.NewtoOld:
-                        ContentThemes.AddRange(tempThemes.OrderByDescending(x => x.DateAdded).ToList(), NotifyCollectionChangedAction.Add);
+                        ContentThemes.AddRange(unsortedThemes.OrderByDescending(x => x.DateAdded).ToList(), NotifyCollectionChangedAction.Add);
                         break;
                     case SortingOptionEnum.OldtoNew:
-                        ContentThemes.AddRange(tempThemes.OrderBy(x => x.DateAdded).ToList(), NotifyCollectionChangedAction.Add);
+                        ContentThemes.AddRange(unsortedThemes.OrderBy(x => x.DateAdded).ToList(), NotifyCollectionChangedAction.Add);
                         break;
                     case SortingOptionEnum.MostPopular:
                         // Ascending, so the lowest PopularityIndex comes first.
-                        ContentThemes.AddRange(tempThemes.OrderBy(x => x.PopularityIndex).ToList(), NotifyCollectionChangedAction.Add);
+                        ContentThemes.AddRange(unsortedThemes.OrderBy(x => x.PopularityIndex).ToList(), NotifyCollectionChangedAction.Add);
                         break;
                 }
             }
@@ -689,11 +689,11 @@ namespace Mobile.ViewModels
         private ProductPreviewPage CallNextPage(Theme selectedTheme)
         {
             var themeList = new ObservableRangeCollection<GreetingCardsExtendedView.ThemeWrapper>();
-            foreach (Theme themes in ContentThemes)
+            foreach (Theme theme in ContentThemes)
             {
                 bool hasImage;
                 // Every theme needs at least one entry in Types, or this index throws.
-                if (themes.Types[0].CoverImages.Count() == 0)
+                if (theme.Types[0].CoverImages.Count() == 0)
                 {
                     hasImage = false;
                 }
@@ -704,12 +704,12 @@ namespace Mobile.ViewModels
 
                 themeList.Add(new GreetingCardsExtendedView.ThemeWrapper
                 {
-                    ThemeId = themes.Id,
+                    ThemeId = theme.Id,
                     HasCoverImage = hasImage,
-                    CoverImage = hasImage ? themes.Types[0].CoverImages[0] : null,
-                    IsSelected = selectedTheme.Id == themes.Id,
-                    Theme = themes,
-                    ThemeTitle = themes.Name
+                    CoverImage = hasImage ? theme.Types[0].CoverImages[0] : null,
+                    IsSelected = selectedTheme.Id == theme.Id,
+                    Theme = theme,
+                    ThemeTitle = theme.Name
                 });
             }
 

@@ -326,10 +326,10 @@ namespace Mobile.ViewModels
         {
             IsBusy = true;
             bool isAnyProjectsMarked = false;
-            ObservableRangeCollection<SavedProjectTemplate> temp = new ObservableRangeCollection<SavedProjectTemplate>();
+            ObservableRangeCollection<SavedProjectTemplate> projectsBeforeRemoval = new ObservableRangeCollection<SavedProjectTemplate>();
             foreach (SavedProjectTemplate savedProject in savedProjects.ToList())
             {
-                temp.Add(savedProject);
+                projectsBeforeRemoval.Add(savedProject);
                 if (!SavedProjectHasNullProperties(savedProject))
                 {
                     if (ThemeIdsIsNotNull(validThemeIds, savedProject))
@@ -343,11 +343,11 @@ namespace Mobile.ViewModels
                     }
                 }
             }
-            if (temp.Count != savedProjects.Count)
+            if (projectsBeforeRemoval.Count != savedProjects.Count)
             {
                 isAnyProjectsMarked = true;
             }
-            savedProjects = temp;
+            savedProjects = projectsBeforeRemoval;
 
             return isAnyProjectsMarked;
         }

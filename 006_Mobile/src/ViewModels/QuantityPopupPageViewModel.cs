@@ -201,9 +201,9 @@ namespace Mobile.ViewModels
         private void SetStepsForProduct()
         {
             var themeMinAmount = MPrint.ThemeMinQTY;
-            var stepOne = 1000;
+            var maxStepQuantity = 1000;
             var stepQty = MPrint.StepQuantity;
-            for (var i = themeMinAmount; i <= stepOne; i += stepQty)
+            for (var i = themeMinAmount; i <= maxStepQuantity; i += stepQty)
             {
                 SelectableQuantities.Add(new SelectableQuantity
                 {
@@ -228,10 +228,10 @@ namespace Mobile.ViewModels
         private static string GetAdditionalSetPriceQuantityString(MobilePrint cardItem)
         {
             // Get basic cost for the minimum order quantity
-            var minimumPrice = cardItem.ThemeMinQTY;
+            var minimumQuantity = cardItem.ThemeMinQTY;
             var minIncrement = cardItem.StepQuantity;
-            var firstSetPrice = PriceCalculator.GetCost(cardItem.Product, CostQueryType.TotalCost, minimumPrice, false);
-            var secondSetPrice = PriceCalculator.GetCost(cardItem.Product, CostQueryType.TotalCost, minimumPrice + minIncrement, false);
+            var firstSetPrice = PriceCalculator.GetCost(cardItem.Product, CostQueryType.TotalCost, minimumQuantity, false);
+            var secondSetPrice = PriceCalculator.GetCost(cardItem.Product, CostQueryType.TotalCost, minimumQuantity + minIncrement, false);
 
             string setPriceFormatted = App.TenantContext.FormatPrice(secondSetPrice - firstSetPrice);
 

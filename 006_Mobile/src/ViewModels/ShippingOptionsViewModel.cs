@@ -508,8 +508,8 @@ namespace Mobile.ViewModels
 
         public string GetProductNameFromSku(string sku)
         {
-            var productSku = App.TenantContext.GetProductBySku(sku);
-            return productSku.Type.Name;
+            var product = App.TenantContext.GetProductBySku(sku);
+            return product.Type.Name;
         }
 
         private void SetProductFulfillmentPopupText()

@@ -47,7 +47,7 @@ namespace Mobile.ViewModels
         
         private readonly ITelemetryService _telemetryService = App.Container.GetInstance<ITelemetryService>();
 
-        private readonly IPromoService _applyDiscountService = App.Container.GetInstance<PromoService>();
+        private readonly IPromoService _promoService = App.Container.GetInstance<PromoService>();
 
         private readonly IDialogService _dialogService = App.Container.GetInstance<IDialogService>();
 
@@ -270,9 +270,9 @@ namespace Mobile.ViewModels
             {
                 Device.BeginInvokeOnMainThread(() => IsBusy = true);
 
-                var _permissionToRemovePromo = await _dialogService.ShowMessage(AppResources.RemovePromoCode, AppResources.RemovePromoTitle, AppResources.Continue, AppResources.Cancel, null);
+                var removeConfirmed = await _dialogService.ShowMessage(AppResources.RemovePromoCode, AppResources.RemovePromoTitle, AppResources.Continue, AppResources.Cancel, null);
 
-                if (!_permissionToRemovePromo)
+                if (!removeConfirmed)
                 {
                     return;
                 }
@@ -283,7 +283,7 @@ namespace Mobile.ViewModels
                 var selectedItemToRemove = SelectedItem.Code;
 
                 // The current discount list is sent along, and the response replaces it.
-                var result = await _applyDiscountService.GetRemoveDiscountResponse(selectedItemToRemove, _userEmail, true, CultureInfo.CurrentCulture, Discounts);
+                var result = await _promoService.GetRemoveDiscountResponse(selectedItemToRemove, _userEmail, true, CultureInfo.CurrentCulture, Discounts);
                
                 if (result != null)
                 {
@@ -324,7 +324,7 @@ namespace Mobile.ViewModels
                 // The email sent is the one captured in the constructor.
                 if (_cartService.CurrentCart.BillTo.Email != null && _cartService.CurrentCart.Discounts != null)
                 {
-                    var result = await _applyDiscountService.GetRecalculateCartResponse(_userEmail, true, CultureInfo.CurrentCulture, _cartService.CurrentCart.Discounts);
+                    var result = await _promoService.GetRecalculateCartResponse(_userEmail, true, CultureInfo.CurrentCulture, _cartService.CurrentCart.Discounts);
 
                     if (result != null)
                     {
@@ -361,8 +361,8 @@ namespace Mobile.ViewModels
         {
             try
             {
-                var itemBalance = SelectedItem.Code;
-                var result = await _applyDiscountService.GetBalanceResponse(itemBalance, _userEmail, true, CultureInfo.CurrentCulture, Discounts);
+                var promoCode = SelectedItem.Code;
+                var result = await _promoService.GetBalanceResponse(promoCode, _userEmail, true, CultureInfo.CurrentCulture, Discounts);
                 if (result != null)
                 {
                     foreach (var checkBalanceMessage in result)
@@ -392,7 +392,7 @@ namespace Mobile.ViewModels
                 if (!string.IsNullOrWhiteSpace(PromoEnteredByUser))
                 {
                     PromoEnteredByUser = PromoEnteredByUser.ToUpperInvariant();
-                    var result = await _applyDiscountService.GetDiscountResponse(PromoEnteredByUser, _userEmail, true, CultureInfo.CurrentCulture, Discounts);
+                    var result = await _promoService.GetDiscountResponse(PromoEnteredByUser, _userEmail, true, CultureInfo.CurrentCulture, Discounts);
                     if (result != null)
                     {
                         Discounts = result.Discounts;

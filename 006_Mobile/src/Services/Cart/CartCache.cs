@@ -22,7 +22,7 @@ namespace Mobile.Services.Cart
         /// of waiting.
         /// </summary>
         private bool _isBusy = false;
-        private object _load = null;
+        private object _loadedObject = null;
         private readonly object _cacheLock = new object();
         private enum CacheOperation { Load, Save, Clear }
         private readonly ITelemetryService _telemetryService = App.Container.GetInstance<ITelemetryService>();
@@ -62,7 +62,7 @@ namespace Mobile.Services.Cart
             }
             else
             {
-                obj = (T)_load;
+                obj = (T)_loadedObject;
             }
             return obj;
         }
@@ -89,11 +89,11 @@ namespace Mobile.Services.Cart
             }
         }
 
-        private void SetBusy(bool b)
+        private void SetBusy(bool busy)
         {
             lock (_cacheLock)
             {
-                _isBusy = b;
+                _isBusy = busy;
             }
         }
 
@@ -146,7 +146,7 @@ namespace Mobile.Services.Cart
                     if (File.Exists(cachePath))
                     {
                         var json = RemapNamespaces(File.ReadAllText(cachePath));
-                        _load = await SerializationHelper.LoadBulk<T>(json);
+                        _loadedObject = await SerializationHelper.LoadBulk<T>(json);
                     }
                     else
                     {

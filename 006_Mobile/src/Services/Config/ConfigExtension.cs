@@ -88,9 +88,9 @@ namespace Mobile.Services.Config
             if (GetObject(settings, key, out var val))
             {
                 // Parsing follows the current culture's number format.
-                if (double.TryParse(val.ToString(), out var intVal))
+                if (double.TryParse(val.ToString(), out var doubleVal))
                 {
-                    return intVal;
+                    return doubleVal;
                 }
             }
 

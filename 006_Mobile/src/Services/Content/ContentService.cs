@@ -102,9 +102,7 @@ namespace Mobile.Services.Content
 
                 // This endpoint's body maps directly onto the response type rather than onto a
                 // list.
-                ValidateThemesResponse themes= JsonConvert.DeserializeObject<ValidateThemesResponse>(result);
-
-                return themes;
+                return JsonConvert.DeserializeObject<ValidateThemesResponse>(result);
 
 
 

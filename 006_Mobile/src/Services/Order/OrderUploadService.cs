@@ -264,9 +264,7 @@ namespace Mobile.Services.Order
             using (var md5 = MD5.Create())
             {
                 var hash = md5.ComputeHash(bytes);
-                var md5base64 = Convert.ToBase64String(hash);
-
-                return md5base64;
+                return Convert.ToBase64String(hash);
             }
         }
 
@@ -276,8 +274,7 @@ namespace Mobile.Services.Order
 
             if (App.CartLandingPage.CurrentCart.UploadImagesToPhotoCenter)
             {
-                var size = EstimateAlrezaPhotoCenterUploadSize(mobileOrder.Photos);
-                sizeInBytes += size;
+                sizeInBytes += EstimateAlrezaPhotoCenterUploadSize(mobileOrder.Photos);
             }
 
             sizeInBytes = CalculateMB(sizeInBytes);
@@ -378,7 +375,7 @@ namespace Mobile.Services.Order
             foreach (var cell in cart.CartCells)
             {
                 // Only MobilePrint cells become order items. Other cell types are skipped.
-                if (cell is MobilePrint print) AddItem(print as MobilePrint, cart, order, ref assets);
+                if (cell is MobilePrint print) AddItem(print, cart, order, ref assets);
             }
 
             return new MobileOrder
@@ -591,15 +588,13 @@ namespace Mobile.Services.Order
 
         private static JALVIBEXOrderItem AppendItem(MobilePrint printItem, MobileCart cart, JALVIBEXOrderItem item)
         {
-            var orderItem = item;
-
             // Merging adds price and size onto the existing item. ClientSKU set here is recomputed
             // by AddItem from the merged quantity.
-            orderItem.UnitTotal += (double)cart.GetTotalPrice(printItem);
-            orderItem.TotalKB += TemplateHelper.GetTotalPhotoKB(printItem.Template);
-            orderItem.ClientSKU = printItem.Product.LabSku;
+            item.UnitTotal += (double)cart.GetTotalPrice(printItem);
+            item.TotalKB += TemplateHelper.GetTotalPhotoKB(printItem.Template);
+            item.ClientSKU = printItem.Product.LabSku;
 
-            return orderItem;
+            return item;
         }
 
         private static void AddItem(MobilePrint printItem, MobileCart cart, JALVIBEXOrder order, ref List<Template> assets)

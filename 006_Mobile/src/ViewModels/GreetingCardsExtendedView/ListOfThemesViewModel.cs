@@ -12,7 +12,7 @@ namespace Mobile.ViewModels.GreetingCardsExtendedView
         public int SurfaceIndex { get; set; }
         public int ColorIndex { get; set; }
         private string _coverImage;
-        private string _themetile;
+        private string _themeTitle;
         public Theme Theme { get; set; }
         public bool HasCoverImage { get; set; }
         public string CoverImage
@@ -23,8 +23,8 @@ namespace Mobile.ViewModels.GreetingCardsExtendedView
         public bool IsSelected { get; set; }
         public string ThemeTitle
         {
-            get { return _themetile; }
-            set { _themetile = value; OnPropertyChanged("ThemeTitle"); }
+            get { return _themeTitle; }
+            set { _themeTitle = value; OnPropertyChanged("ThemeTitle"); }
         }
     }
 }
