@@ -10,46 +10,46 @@ namespace Com.Valsato.App.Constants
 	{
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='ClusterConstants']/field[@name='ANIVERSARY_MULTIYEAR_CLUSTER']"
 		[Register ("ANIVERSARY_MULTIYEAR_CLUSTER")]
-		public const int AniversaryMultiyearCluster = (int) 8;
+		public const int AniversaryMultiyearCluster = 8;
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='ClusterConstants']/field[@name='BIRTHDAY_MULTIYEAR_CLUSTER']"
 		[Register ("BIRTHDAY_MULTIYEAR_CLUSTER")]
-		public const int BirthdayMultiyearCluster = (int) 7;
+		public const int BirthdayMultiyearCluster = 7;
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='ClusterConstants']/field[@name='CUSTOM_CLUSTER']"
 		[Register ("CUSTOM_CLUSTER")]
-		public const int CustomCluster = (int) 15;
+		public const int CustomCluster = 15;
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='ClusterConstants']/field[@name='ONE_ANIVERSARY_CLUSTER']"
 		[Register ("ONE_ANIVERSARY_CLUSTER")]
-		public const int OneAniversaryCluster = (int) 4;
+		public const int OneAniversaryCluster = 4;
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='ClusterConstants']/field[@name='ONE_BIRTHDAY_CLUSTER']"
 		[Register ("ONE_BIRTHDAY_CLUSTER")]
-		public const int OneBirthdayCluster = (int) 3;
+		public const int OneBirthdayCluster = 3;
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='ClusterConstants']/field[@name='ONE_DAY_CLUSTER']"
 		[Register ("ONE_DAY_CLUSTER")]
-		public const int OneDayCluster = (int) 0;
+		public const int OneDayCluster = 0;
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='ClusterConstants']/field[@name='ONE_HOLIDAY_CLUSTER']"
 		[Register ("ONE_HOLIDAY_CLUSTER")]
-		public const int OneHolidayCluster = (int) 2;
+		public const int OneHolidayCluster = 2;
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='ClusterConstants']/field[@name='ONE_VACATION_CLUSTER']"
 		[Register ("ONE_VACATION_CLUSTER")]
-		public const int OneVacationCluster = (int) 1;
+		public const int OneVacationCluster = 1;
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='ClusterConstants']/field[@name='ONE_WEEKEND_CLUSTER']"
 		[Register ("ONE_WEEKEND_CLUSTER")]
-		public const int OneWeekendCluster = (int) 11;
+		public const int OneWeekendCluster = 11;
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='ClusterConstants']/field[@name='SAME_HOLIDAY_MULTIYEAR']"
 		[Register ("SAME_HOLIDAY_MULTIYEAR")]
-		public const int SameHolidayMultiyear = (int) 6;
+		public const int SameHolidayMultiyear = 6;
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='ClusterConstants']/field[@name='SEASONAL_CLUSTER']"
 		[Register ("SEASONAL_CLUSTER")]
-		public const int SeasonalCluster = (int) 12;
+		public const int SeasonalCluster = 12;
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='ClusterConstants']/field[@name='USER_ALBUM_CLUSTER']"
 		[Register ("USER_ALBUM_CLUSTER")]
-		public const int UserAlbumCluster = (int) 10;
+		public const int UserAlbumCluster = 10;
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='ClusterConstants']/field[@name='VACATION_YEARBOOK']"
 		[Register ("VACATION_YEARBOOK")]
-		public const int VacationYearbook = (int) 5;
+		public const int VacationYearbook = 5;
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='ClusterConstants']/field[@name='YEARBOOK_CLUSTER']"
 		[Register ("YEARBOOK_CLUSTER")]
-		public const int YearbookCluster = (int) 9;
+		public const int YearbookCluster = 9;
 
 		/// <summary>
 		/// JNI class handle for the Java class this type wraps. It comes from the shared

@@ -10,13 +10,13 @@ namespace Com.Valsato.App.Constants
 	{
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='Constants']/field[@name='AFTER_NOON_BUCKET']"
 		[Register ("AFTER_NOON_BUCKET")]
-		public const string AfterNoonBucket = (string) "Afternoon";
+		public const string AfterNoonBucket = "Afternoon";
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='Constants']/field[@name='API_PREFIX']"
 		[Register ("API_PREFIX")]
-		public const string ApiPrefix = (string) "https://picasaweb.google.com/data/feed/api/user/";
+		public const string ApiPrefix = "https://picasaweb.google.com/data/feed/api/user/";
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='Constants']/field[@name='BASE_URL']"
 		[Register ("BASE_URL")]
-		public const string BaseUrl = (string) "file:///android_asset/";
+		public const string BaseUrl = "file:///android_asset/";
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='Constants']/field[@name='BASIC_HEIGHT']"
 		[Register ("BASIC_HEIGHT")]
 		public const float BasicHeight = (float) 1920.0;
@@ -25,187 +25,187 @@ namespace Com.Valsato.App.Constants
 		public const float BasicWidth = (float) 1080.0;
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='Constants']/field[@name='BUCKETS_NO']"
 		[Register ("BUCKETS_NO")]
-		public const int BucketsNo = (int) 3;
+		public const int BucketsNo = 3;
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='Constants']/field[@name='CLUSTER_UPDATE']"
 		[Register ("CLUSTER_UPDATE")]
-		public const int ClusterUpdate = (int) 100;
+		public const int ClusterUpdate = 100;
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='Constants']/field[@name='COVER_WIDTH']"
 		[Register ("COVER_WIDTH")]
 		public const float CoverWidth = (float) 3300.0;
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='Constants']/field[@name='DEFAULT_SELECTED_IMAGE']"
 		[Register ("DEFAULT_SELECTED_IMAGE")]
-		public const int DefaultSelectedImage = (int) 30;
+		public const int DefaultSelectedImage = 30;
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='Constants']/field[@name='DLG_BOOK_PAGE_DELETE']"
 		[Register ("DLG_BOOK_PAGE_DELETE")]
-		public const int DlgBookPageDelete = (int) 5;
+		public const int DlgBookPageDelete = 5;
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='Constants']/field[@name='DLG_MESSAGE_DELETE_BOOK']"
 		[Register ("DLG_MESSAGE_DELETE_BOOK")]
-		public const int DlgMessageDeleteBook = (int) 3;
+		public const int DlgMessageDeleteBook = 3;
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='Constants']/field[@name='DLG_MESSAGE_IMG_RESOLUTION']"
 		[Register ("DLG_MESSAGE_IMG_RESOLUTION")]
-		public const int DlgMessageImgResolution = (int) 1;
+		public const int DlgMessageImgResolution = 1;
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='Constants']/field[@name='DLG_MESSAGE_IMG_START_OVER']"
 		[Register ("DLG_MESSAGE_IMG_START_OVER")]
-		public const int DlgMessageImgStartOver = (int) 2;
+		public const int DlgMessageImgStartOver = 2;
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='Constants']/field[@name='DLG_MESSAGE_OK']"
 		[Register ("DLG_MESSAGE_OK")]
-		public const int DlgMessageOk = (int) 4;
+		public const int DlgMessageOk = 4;
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='Constants']/field[@name='Delay']"
 		[Register ("Delay")]
-		public const int Delay = (int) 0;
+		public const int Delay = 0;
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='Constants']/field[@name='EVENING_BUCKET']"
 		[Register ("EVENING_BUCKET")]
-		public const string EveningBucket = (string) "Evening";
+		public const string EveningBucket = "Evening";
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='Constants']/field[@name='FACEBOOK_BASE_URL']"
 		[Register ("FACEBOOK_BASE_URL")]
-		public const string FacebookBaseUrl = (string) "https://graph.facebook.com/v2.9/";
+		public const string FacebookBaseUrl = "https://graph.facebook.com/v2.9/";
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='Constants']/field[@name='GOOGLE_PICK_ACCOUNT_REQUEST']"
 		[Register ("GOOGLE_PICK_ACCOUNT_REQUEST")]
-		public const int GooglePickAccountRequest = (int) 1;
+		public const int GooglePickAccountRequest = 1;
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='Constants']/field[@name='GOOGLE_REQUEST_AUTHENTICATE']"
 		[Register ("GOOGLE_REQUEST_AUTHENTICATE")]
-		public const int GoogleRequestAuthenticate = (int) 2;
+		public const int GoogleRequestAuthenticate = 2;
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='Constants']/field[@name='IMAGE_THUMBNAIL_MULTIPLIER']"
 		[Register ("IMAGE_THUMBNAIL_MULTIPLIER")]
 		public const float ImageThumbnailMultiplier = (float) 0.5;
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='Constants']/field[@name='INSTA_AUTH_URL']"
 		[Register ("INSTA_AUTH_URL")]
-		public const string InstaAuthUrl = (string) "https://instagram.com/oauth/authorize/";
+		public const string InstaAuthUrl = "https://instagram.com/oauth/authorize/";
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='Constants']/field[@name='INSTA_CALLBACK_URL']"
 		[Register ("INSTA_CALLBACK_URL")]
-		public const string InstaCallbackUrl = (string) "https://www.photobook-app.example/oauth-success.html";
+		public const string InstaCallbackUrl = "https://www.photobook-app.example/oauth-success.html";
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='Constants']/field[@name='INSTA_COVER_IMAGE_LIMIT']"
 		[Register ("INSTA_COVER_IMAGE_LIMIT")]
-		public const int InstaCoverImageLimit = (int) 1;
+		public const int InstaCoverImageLimit = 1;
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='Constants']/field[@name='INSTA_TOKEN_URL']"
 		[Register ("INSTA_TOKEN_URL")]
-		public const string InstaTokenUrl = (string) "https://instagram.com/oauth/access_token";
+		public const string InstaTokenUrl = "https://instagram.com/oauth/access_token";
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='Constants']/field[@name='KEY_BOOK_PAGE_MODEL']"
 		[Register ("KEY_BOOK_PAGE_MODEL")]
-		public const string KeyBookPageModel = (string) "KEY_BOOK_PAGE_MODEL";
+		public const string KeyBookPageModel = "KEY_BOOK_PAGE_MODEL";
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='Constants']/field[@name='KEY_BOOK_PAGE_PATH']"
 		[Register ("KEY_BOOK_PAGE_PATH")]
-		public const string KeyBookPagePath = (string) "KEY_BOOK_PAGE_PATH";
+		public const string KeyBookPagePath = "KEY_BOOK_PAGE_PATH";
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='Constants']/field[@name='KEY_FROM_ADD_TEXT_FIELD']"
 		[Register ("KEY_FROM_ADD_TEXT_FIELD")]
-		public const string KeyFromAddTextField = (string) "KEY_FROM_ADD_TEXT_FIELD";
+		public const string KeyFromAddTextField = "KEY_FROM_ADD_TEXT_FIELD";
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='Constants']/field[@name='KEY_FROM_EDIT_BOOK_PAGE_TEXT']"
 		[Register ("KEY_FROM_EDIT_BOOK_PAGE_TEXT")]
-		public const string KeyFromEditBookPageText = (string) "KEY_FROM_EDIT_BOOK_PAGE_TEXT";
+		public const string KeyFromEditBookPageText = "KEY_FROM_EDIT_BOOK_PAGE_TEXT";
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='Constants']/field[@name='KEY_FROM_INNER_PAGES']"
 		[Register ("KEY_FROM_INNER_PAGES")]
-		public const string KeyFromInnerPages = (string) "KEY_FROM_INNER_PAGES";
+		public const string KeyFromInnerPages = "KEY_FROM_INNER_PAGES";
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='Constants']/field[@name='KEY_HEIGHT']"
 		[Register ("KEY_HEIGHT")]
-		public const string KeyHeight = (string) "KEY_HEIGHT";
+		public const string KeyHeight = "KEY_HEIGHT";
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='Constants']/field[@name='KEY_LAYOUT_MODEL']"
 		[Register ("KEY_LAYOUT_MODEL")]
-		public const string KeyLayoutModel = (string) "KEY_LAYOUT_MODEL";
+		public const string KeyLayoutModel = "KEY_LAYOUT_MODEL";
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='Constants']/field[@name='KEY_POSITION']"
 		[Register ("KEY_POSITION")]
-		public const string KeyPosition = (string) "KEY_POSITION";
+		public const string KeyPosition = "KEY_POSITION";
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='Constants']/field[@name='KEY_SHOULD_EXPAND_LIST']"
 		[Register ("KEY_SHOULD_EXPAND_LIST")]
-		public const string KeyShouldExpandList = (string) "key_should_expand_list";
+		public const string KeyShouldExpandList = "key_should_expand_list";
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='Constants']/field[@name='KEY_TAG']"
 		[Register ("KEY_TAG")]
-		public const string KeyTag = (string) "KEY_TAG";
+		public const string KeyTag = "KEY_TAG";
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='Constants']/field[@name='KEY_TEXT']"
 		[Register ("KEY_TEXT")]
-		public const string KeyText = (string) "KEY_TEXT";
+		public const string KeyText = "KEY_TEXT";
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='Constants']/field[@name='KEY_TEXT_FIELD_VALUE']"
 		[Register ("KEY_TEXT_FIELD_VALUE")]
-		public const string KeyTextFieldValue = (string) "KEY_TEXT_FIELD_VALUE";
+		public const string KeyTextFieldValue = "KEY_TEXT_FIELD_VALUE";
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='Constants']/field[@name='KEY_TEXT_MODEL']"
 		[Register ("KEY_TEXT_MODEL")]
-		public const string KeyTextModel = (string) "KEY_TEXT_MODEL";
+		public const string KeyTextModel = "KEY_TEXT_MODEL";
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='Constants']/field[@name='KEY_TOTAL_TEXT_ENTERED']"
 		[Register ("KEY_TOTAL_TEXT_ENTERED")]
-		public const string KeyTotalTextEntered = (string) "KEY_TOTAL_TEXT_ENTERED";
+		public const string KeyTotalTextEntered = "KEY_TOTAL_TEXT_ENTERED";
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='Constants']/field[@name='KEY_USER_CLICKED_MODEL']"
 		[Register ("KEY_USER_CLICKED_MODEL")]
-		public const string KeyUserClickedModel = (string) "KEY_USER_CLICKED_MODEL";
+		public const string KeyUserClickedModel = "KEY_USER_CLICKED_MODEL";
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='Constants']/field[@name='KEY_USER_ENTERED_TEXT']"
 		[Register ("KEY_USER_ENTERED_TEXT")]
-		public const string KeyUserEnteredText = (string) "KEY_USER_ENTERED_TEXT";
+		public const string KeyUserEnteredText = "KEY_USER_ENTERED_TEXT";
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='Constants']/field[@name='KEY_WIDTH']"
 		[Register ("KEY_WIDTH")]
-		public const string KeyWidth = (string) "KEY_WIDTH";
+		public const string KeyWidth = "KEY_WIDTH";
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='Constants']/field[@name='LOW_RESOLUTION_IMAGE_SIZE']"
 		[Register ("LOW_RESOLUTION_IMAGE_SIZE")]
-		public const int LowResolutionImageSize = (int) 640;
+		public const int LowResolutionImageSize = 640;
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='Constants']/field[@name='MARGIN']"
 		[Register ("MARGIN")]
-		public const int Margin = (int) 20;
+		public const int Margin = 20;
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='Constants']/field[@name='MARGIN_TEXT']"
 		[Register ("MARGIN_TEXT")]
-		public const int MarginText = (int) 100;
+		public const int MarginText = 100;
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='Constants']/field[@name='MAX_BLEED_ONE_DIRECTION']"
 		[Register ("MAX_BLEED_ONE_DIRECTION")]
 		public const float MaxBleedOneDirection = (float) 37.5;
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='Constants']/field[@name='MAX_REQUIRE_PHOTOS_PER_BOOK']"
 		[Register ("MAX_REQUIRE_PHOTOS_PER_BOOK")]
-		public const int MaxRequirePhotosPerBook = (int) 100;
+		public const int MaxRequirePhotosPerBook = 100;
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='Constants']/field[@name='MAX_TEXT_LINE_BACK']"
 		[Register ("MAX_TEXT_LINE_BACK")]
-		public const int MaxTextLineBack = (int) 4;
+		public const int MaxTextLineBack = 4;
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='Constants']/field[@name='MIN_MILES']"
 		[Register ("MIN_MILES")]
-		public const int MinMiles = (int) 80467;
+		public const int MinMiles = 80467;
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='Constants']/field[@name='MIN_PHOTO_PER_BOOK']"
 		[Register ("MIN_PHOTO_PER_BOOK")]
-		public const int MinPhotoPerBook = (int) 30;
+		public const int MinPhotoPerBook = 30;
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='Constants']/field[@name='MIN_REQUIRE_PHOTOS_PER_BOOK']"
 		[Register ("MIN_REQUIRE_PHOTOS_PER_BOOK")]
-		public const int MinRequirePhotosPerBook = (int) 30;
+		public const int MinRequirePhotosPerBook = 30;
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='Constants']/field[@name='MIN_SELECTED_IMAGE']"
 		[Register ("MIN_SELECTED_IMAGE")]
-		public const int MinSelectedImage = (int) 30;
+		public const int MinSelectedImage = 30;
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='Constants']/field[@name='MORNING_BUCKET']"
 		[Register ("MORNING_BUCKET")]
-		public const string MorningBucket = (string) "Morning";
+		public const string MorningBucket = "Morning";
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='Constants']/field[@name='RECOMMENDED_PHOTOS_AUTO_BOOK']"
 		[Register ("RECOMMENDED_PHOTOS_AUTO_BOOK")]
-		public const int RecommendedPhotosAutoBook = (int) 70;
+		public const int RecommendedPhotosAutoBook = 70;
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='Constants']/field[@name='RECOMMENDED_RAM']"
 		[Register ("RECOMMENDED_RAM")]
-		public const long RecommendedRam = (long) 800;
+		public const long RecommendedRam = 800;
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='Constants']/field[@name='SKU']"
 		[Register ("SKU")]
-		public const string Sku = (string) "SCBook_8by8_Matte_Gloss";
+		public const string Sku = "SCBook_8by8_Matte_Gloss";
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='Constants']/field[@name='SOCIAL_PHOTO_MIN_LIMIT']"
 		[Register ("SOCIAL_PHOTO_MIN_LIMIT")]
-		public const int SocialPhotoMinLimit = (int) 20;
+		public const int SocialPhotoMinLimit = 20;
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='Constants']/field[@name='SOURCE_TYPE_CAMERA']"
 		[Register ("SOURCE_TYPE_CAMERA")]
-		public const string SourceTypeCamera = (string) "camera";
+		public const string SourceTypeCamera = "camera";
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='Constants']/field[@name='SOURCE_TYPE_COSTCO']"
 		[Register ("SOURCE_TYPE_COSTCO")]
-		public const string SourceTypeCostco = (string) "costco";
+		public const string SourceTypeCostco = "costco";
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='Constants']/field[@name='SOURCE_TYPE_FACEBOOK']"
 		[Register ("SOURCE_TYPE_FACEBOOK")]
-		public const string SourceTypeFacebook = (string) "fb";
+		public const string SourceTypeFacebook = "fb";
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='Constants']/field[@name='SOURCE_TYPE_GOOGLE']"
 		[Register ("SOURCE_TYPE_GOOGLE")]
-		public const string SourceTypeGoogle = (string) "google";
+		public const string SourceTypeGoogle = "google";
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='Constants']/field[@name='SOURCE_TYPE_INSTA']"
 		[Register ("SOURCE_TYPE_INSTA")]
-		public const string SourceTypeInsta = (string) "ig";
+		public const string SourceTypeInsta = "ig";
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='Constants']/field[@name='SPINE_COLOR']"
 		[Register ("SPINE_COLOR")]
-		public const string SpineColor = (string) "#000000";
+		public const string SpineColor = "#000000";
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='Constants']/field[@name='TIME_DIFFERENCE']"
 		[Register ("TIME_DIFFERENCE")]
-		public const int TimeDifference = (int) 5;
+		public const int TimeDifference = 5;
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='Constants']/field[@name='URL_ALBUM_PHOTOS']"
 		[Register ("URL_ALBUM_PHOTOS")]
-		public const string UrlAlbumPhotos = (string) "https://picasaweb.google.com/data/feed/api/user/_PICASA_USER_/albumid/_ALBUM_ID_?alt=json&imgmax=1600";
+		public const string UrlAlbumPhotos = "https://picasaweb.google.com/data/feed/api/user/_PICASA_USER_/albumid/_ALBUM_ID_?alt=json&imgmax=1600";
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='Constants']/field[@name='URL_PICASA_ALBUMS']"
 		[Register ("URL_PICASA_ALBUMS")]
-		public const string UrlPicasaAlbums = (string) "https://picasaweb.google.com/data/feed/api/user/_PICASA_USER_?kind=album&alt=json";
+		public const string UrlPicasaAlbums = "https://picasaweb.google.com/data/feed/api/user/_PICASA_USER_?kind=album&alt=json";
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='Constants']/field[@name='YEAR_BUCKETS_NO']"
 		[Register ("YEAR_BUCKETS_NO")]
-		public const int YearBucketsNo = (int) 12;
+		public const int YearBucketsNo = 12;
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='Constants']/field[@name='one_px_em']"
 		[Register ("one_px_em")]
 		public const float OnePxEm = (float) 0.0625;

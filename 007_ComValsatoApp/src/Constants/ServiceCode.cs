@@ -10,28 +10,28 @@ namespace Com.Valsato.App.Constants
 	{
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='ServiceCode']/field[@name='BOOK_SERVICE']"
 		[Register ("BOOK_SERVICE")]
-		public const int BookService = (int) 8;
+		public const int BookService = 8;
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='ServiceCode']/field[@name='CLUSTER_SERVICE']"
 		[Register ("CLUSTER_SERVICE")]
-		public const int ClusterService = (int) 5;
+		public const int ClusterService = 5;
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='ServiceCode']/field[@name='COSTCO_SERVICE']"
 		[Register ("COSTCO_SERVICE")]
-		public const int CostcoService = (int) 10;
+		public const int CostcoService = 10;
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='ServiceCode']/field[@name='FACEBOOK_SERVICE']"
 		[Register ("FACEBOOK_SERVICE")]
-		public const int FacebookService = (int) 1;
+		public const int FacebookService = 1;
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='ServiceCode']/field[@name='GOOGLE_SERVICE']"
 		[Register ("GOOGLE_SERVICE")]
-		public const int GoogleService = (int) 3;
+		public const int GoogleService = 3;
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='ServiceCode']/field[@name='INSTAGRAM_SERVICE']"
 		[Register ("INSTAGRAM_SERVICE")]
-		public const int InstagramService = (int) 2;
+		public const int InstagramService = 2;
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='ServiceCode']/field[@name='PHOTO_SYNC_SERVICE']"
 		[Register ("PHOTO_SYNC_SERVICE")]
-		public const int PhotoSyncService = (int) 4;
+		public const int PhotoSyncService = 4;
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.constants']/class[@name='ServiceCode']/field[@name='TRAY_SERVICE']"
 		[Register ("TRAY_SERVICE")]
-		public const int TrayService = (int) 9;
+		public const int TrayService = 9;
 
 		/// <summary>
 		/// JNI class handle shared through the member table. Callers must not release it.

@@ -238,7 +238,7 @@ namespace Com.Valsato.App.UI
             }
 
             [Register(".ctor", "(Lcom/valsato/app/ui/BookActivity;Landroid/content/Context;Ljava/util/ArrayList;)V", "")]
-            public unsafe NoteViewAdapter(BookActivity activity, Context context, IList<BookPageModel> bookPageModels2) : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+            public unsafe NoteViewAdapter(BookActivity activity, Context context, IList<BookPageModel> bookPageModels) : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
             {
                 // The signature is built at run time because the Java inner class takes the outer
                 // BookActivity as a hidden first constructor argument. It expands to
@@ -252,8 +252,8 @@ namespace Com.Valsato.App.UI
 
                 // Copies the managed list into a new java.util.ArrayList local reference, because
                 // the Java constructor is declared with ArrayList, not List. The copy is taken
-                // here, so later changes to bookPageModels2 are not seen by the Java adapter.
-                IntPtr nativeList = JavaList<BookPageModel>.ToLocalJniHandle(bookPageModels2);
+                // here, so later changes to bookPageModels are not seen by the Java adapter.
+                IntPtr nativeList = JavaList<BookPageModel>.ToLocalJniHandle(bookPageModels);
                 try
                 {
                     JniArgumentValue* args = stackalloc JniArgumentValue[3];
@@ -731,32 +731,32 @@ namespace Com.Valsato.App.UI
             return cb_getRatio_Ljava_util_ArrayList_;
         }
 
-        static float n_GetRatio_Ljava_util_ArrayList_(IntPtr jnienv, IntPtr native__this, IntPtr native_whos)
+        static float n_GetRatio_Ljava_util_ArrayList_(IntPtr jnienv, IntPtr native__this, IntPtr native_bookPages)
         {
             var activity = Java.Lang.Object.GetObject<BookActivity>(jnienv, native__this, JniHandleOwnership.DoNotTransfer);
             // Wraps the Java list without taking ownership, because Java keeps the reference it
             // passed in.
-            IList<BookPageModel> whos = JavaList<BookPageModel>.FromJniHandle(native_whos, JniHandleOwnership.DoNotTransfer);
-            return activity.GetRatio(whos);
+            IList<BookPageModel> bookPages = JavaList<BookPageModel>.FromJniHandle(native_bookPages, JniHandleOwnership.DoNotTransfer);
+            return activity.GetRatio(bookPages);
         }
 
         [Register("getRatio", "(Ljava/util/ArrayList;)F", "GetGetRatio_Ljava_util_ArrayList_Handler")]
-        public virtual unsafe float GetRatio(IList<BookPageModel> whos)
+        public virtual unsafe float GetRatio(IList<BookPageModel> bookPages)
         {
             // The managed list is copied into a new ArrayList to match the declared parameter
             // type. The local reference is freed in the finally block below.
-            IntPtr nativeWhos = JavaList<BookPageModel>.ToLocalJniHandle(whos);
+            IntPtr nativeBookPages = JavaList<BookPageModel>.ToLocalJniHandle(bookPages);
             try
             {
                 JniArgumentValue* args = stackalloc JniArgumentValue[1];
-                args[0] = new JniArgumentValue(nativeWhos);
+                args[0] = new JniArgumentValue(nativeBookPages);
                 // "F" is a Java float, so the Single variant is used and the result comes back as
                 // a C# float.
                 return _members.InstanceMethods.InvokeVirtualSingleMethod("getRatio.(Ljava/util/ArrayList;)F", this, args);
             }
             finally
             {
-                JNIEnv.DeleteLocalRef(nativeWhos);
+                JNIEnv.DeleteLocalRef(nativeBookPages);
             }
         }
     }

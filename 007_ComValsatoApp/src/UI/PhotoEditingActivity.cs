@@ -227,10 +227,10 @@ namespace Com.Valsato.App.UI
 		}
 
 		[Register("onDrawFrame", "(Ljavax/microedition/khronos/opengles/GL10;)V", "GetOnDrawFrame_Ljavax_microedition_khronos_opengles_GL10_Handler")]
-		public virtual unsafe void OnDrawFrame(IGL10 gL1)
+		public virtual unsafe void OnDrawFrame(IGL10 gl)
 		{
 			JniArgumentValue* args = stackalloc JniArgumentValue[1];
-			args[0] = new JniArgumentValue(gL1 == null ? IntPtr.Zero : gL1.Handle);
+			args[0] = new JniArgumentValue(gl == null ? IntPtr.Zero : gl.Handle);
 			_members.InstanceMethods.InvokeVirtualVoidMethod("onDrawFrame.(Ljavax/microedition/khronos/opengles/GL10;)V", this, args);
 		}
 
@@ -273,10 +273,10 @@ namespace Com.Valsato.App.UI
 		}
 
 		[Register("onSurfaceChanged", "(Ljavax/microedition/khronos/opengles/GL10;II)V", "GetOnSurfaceChanged_Ljavax_microedition_khronos_opengles_GL10_IIHandler")]
-		public virtual unsafe void OnSurfaceChanged(IGL10 gL, int width, int height)
+		public virtual unsafe void OnSurfaceChanged(IGL10 gl, int width, int height)
 		{
 			JniArgumentValue* args = stackalloc JniArgumentValue[3];
-			args[0] = new JniArgumentValue(gL == null ? IntPtr.Zero : gL.Handle);
+			args[0] = new JniArgumentValue(gl == null ? IntPtr.Zero : gl.Handle);
 			args[1] = new JniArgumentValue(width);
 			args[2] = new JniArgumentValue(height);
 			_members.InstanceMethods.InvokeVirtualVoidMethod("onSurfaceChanged.(Ljavax/microedition/khronos/opengles/GL10;II)V", this, args);
@@ -299,10 +299,10 @@ namespace Com.Valsato.App.UI
 		}
 
 		[Register("onSurfaceCreated", "(Ljavax/microedition/khronos/opengles/GL10;Ljavax/microedition/khronos/egl/EGLConfig;)V", "GetOnSurfaceCreated_Ljavax_microedition_khronos_opengles_GL10_Ljavax_microedition_khronos_egl_EGLConfig_Handler")]
-		public virtual unsafe void OnSurfaceCreated(IGL10 gL, EGLConfig p1)
+		public virtual unsafe void OnSurfaceCreated(IGL10 gl, EGLConfig p1)
 		{
 			JniArgumentValue* args = stackalloc JniArgumentValue[2];
-			args[0] = new JniArgumentValue(gL == null ? IntPtr.Zero : gL.Handle);
+			args[0] = new JniArgumentValue(gl == null ? IntPtr.Zero : gl.Handle);
 			args[1] = new JniArgumentValue(p1 == null ? IntPtr.Zero : p1.Handle);
 			_members.InstanceMethods.InvokeVirtualVoidMethod("onSurfaceCreated.(Ljavax/microedition/khronos/opengles/GL10;Ljavax/microedition/khronos/egl/EGLConfig;)V", this, args);
 		}

@@ -10,13 +10,13 @@ namespace Com.Valsato.App.Storage.Database {
 		public virtual unsafe global::System.Collections.Generic.IList<global::Com.Valsato.App.Models.Photos.PhotoModel> GetClusterPhotoForAlbum (string[] p0)
 		{
 			// The array is copied to a new Java array here, and after the call it is copied back
-			// into p0 (line 24), so anything the Java method writes into the array's elements
-			// shows up in the caller's string[]. A null p0 gives a null array and skips the
-			// copy-back.
-			IntPtr __a = JNIEnv.NewArray (p0);
+			// into p0 in the finally block, so anything the Java method writes into the array's
+			// elements shows up in the caller's string[]. A null p0 gives a null array and skips
+			// the copy-back.
+			IntPtr native_p0 = JNIEnv.NewArray (p0);
 			try {
 				global::Java.Interop.JniArgumentValue* __args = stackalloc global::Java.Interop.JniArgumentValue [1];
-				__args [0] = new global::Java.Interop.JniArgumentValue (__a);
+				__args [0] = new global::Java.Interop.JniArgumentValue (native_p0);
 				// The string key must match the Java name plus its JNI signature exactly,
 				// "([Ljava/lang/String;)Ljava/util/ArrayList;". If the Java method is renamed or
 				// its parameters change, the lookup fails at run time, not at compile time.
@@ -29,8 +29,8 @@ namespace Com.Valsato.App.Storage.Database {
 				// a Java array created. Copying back before the delete matters: the handle must
 				// still be valid while it is read.
 				if (p0 != null) {
-					JNIEnv.CopyArray (__a, p0);
-					JNIEnv.DeleteLocalRef (__a);
+					JNIEnv.CopyArray (native_p0, p0);
+					JNIEnv.DeleteLocalRef (native_p0);
 				}
 			}
 		}
@@ -166,7 +166,7 @@ namespace Com.Valsato.App.Storage.Database {
 		[global::Android.Runtime.Register ("getOtherAlbumData", "(Landroid/content/Context;Ljava/lang/String;Ljava/lang/String;)Ljava/util/ArrayList;", "GetGetOtherAlbumData_Landroid_content_Context_Ljava_lang_String_Ljava_lang_String_Handler")]
 		public virtual unsafe global::System.Collections.Generic.IList<global::Com.Valsato.App.Models.Photos.PhotoModel> GetOtherAlbumData (global::Android.Content.Context p0, string p1, string p2)
 		{
-			// Only the two strings need freeing. The Context on line 125 is passed by its existing
+			// Only the two strings need freeing. The Context is passed by its existing
 			// handle, which this method does not own, so it is not deleted.
 			IntPtr native_p1 = JNIEnv.NewString (p1);
 			IntPtr native_p2 = JNIEnv.NewString (p2);

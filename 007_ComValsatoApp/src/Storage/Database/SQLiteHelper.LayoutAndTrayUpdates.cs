@@ -75,8 +75,8 @@ namespace Com.Valsato.App.Storage.Database
             // DoNotTransfer leaves the incoming handles owned by the caller, so nothing here
             // deletes them.
             SQLiteHelper helper = GetObject<SQLiteHelper>(jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-            ClustersModel photo = GetObject<ClustersModel>(native_p0, JniHandleOwnership.DoNotTransfer);
-            return helper.UpdateExistsCluster(photo);
+            ClustersModel cluster = GetObject<ClustersModel>(native_p0, JniHandleOwnership.DoNotTransfer);
+            return helper.UpdateExistsCluster(cluster);
         }
 
         /// <summary>
@@ -84,11 +84,11 @@ namespace Com.Valsato.App.Storage.Database
         /// cluster update took effect.
         /// </summary>
         [Register("updateExistsCluster", "(Lcom/valsato/app/models/clusters/ClustersModel;)Z", "GetUpdateExistsCluster_Lcom_valsato_app_models_clusters_ClustersModel_Handler")]
-        public virtual unsafe bool UpdateExistsCluster(ClustersModel photo)
+        public virtual unsafe bool UpdateExistsCluster(ClustersModel cluster)
         {
             // One slot only, since the signature takes a single ClustersModel argument.
             JniArgumentValue* args = stackalloc JniArgumentValue[1];
-            args[0] = new JniArgumentValue(photo == null ? IntPtr.Zero : photo.Handle);
+            args[0] = new JniArgumentValue(cluster == null ? IntPtr.Zero : cluster.Handle);
             return _members.InstanceMethods.InvokeVirtualBooleanMethod("updateExistsCluster.(Lcom/valsato/app/models/clusters/ClustersModel;)Z", this, args);
         }
 

@@ -273,386 +273,386 @@ namespace Com.Valsato.App.Storage.Database {
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='BLP_COLUMN_BOOK_ID']"
 		[Register ("BLP_COLUMN_BOOK_ID")]
-		public const string BlpColumnBookId = (string) "bookLayoutId";
+		public const string BlpColumnBookId = "bookLayoutId";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='BLP_COLUMN_CROP_H']"
 		[Register ("BLP_COLUMN_CROP_H")]
-		public const string BlpColumnCropH = (string) "cropHeight";
+		public const string BlpColumnCropH = "cropHeight";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='BLP_COLUMN_CROP_H_OUTPUTJSON']"
 		[Register ("BLP_COLUMN_CROP_H_OUTPUTJSON")]
-		public const string BlpColumnCropHOutputjson = (string) "cropHeightoutput";
+		public const string BlpColumnCropHOutputjson = "cropHeightoutput";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='BLP_COLUMN_CROP_ROTATION']"
 		[Register ("BLP_COLUMN_CROP_ROTATION")]
-		public const string BlpColumnCropRotation = (string) "rotation";
+		public const string BlpColumnCropRotation = "rotation";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='BLP_COLUMN_CROP_W']"
 		[Register ("BLP_COLUMN_CROP_W")]
-		public const string BlpColumnCropW = (string) "cropWidth";
+		public const string BlpColumnCropW = "cropWidth";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='BLP_COLUMN_CROP_W_OUTPUTJSON']"
 		[Register ("BLP_COLUMN_CROP_W_OUTPUTJSON")]
-		public const string BlpColumnCropWOutputjson = (string) "cropWidthoutput";
+		public const string BlpColumnCropWOutputjson = "cropWidthoutput";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='BLP_COLUMN_CROP_X']"
 		[Register ("BLP_COLUMN_CROP_X")]
-		public const string BlpColumnCropX = (string) "cropX";
+		public const string BlpColumnCropX = "cropX";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='BLP_COLUMN_CROP_X_OUTPUTJSON']"
 		[Register ("BLP_COLUMN_CROP_X_OUTPUTJSON")]
-		public const string BlpColumnCropXOutputjson = (string) "cropXoutput";
+		public const string BlpColumnCropXOutputjson = "cropXoutput";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='BLP_COLUMN_CROP_Y']"
 		[Register ("BLP_COLUMN_CROP_Y")]
-		public const string BlpColumnCropY = (string) "cropY";
+		public const string BlpColumnCropY = "cropY";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='BLP_COLUMN_CROP_Y_OUTPUTJSON']"
 		[Register ("BLP_COLUMN_CROP_Y_OUTPUTJSON")]
-		public const string BlpColumnCropYOutputjson = (string) "cropYoutput";
+		public const string BlpColumnCropYOutputjson = "cropYoutput";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='BLP_COLUMN_PHOTO_ID']"
 		[Register ("BLP_COLUMN_PHOTO_ID")]
-		public const string BlpColumnPhotoId = (string) "photoId";
+		public const string BlpColumnPhotoId = "photoId";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='BLP_COLUMN_TAG']"
 		[Register ("BLP_COLUMN_TAG")]
-		public const string BlpColumnTag = (string) "tag";
+		public const string BlpColumnTag = "tag";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='BLT_COLUMN_ALIGNMENT']"
 		[Register ("BLT_COLUMN_ALIGNMENT")]
-		public const string BltColumnAlignment = (string) "alignment";
+		public const string BltColumnAlignment = "alignment";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='BLT_COLUMN_BOOK_ID']"
 		[Register ("BLT_COLUMN_BOOK_ID")]
-		public const string BltColumnBookId = (string) "bookLayoutId";
+		public const string BltColumnBookId = "bookLayoutId";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='BLT_COLUMN_FONT_COLOR']"
 		[Register ("BLT_COLUMN_FONT_COLOR")]
-		public const string BltColumnFontColor = (string) "fontColor";
+		public const string BltColumnFontColor = "fontColor";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='BLT_COLUMN_FONT_NAME']"
 		[Register ("BLT_COLUMN_FONT_NAME")]
-		public const string BltColumnFontName = (string) "fontName";
+		public const string BltColumnFontName = "fontName";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='BLT_COLUMN_FONT_SIZE']"
 		[Register ("BLT_COLUMN_FONT_SIZE")]
-		public const string BltColumnFontSize = (string) "fontSize";
+		public const string BltColumnFontSize = "fontSize";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='BLT_COLUMN_HEIGHT']"
 		[Register ("BLT_COLUMN_HEIGHT")]
-		public const string BltColumnHeight = (string) "height";
+		public const string BltColumnHeight = "height";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='BLT_COLUMN_KERNING']"
 		[Register ("BLT_COLUMN_KERNING")]
-		public const string BltColumnKerning = (string) "kerning";
+		public const string BltColumnKerning = "kerning";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='BLT_COLUMN_LINE_HEIGHT']"
 		[Register ("BLT_COLUMN_LINE_HEIGHT")]
-		public const string BltColumnLineHeight = (string) "lineHeight";
+		public const string BltColumnLineHeight = "lineHeight";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='BLT_COLUMN_PHOTO_ID']"
 		[Register ("BLT_COLUMN_PHOTO_ID")]
-		public const string BltColumnPhotoId = (string) "photoId";
+		public const string BltColumnPhotoId = "photoId";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='BLT_COLUMN_TAG']"
 		[Register ("BLT_COLUMN_TAG")]
-		public const string BltColumnTag = (string) "tag";
+		public const string BltColumnTag = "tag";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='BLT_COLUMN_TEXT']"
 		[Register ("BLT_COLUMN_TEXT")]
-		public const string BltColumnText = (string) "text";
+		public const string BltColumnText = "text";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='BLT_COLUMN_WIDTH']"
 		[Register ("BLT_COLUMN_WIDTH")]
-		public const string BltColumnWidth = (string) "width";
+		public const string BltColumnWidth = "width";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='BLT_COLUMN_X']"
 		[Register ("BLT_COLUMN_X")]
-		public const string BltColumnX = (string) "x";
+		public const string BltColumnX = "x";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='BLT_COLUMN_Y']"
 		[Register ("BLT_COLUMN_Y")]
-		public const string BltColumnY = (string) "y";
+		public const string BltColumnY = "y";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='BL_COLUMN_BOOK_ID']"
 		[Register ("BL_COLUMN_BOOK_ID")]
-		public const string BlColumnBookId = (string) "bookId";
+		public const string BlColumnBookId = "bookId";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='BL_COLUMN_LAYOUT_ID']"
 		[Register ("BL_COLUMN_LAYOUT_ID")]
-		public const string BlColumnLayoutId = (string) "layoutId";
+		public const string BlColumnLayoutId = "layoutId";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='BL_COLUMN_PAGE_NO']"
 		[Register ("BL_COLUMN_PAGE_NO")]
-		public const string BlColumnPageNo = (string) "pageno";
+		public const string BlColumnPageNo = "pageno";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='BL_COLUMN_TYPE']"
 		[Register ("BL_COLUMN_TYPE")]
-		public const string BlColumnType = (string) "type";
+		public const string BlColumnType = "type";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='BTP_COLUMN_BOOK_ID']"
 		[Register ("BTP_COLUMN_BOOK_ID")]
-		public const string BtpColumnBookId = (string) "bookId";
+		public const string BtpColumnBookId = "bookId";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='BTP_COLUMN_CROP_ROTATION']"
 		[Register ("BTP_COLUMN_CROP_ROTATION")]
-		public const string BtpColumnCropRotation = (string) "rotation";
+		public const string BtpColumnCropRotation = "rotation";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='BTP_COLUMN_FILTERED_IMAGE_URL']"
 		[Register ("BTP_COLUMN_FILTERED_IMAGE_URL")]
-		public const string BtpColumnFilteredImageUrl = (string) "FileredImageUrl";
+		public const string BtpColumnFilteredImageUrl = "FileredImageUrl";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='BTP_COLUMN_IS_IMAGE_EDITED']"
 		[Register ("BTP_COLUMN_IS_IMAGE_EDITED")]
-		public const string BtpColumnIsImageEdited = (string) "IsEditedImage";
+		public const string BtpColumnIsImageEdited = "IsEditedImage";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='BTP_COLUMN_IS_INHANCED']"
 		[Register ("BTP_COLUMN_IS_INHANCED")]
-		public const string BtpColumnIsInhanced = (string) "IsEnhanced";
+		public const string BtpColumnIsInhanced = "IsEnhanced";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='BTP_COLUMN_PHOTOS_ID']"
 		[Register ("BTP_COLUMN_PHOTOS_ID")]
-		public const string BtpColumnPhotosId = (string) "photoId";
+		public const string BtpColumnPhotosId = "photoId";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='BTP_COLUMN_SELECTED_FILTER']"
 		[Register ("BTP_COLUMN_SELECTED_FILTER")]
-		public const string BtpColumnSelectedFilter = (string) "selectedFilter";
+		public const string BtpColumnSelectedFilter = "selectedFilter";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='BTP_COLUMN_THUMBNAIL_URL']"
 		[Register ("BTP_COLUMN_THUMBNAIL_URL")]
-		public const string BtpColumnThumbnailUrl = (string) "thumbnailurl";
+		public const string BtpColumnThumbnailUrl = "thumbnailurl";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='B_COLUMN_CLUSTERID']"
 		[Register ("B_COLUMN_CLUSTERID")]
-		public const string BColumnClusterid = (string) "clusterid";
+		public const string BColumnClusterid = "clusterid";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='B_COLUMN_CREATED_AT']"
 		[Register ("B_COLUMN_CREATED_AT")]
-		public const string BColumnCreatedAt = (string) "createdAt";
+		public const string BColumnCreatedAt = "createdAt";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='B_COLUMN_CREATED_BY']"
 		[Register ("B_COLUMN_CREATED_BY")]
-		public const string BColumnCreatedBy = (string) "createdBy";
+		public const string BColumnCreatedBy = "createdBy";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='B_COLUMN_CREATED_DATETIME']"
 		[Register ("B_COLUMN_CREATED_DATETIME")]
-		public const string BColumnCreatedDatetime = (string) "createddatetime";
+		public const string BColumnCreatedDatetime = "createddatetime";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='B_COLUMN_IS_VIEWED']"
 		[Register ("B_COLUMN_IS_VIEWED")]
-		public const string BColumnIsViewed = (string) "isViewed";
+		public const string BColumnIsViewed = "isViewed";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='B_COLUMN_PHOTOS_SOURCE']"
 		[Register ("B_COLUMN_PHOTOS_SOURCE")]
-		public const string BColumnPhotosSource = (string) "photosSource";
+		public const string BColumnPhotosSource = "photosSource";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='B_COLUMN_PHOTOS_SOURCE_ID']"
 		[Register ("B_COLUMN_PHOTOS_SOURCE_ID")]
-		public const string BColumnPhotosSourceId = (string) "photosSourceId";
+		public const string BColumnPhotosSourceId = "photosSourceId";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='B_COLUMN_REGION']"
 		[Register ("B_COLUMN_REGION")]
-		public const string BColumnRegion = (string) "region";
+		public const string BColumnRegion = "region";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='B_COLUMN_SERVICE_TYPE']"
 		[Register ("B_COLUMN_SERVICE_TYPE")]
-		public const string BColumnServiceType = (string) "servicetype";
+		public const string BColumnServiceType = "servicetype";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='B_COLUMN_SKU']"
 		[Register ("B_COLUMN_SKU")]
-		public const string BColumnSku = (string) "sku";
+		public const string BColumnSku = "sku";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='B_COLUMN_TITLE']"
 		[Register ("B_COLUMN_TITLE")]
-		public const string BColumnTitle = (string) "title";
+		public const string BColumnTitle = "title";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='B_COLUMN_UPDATED_AT']"
 		[Register ("B_COLUMN_UPDATED_AT")]
-		public const string BColumnUpdatedAt = (string) "updatedAt";
+		public const string BColumnUpdatedAt = "updatedAt";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='CL_COLUMN_ALBUM_PATH']"
 		[Register ("CL_COLUMN_ALBUM_PATH")]
-		public const string ClColumnAlbumPath = (string) "albumpath";
+		public const string ClColumnAlbumPath = "albumpath";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='CL_COLUMN_FROM']"
 		[Register ("CL_COLUMN_FROM")]
-		public const string ClColumnFrom = (string) "\'from\'";
+		public const string ClColumnFrom = "\'from\'";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='CL_COLUMN_NAME']"
 		[Register ("CL_COLUMN_NAME")]
-		public const string ClColumnName = (string) "name";
+		public const string ClColumnName = "name";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='CL_COLUMN_PHOTOS_ID']"
 		[Register ("CL_COLUMN_PHOTOS_ID")]
-		public const string ClColumnPhotosId = (string) "photoIds";
+		public const string ClColumnPhotosId = "photoIds";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='CL_COLUMN_SUBTITLE']"
 		[Register ("CL_COLUMN_SUBTITLE")]
-		public const string ClColumnSubtitle = (string) "subtitle";
+		public const string ClColumnSubtitle = "subtitle";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='CL_COLUMN_TO']"
 		[Register ("CL_COLUMN_TO")]
-		public const string ClColumnTo = (string) "\'to\'";
+		public const string ClColumnTo = "\'to\'";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='CL_COLUMN_TYPE']"
 		[Register ("CL_COLUMN_TYPE")]
-		public const string ClColumnType = (string) "type";
+		public const string ClColumnType = "type";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='CL_DATE']"
 		[Register ("CL_DATE")]
-		public const string ClDate = (string) "cldate";
+		public const string ClDate = "cldate";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='CL_ISPROCESS']"
 		[Register ("CL_ISPROCESS")]
-		public const string ClIsprocess = (string) "isprocess";
+		public const string ClIsprocess = "isprocess";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='COLUMN_ID']"
 		[Register ("COLUMN_ID")]
-		public const string ColumnId = (string) "id";
+		public const string ColumnId = "id";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='CP_PHOTO_URL']"
 		[Register ("CP_PHOTO_URL")]
-		public const string CpPhotoUrl = (string) "photourl";
+		public const string CpPhotoUrl = "photourl";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='PH_COLUMN_ALBUM_INFO']"
 		[Register ("PH_COLUMN_ALBUM_INFO")]
-		public const string PhColumnAlbumInfo = (string) "albumInfo";
+		public const string PhColumnAlbumInfo = "albumInfo";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='PH_COLUMN_ALREZA_SOURCE_ID']"
 		[Register ("PH_COLUMN_ALREZA_SOURCE_ID")]
-		public const string PhColumnAlrezaSourceId = (string) "costodourcrid";
+		public const string PhColumnAlrezaSourceId = "costodourcrid";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='PH_COLUMN_COSTOPHOTO_SOURCE']"
 		[Register ("PH_COLUMN_COSTOPHOTO_SOURCE")]
-		public const string PhColumnCostophotoSource = (string) "costcophotosource";
+		public const string PhColumnCostophotoSource = "costcophotosource";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='PH_COLUMN_ZALROREN_PHOTO_ID']"
 		[Register ("PH_COLUMN_ZALROREN_PHOTO_ID")]
-		public const string PhColumnZalrorenPhotoId = (string) "costcophotoid";
+		public const string PhColumnZalrorenPhotoId = "costcophotoid";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='PH_COLUMN_DISTANCE_FROM']"
 		[Register ("PH_COLUMN_DISTANCE_FROM")]
-		public const string PhColumnDistanceFrom = (string) "distanceFromHome";
+		public const string PhColumnDistanceFrom = "distanceFromHome";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='PH_COLUMN_DUPLICATE_NUMBER']"
 		[Register ("PH_COLUMN_DUPLICATE_NUMBER")]
-		public const string PhColumnDuplicateNumber = (string) "duplicatenumber";
+		public const string PhColumnDuplicateNumber = "duplicatenumber";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='PH_COLUMN_EXTERNAL_PHOTO_ID']"
 		[Register ("PH_COLUMN_EXTERNAL_PHOTO_ID")]
-		public const string PhColumnExternalPhotoId = (string) "externalPhotoId";
+		public const string PhColumnExternalPhotoId = "externalPhotoId";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='PH_COLUMN_FACES']"
 		[Register ("PH_COLUMN_FACES")]
-		public const string PhColumnFaces = (string) "numOfFaces";
+		public const string PhColumnFaces = "numOfFaces";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='PH_COLUMN_FILE_TYPE']"
 		[Register ("PH_COLUMN_FILE_TYPE")]
-		public const string PhColumnFileType = (string) "fileType";
+		public const string PhColumnFileType = "fileType";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='PH_COLUMN_HEIGHT']"
 		[Register ("PH_COLUMN_HEIGHT")]
-		public const string PhColumnHeight = (string) "height";
+		public const string PhColumnHeight = "height";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='PH_COLUMN_HOLIDAY_NUMBER']"
 		[Register ("PH_COLUMN_HOLIDAY_NUMBER")]
-		public const string PhColumnHolidayNumber = (string) "holidaynumber";
+		public const string PhColumnHolidayNumber = "holidaynumber";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='PH_COLUMN_IS_FAVORITES']"
 		[Register ("PH_COLUMN_IS_FAVORITES")]
-		public const string PhColumnIsFavorites = (string) "isFavorite";
+		public const string PhColumnIsFavorites = "isFavorite";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='PH_COLUMN_IS_NEW']"
 		[Register ("PH_COLUMN_IS_NEW")]
-		public const string PhColumnIsNew = (string) "isNew";
+		public const string PhColumnIsNew = "isNew";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='PH_COLUMN_IS_USABLE']"
 		[Register ("PH_COLUMN_IS_USABLE")]
-		public const string PhColumnIsUsable = (string) "isUsable";
+		public const string PhColumnIsUsable = "isUsable";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='PH_COLUMN_LAT']"
 		[Register ("PH_COLUMN_LAT")]
-		public const string PhColumnLat = (string) "latitude";
+		public const string PhColumnLat = "latitude";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='PH_COLUMN_LONG']"
 		[Register ("PH_COLUMN_LONG")]
-		public const string PhColumnLong = (string) "longitude";
+		public const string PhColumnLong = "longitude";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='PH_COLUMN_ORIGINAL_ID']"
 		[Register ("PH_COLUMN_ORIGINAL_ID")]
-		public const string PhColumnOriginalId = (string) "originalId";
+		public const string PhColumnOriginalId = "originalId";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='PH_COLUMN_ROWID']"
 		[Register ("PH_COLUMN_ROWID")]
-		public const string PhColumnRowid = (string) "rowid";
+		public const string PhColumnRowid = "rowid";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='PH_COLUMN_SOURCE']"
 		[Register ("PH_COLUMN_SOURCE")]
-		public const string PhColumnSource = (string) "source";
+		public const string PhColumnSource = "source";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='PH_COLUMN_TAKEN_AT']"
 		[Register ("PH_COLUMN_TAKEN_AT")]
-		public const string PhColumnTakenAt = (string) "takenAt";
+		public const string PhColumnTakenAt = "takenAt";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='PH_COLUMN_TAKEN_DATE']"
 		[Register ("PH_COLUMN_TAKEN_DATE")]
-		public const string PhColumnTakenDate = (string) "takendate";
+		public const string PhColumnTakenDate = "takendate";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='PH_COLUMN_TAKEN_YEAR']"
 		[Register ("PH_COLUMN_TAKEN_YEAR")]
-		public const string PhColumnTakenYear = (string) "takenyear";
+		public const string PhColumnTakenYear = "takenyear";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='PH_COLUMN_THUMBNAIL_URL']"
 		[Register ("PH_COLUMN_THUMBNAIL_URL")]
-		public const string PhColumnThumbnailUrl = (string) "thumbnailurl";
+		public const string PhColumnThumbnailUrl = "thumbnailurl";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='PH_COLUMN_URL']"
 		[Register ("PH_COLUMN_URL")]
-		public const string PhColumnUrl = (string) "url";
+		public const string PhColumnUrl = "url";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='PH_COLUMN_VACATION_NUMBER']"
 		[Register ("PH_COLUMN_VACATION_NUMBER")]
-		public const string PhColumnVacationNumber = (string) "vacationnumber";
+		public const string PhColumnVacationNumber = "vacationnumber";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='PH_COLUMN_WIDTH']"
 		[Register ("PH_COLUMN_WIDTH")]
-		public const string PhColumnWidth = (string) "width";
+		public const string PhColumnWidth = "width";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='TABLE_BOOKS']"
 		[Register ("TABLE_BOOKS")]
-		public const string TableBooks = (string) "Books";
+		public const string TableBooks = "Books";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='TABLE_BOOK_LAYOUTS']"
 		[Register ("TABLE_BOOK_LAYOUTS")]
-		public const string TableBookLayouts = (string) "BookLayouts";
+		public const string TableBookLayouts = "BookLayouts";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='TABLE_BOOK_LAYOUT_PHOTOS']"
 		[Register ("TABLE_BOOK_LAYOUT_PHOTOS")]
-		public const string TableBookLayoutPhotos = (string) "BookLayoutPhotos";
+		public const string TableBookLayoutPhotos = "BookLayoutPhotos";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='TABLE_BOOK_LAYOUT_TEXTS']"
 		[Register ("TABLE_BOOK_LAYOUT_TEXTS")]
-		public const string TableBookLayoutTexts = (string) "BookLayoutTexts";
+		public const string TableBookLayoutTexts = "BookLayoutTexts";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='TABLE_BOOK_TEXT_BOX_USER_PREF']"
 		[Register ("TABLE_BOOK_TEXT_BOX_USER_PREF")]
-		public const string TableBookTextBoxUserPref = (string) "BookTextUserPref";
+		public const string TableBookTextBoxUserPref = "BookTextUserPref";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='TABLE_BOOK_TRAY_PHOTOS']"
 		[Register ("TABLE_BOOK_TRAY_PHOTOS")]
-		public const string TableBookTrayPhotos = (string) "BookTrayPhotos";
+		public const string TableBookTrayPhotos = "BookTrayPhotos";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='TABLE_CLUSTERS']"
 		[Register ("TABLE_CLUSTERS")]
-		public const string TableClusters = (string) "Clusters";
+		public const string TableClusters = "Clusters";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='TABLE_CORRUPT_PHOTOS']"
 		[Register ("TABLE_CORRUPT_PHOTOS")]
-		public const string TableCorruptPhotos = (string) "CurruptPhotos";
+		public const string TableCorruptPhotos = "CurruptPhotos";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.valsato.app.storage.Database']/class[@name='SQLiteHelper']/field[@name='TABLE_PHOTOS']"
 		[Register ("TABLE_PHOTOS")]
-		public const string TablePhotos = (string) "Photos";
+		public const string TablePhotos = "Photos";
 	}
 }

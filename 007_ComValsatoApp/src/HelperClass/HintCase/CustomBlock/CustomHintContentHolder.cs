@@ -14,11 +14,11 @@ namespace Com.Valsato.App.HelperClass.HintCase.CustomBlock {
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.helperClass.hintCase.customBlock']/class[@name='CustomHintContentHolder']/field[@name='BACKGROUND_COLOR_TRANSPARENT']"
 		[Register ("BACKGROUND_COLOR_TRANSPARENT")]
-		public const int BackgroundColorTransparent = (int) 0;
+		public const int BackgroundColorTransparent = 0;
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.helperClass.hintCase.customBlock']/class[@name='CustomHintContentHolder']/field[@name='NO_IMAGE']"
 		[Register ("NO_IMAGE")]
-		public const int NoImage = (int) -1;
+		public const int NoImage = -1;
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.valsato.app.helperClass.hintCase.customBlock']/class[@name='CustomHintContentHolder']/field[@name='actionButtonText']"
 		[Register ("actionButtonText")]
