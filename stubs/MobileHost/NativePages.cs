@@ -17,7 +17,7 @@ namespace MobileHost
         public void EditPhotobook(int photobookId)
         {
             BookActivity.IsEditPhotoBookbtnClick = true;
-            var editor = new BookActivity();
+            _ = new BookActivity();
         }
 
         public bool IsPhotobookDeleted(int photobookId)

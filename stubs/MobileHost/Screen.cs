@@ -135,8 +135,7 @@ namespace MobileHost
                 _lines.Add("toolbar: " + string.Join("  ", toolbar.Select(t => "[" + (Blank(t.Text) ? t.AutomationId : t.Text) + "]")));
                 foreach (var item in toolbar)
                 {
-                    var menuItem = item;
-                    _targets.Add((Blank(item.Text) ? item.AutomationId : item.Text, () => ((IMenuItemController)menuItem).Activate()));
+                    _targets.Add((Blank(item.Text) ? item.AutomationId : item.Text, () => ((IMenuItemController)item).Activate()));
                 }
             }
             _lines.Add("");
@@ -517,8 +516,7 @@ namespace MobileHost
                     var texts = new List<string>();
                     Walk(view, texts);
                     var item = view.BindingContext;
-                    var column = view;
-                    AddItem(texts, () => flow.FlowPerformTap(column, item));
+                    AddItem(texts, () => flow.FlowPerformTap(view, item));
                 }
             }
         }
@@ -537,8 +535,7 @@ namespace MobileHost
                     var view = ItemViews.GetValue(item, key => CreateItemView(items, key));
                     var texts = new List<string>();
                     Walk(view, texts);
-                    var selected = item;
-                    AddItem(texts, () => Select(items, selected, view));
+                    AddItem(texts, () => Select(items, item, view));
                 }
             }
             WalkHeader((items as StructuredItemsView)?.Footer);

@@ -131,7 +131,7 @@ namespace MobileHost
             web.SendNavigated(new WebNavigatedEventArgs(WebNavigationEvent.NewPage, page.Source, url, result));
         }
 
-        static string Absolute(string page, string href) => new Uri(new Uri(page), WebUtility.HtmlDecode(href)).ToString();
+        static string Absolute(string baseUrl, string href) => new Uri(new Uri(baseUrl), WebUtility.HtmlDecode(href)).ToString();
 
         static string Attribute(string tag, string name)
         {
