@@ -364,24 +364,6 @@ namespace Mobile.Views
             _loadingPageService.ShowLoadingPage();
         }
 
-        private static Task RunOnMainThreadAsync(Action action)
-        {
-            var tcs = new TaskCompletionSource<bool>();
-            Device.BeginInvokeOnMainThread(() =>
-            {
-                try
-                {
-                    action();
-                    tcs.TrySetResult(true);
-                }
-                catch (Exception ex)
-                {
-                    tcs.TrySetException(ex);
-                }
-            });
-            return tcs.Task;
-        }
-
         /// <summary>
         /// Returns false only when every selected size was already present and none were
         /// deselected. For example, with 2 sizes before, 2 selected and no removals, nothing
@@ -613,7 +595,7 @@ namespace Mobile.Views
                     {
                         _printUpdatesDone = true;
                         //mutex lock and main thread lock
-                        await RunOnMainThreadAsync(() => viewModel.CurrentCart.InsertPrintItems(printsToAdd));
+                        await Device.InvokeOnMainThreadAsync(() => viewModel.CurrentCart.InsertPrintItems(printsToAdd));
                         // Unit prices are updated once per product Id, using the first print of
                         // each group as its representative.
                         skusToUpdatePrices = printsToAdd.GroupBy(p => p.Product.Id).Select(g => g.First());
@@ -622,7 +604,7 @@ namespace Mobile.Views
                     if (doRemoves && printsToRemove.Count > 0)
                     {
                         _printUpdatesDone = true;
-                        await RunOnMainThreadAsync(() =>
+                        await Device.InvokeOnMainThreadAsync(() =>
                         {
                             // We are running this statement on a separate thread,
                             // so lets make sure that the CartService and a Cart exists.
