@@ -69,9 +69,7 @@ namespace Mobile.Views.SubViews
                 if (lastTappedOption == TappedOption)
                 {
                     TappedOption.SetValue(AutomationProperties.HelpTextProperty, TappedOption.ViewModel.LabelName + AppResources.AccessibilityNotSelected);
-                    SelectedSortOption = null;
-                    lastTappedOption = null;
-                    ThemeSortContinue.CommandParameter = null;
+                    ClearChoice();
                     return;
                 }
                 SelectedSortOption = new SortSelect()
@@ -111,10 +109,19 @@ namespace Mobile.Views.SubViews
         private void UnselectAllOption(object sender, System.EventArgs e)
         {
             AvailableSortOptions.ToList().ForEach(x => x.ViewModel.UnselectRadioButtonMethod());
+            ClearChoice();
+            return;
+        }
+
+        /// <summary>
+        /// Forgets the chosen option, so Continue keeps the order and a later tap on that option
+        /// selects it again.
+        /// </summary>
+        private void ClearChoice()
+        {
             SelectedSortOption = null;
             lastTappedOption = null;
             ThemeSortContinue.CommandParameter = null;
-            return;
         }
     }
 }
