@@ -408,6 +408,13 @@ namespace Mobile.Tests
             var shipTo = cart.CurrentCart.ShipTo;
             Assert.Equal(("Ann", "1 Main St", "Springfield", "IL", "62701"), (shipTo.FirstName, shipTo.Street, shipTo.City, shipTo.Province, shipTo.PostalCode));
             Assert.Equal(0.0625m, cart.CurrentCart.TaxRate);
+            // The order, shipped home, says that the suggested address was used.
+            Assert.True(await cart.GetFulfillmentDetails(JALVIBEXOrderHelper.ShipToHome));
+            Assert.True(await cart.CurrentCart.StartOrder());
+            var upload = App.Container.GetInstance<IOrderUploadService>();
+            var order = (await upload.Process(cart.CurrentCart)).JalvibexOrder;
+            upload.UpdateJALVIBEXOrderStatusForUpload(order, cart.CurrentCart);
+            Assert.Equal(new[] { "UsedOriginalAddress False", "ValidAddress True" }, order.OrderInformation.Specifics.Skip(1).Select(s => $"{s.Key} {s.Value}"));
         });
 
         // Payment.

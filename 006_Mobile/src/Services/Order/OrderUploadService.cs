@@ -435,8 +435,8 @@ namespace Mobile.Services.Order
 
             if (cart.IsShipToHome())
             {
-                AddOrderSpecific(order,SpecificationKey.UsedOriginalAddress, !cart.ContinueWithEnteredAddress);
-                AddOrderSpecific(order,SpecificationKey.ValidAddress, !cart.ContinueWithSuggestedAddress);
+                AddOrderSpecific(order,SpecificationKey.UsedOriginalAddress, !cart.ContinueWithSuggestedAddress);
+                AddOrderSpecific(order,SpecificationKey.ValidAddress, !cart.ContinueWithEnteredAddress);
             }
         }
 
