@@ -74,13 +74,13 @@ namespace Mobile.ViewModels
                 return;
             }
 
+            if (!CartBtnEnabled)
+                return;
+
             if (AreButtonsEnabled)
                 AreButtonsEnabled = false;
 
             _loadingPageService.ShowLoadingPage();
-
-            if (!CartBtnEnabled)
-                return;
 
             // PreviousPage is the type of the page on top of the stack, which is the page the cart
             // was opened from. This lookup needs a non-empty stack.
