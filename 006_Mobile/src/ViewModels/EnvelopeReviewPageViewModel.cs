@@ -104,24 +104,34 @@ namespace Mobile.ViewModels
             if (AreButtonsEnabled)
                 AreButtonsEnabled = false;
 
-            _product.InitializeProductValues();
-            // A minimum of zero or less keeps the value set by InitializeProductValues.
-            if (CurrentTheme.MinQuantity > 0)
+            try
             {
-                _product.ThemeMinQTY = CurrentTheme.MinQuantity;
+                _product.InitializeProductValues();
+                // A minimum of zero or less keeps the value set by InitializeProductValues.
+                if (CurrentTheme.MinQuantity > 0)
+                {
+                    _product.ThemeMinQTY = CurrentTheme.MinQuantity;
+                }
+                await SaveProject(CurrentTheme, _product);
+                await _cartService.AddToCart(_product);
+                await _cartService.Save();
+                // Working prints are cleared only after the cart save completes.
+                App.WorkingMobilePrints.Clear();
+                Settings.UserHasBeenToCart = true;
+
+                // Navigation to the cart is left to the builder state passed in.
+                _multiSurfaceBuilderState.GotoCartLandingPage.Execute(Navigation);
             }
-            await SaveProject(CurrentTheme, _product);
-            await _cartService.AddToCart(_product);
-            await _cartService.Save();
-            // Working prints are cleared only after the cart save completes.
-            App.WorkingMobilePrints.Clear();
-            Settings.UserHasBeenToCart = true;
-
-            // Navigation to the cart is left to the builder state passed in.
-            _multiSurfaceBuilderState.GotoCartLandingPage.Execute(Navigation);
-            _loadingPageService.HideLoadingPage();
-            AreButtonsEnabled = true;
-
+            catch (System.Exception ex)
+            {
+                // A failed save or cart write is tracked, and the page stays for another try.
+                await _telemetryService.TrackError(ex, new Dictionary<string, string> { { $"{ nameof(EnvelopeReviewPageViewModel) }::{nameof(ContinueButtonTapped)}", "Error" } });
+            }
+            finally
+            {
+                _loadingPageService.HideLoadingPage();
+                AreButtonsEnabled = true;
+            }
         }
 
         private async Task BackButtonTapped()

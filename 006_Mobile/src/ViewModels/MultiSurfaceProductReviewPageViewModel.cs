@@ -288,25 +288,36 @@ namespace Mobile.ViewModels
 						AreButtonsEnabled = false;
 					}
 					
-					// Order matters here. Values are initialized and the minimum set before the
-					// save. The save finishes before AddToCart. Working prints are cleared only
-					// after AddToCart returns.
-					_product.InitializeProductValues();
-
-					// A theme minimum of zero or less leaves ThemeMinQTY unchanged.
-					if (CurrentTheme.MinQuantity > 0)
+					try
 					{
-						_product.ThemeMinQTY = CurrentTheme.MinQuantity;
+						// Order matters here. Values are initialized and the minimum set before the
+						// save. The save finishes before AddToCart. Working prints are cleared only
+						// after AddToCart returns.
+						_product.InitializeProductValues();
+
+						// A theme minimum of zero or less leaves ThemeMinQTY unchanged.
+						if (CurrentTheme.MinQuantity > 0)
+						{
+							_product.ThemeMinQTY = CurrentTheme.MinQuantity;
+						}
+
+						await SaveProject(_currentTheme, _product);
+
+						await _cartService.AddToCart(_product);
+
+						App.WorkingMobilePrints.Clear();
+						Settings.UserHasBeenToCart = true;
+						_multiSurfaceBuilderState.GotoCartLandingPage.Execute(Navigation);
 					}
-
-					await SaveProject(_currentTheme, _product);
-
-					await _cartService.AddToCart(_product);
-
-					App.WorkingMobilePrints.Clear();
-					Settings.UserHasBeenToCart = true;
-					_multiSurfaceBuilderState.GotoCartLandingPage.Execute(Navigation);
-					_loadingPageService.HideLoadingPage();
+					catch (Exception ex)
+					{
+						// A failed save or cart write is tracked, and the page stays for another try.
+						await _telemetryService.TrackError(ex, new System.Collections.Generic.Dictionary<string, string>() { { "MultiSurfaceProductReviewPageViewModel::ContinueButtonPressed", "Error" } });
+					}
+					finally
+					{
+						_loadingPageService.HideLoadingPage();
+					}
 
 
 					// Re-enabled buttons
