@@ -284,6 +284,11 @@ namespace Mobile.ViewModels
                 ReturnAddress = _product.ReturnAddress;
                 PopulateFields(ReturnAddress);
             }
+            else
+            {
+                // The picker starts on the first region, so the empty address takes its code.
+                PopulateFields(ReturnAddress);
+            }
         }
 
         /// <summary>
@@ -395,7 +400,7 @@ namespace Mobile.ViewModels
 
         /// <summary>
         /// Writes the backing fields directly and raises notifications. This skips the setters, so
-        /// nothing is written back to ReturnAddress and UseSaved is not reset. For example, "Ann"
+        /// nothing but a blank state is written back to the address and UseSaved is not reset. For example, "Ann"
         /// and "Lee" give "Ann Lee", and "1 Main St" with "Apt 2" gives "1 Main St, Apt 2". A null
         /// source part keeps the previous field value.
         /// </summary>
@@ -454,7 +459,8 @@ namespace Mobile.ViewModels
                 OnPropertyChanged("City");
             }
 
-            // A blank state falls back to the first region's code, so Regions must be non-empty or
+            // A blank state falls back to the first region's code, which is written to the address
+            // so that the envelope holds the state the picker shows. Regions must be non-empty or
             // First throws.
             if (!string.IsNullOrWhiteSpace(address.State))
             {
@@ -462,7 +468,7 @@ namespace Mobile.ViewModels
             }
             else
             {
-                _state = Regions.First().Code;
+                _state = address.State = Regions.First().Code;
             }
 
             OnPropertyChanged("State");

@@ -90,9 +90,9 @@ namespace Mobile.Views
                 {
                     if (region.Code == _viewModel.State)
                     {
-                        // The loop does not stop at a match, so the last region with this code
-                        // wins. If none matches, the picker's selection is left as it was.
-                        State.SelectedIndex = _viewModel.Regions.IndexOf(region);
+                        // Regions builds new objects on each read, so the index is found by
+                        // code. If none matches, the picker's selection is left as it was.
+                        State.SelectedIndex = _viewModel.Regions.FindIndex(r => r.Code == region.Code);
                     }
                 }
             }
