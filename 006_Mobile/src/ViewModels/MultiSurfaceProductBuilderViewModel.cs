@@ -1731,7 +1731,8 @@ namespace Mobile.ViewModels
             templateText.SetFontColor(availableFontColors[FontColorIndex]);
             
             templateText.SetFontSize(_selectedFontSize);
-            if (_selectedTheme.FontPaths != null && _selectedTheme.FontPaths.Count() != 0)
+            // A typeface missing from FontTypeList (tap count -1) keeps its font file.
+            if (_selectedTheme.FontPaths != null && _selectedTheme.FontPaths.Count() != 0 && _fontFamilyButtonTapCount >= 0)
             {
                 string fontFilePath =
                     _selectedTheme.FontPaths[_fontFamilyButtonTapCount % FontTypeList.Count];
@@ -1805,7 +1806,7 @@ namespace Mobile.ViewModels
             {
                 var objForTappedControl = Template.Objects.Where(x => 
                     (x.Placeholder || SelectedProductOperationTab.OperationForObjectType == ObjectType.TOT_DONTCARE) 
-                    && x.Type == SelectedProductOperationTab.OperationForObjectType).First();
+                    && x.Type == SelectedProductOperationTab.OperationForObjectType).FirstOrDefault() ?? Template.SelectedObject;
 
                 Template.ChangeSelectedObject(objForTappedControl);
             }
@@ -2222,7 +2223,7 @@ namespace Mobile.ViewModels
                 {
                     continue;
                 }
-                SetBitmapOfTemplateImage(image);
+                await SetBitmapOfTemplateImage(image);
                 
                 if (image.UserModified)
                 {
@@ -2304,26 +2305,28 @@ namespace Mobile.ViewModels
         /// </summary>
         private async Task ChangeVisibilityOfOperationTab()
         {
+            // The tabs are built on a worker thread and handed to the bound property on this one.
+            var productOperationTabs = new ObservableRangeCollection<ProductOperationTab>();
             await Task.Run(() =>
             {
-                ProductOperationTabs = new ObservableRangeCollection<ProductOperationTab>();
                 IList<TemplateObject> templateImages = Template.GetObjectByType(ObjectType.TOT_IMAGE);
                 bool templateHasPhotos = templateImages != null ? templateImages.Count > 0 : false;
                 if (templateHasPhotos)
                 {
-                    ProductOperationTabs.Add(ProductOperationTab.CreatePhotoOperationTab(AppResources.Photo));
+                    productOperationTabs.Add(ProductOperationTab.CreatePhotoOperationTab(AppResources.Photo));
                 }
                 if (!HasSingleDesign())
                 {
-                    ProductOperationTabs.Add(ProductOperationTab.CreateDesignOperationTab(AppResources.Design));
+                    productOperationTabs.Add(ProductOperationTab.CreateDesignOperationTab(AppResources.Design));
                 }
                 IList<TemplateObject> templateText = Template.GetObjectByType(ObjectType.TOT_TEXT);
                 bool templateHasText = templateText != null ? templateText.Count > 0 : false;
                 if (templateHasText)
                 {
-                    ProductOperationTabs.Add(ProductOperationTab.CreateTextOperationTab(AppResources.Text));
+                    productOperationTabs.Add(ProductOperationTab.CreateTextOperationTab(AppResources.Text));
                 }
             });
+            ProductOperationTabs = productOperationTabs;
 
             OnPropertyChanged(nameof(ProductOperationTabs));
             OnPropertyChanged(nameof(ProductOperationTabsCount));
