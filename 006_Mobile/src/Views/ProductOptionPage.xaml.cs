@@ -72,8 +72,8 @@ namespace Mobile.Views
                 var description = item.GetDescription("ShortDescription", App.CultureInfo.Name);
                 // Descriptions starting with a digit are read as "WxH" sizes, so screen readers
                 // hear "W by H" instead of the raw text. If there is no 'x', AutomationId stays
-                // unset. An empty description throws here.
-                if (!char.IsDigit(description[0]))
+                // unset. An empty description is read as text.
+                if (!char.IsDigit(description.FirstOrDefault()))
                 {
                     productBlock.AutomationId = $"{Localization.Resx.AppResources.Option} {description} {item.GetPriceString(App.CultureInfo)}";
                 }
@@ -85,7 +85,7 @@ namespace Mobile.Views
                 }
                 var displayType = item.Attributes.GetDisplayType(App.CultureInfo.Name);
                 var displayTypeEN = item.Attributes.GetDisplayType("EN");
-                productBlock.ProductImage = item.Images.GetProductImagePath(ProductImageType.ProductOption, App.CultureInfo.Name, item.Images.FirstOrDefault().FileName);
+                productBlock.ProductImage = item.Images.GetProductImagePath(ProductImageType.ProductOption, App.CultureInfo.Name, item.Images?.FirstOrDefault()?.FileName);
                 productBlock.ProductTitle = item.GetDescription("ShortDescription", App.CultureInfo.Name);
                 productBlock.ProductType = item.Type.Name;
                 productBlock.Type = item.Type;
@@ -111,6 +111,12 @@ namespace Mobile.Views
                     }
 
                     productBlock.SetWideText(description);
+                    // A wide block after a lone one-third block starts the next row.
+                    if (column == 1)
+                    {
+                        column = 0;
+                        row++;
+                    }
                     Grid.Children.Add(productBlock, column, row);
                     Grid.SetColumnSpan(productBlock, 2);
                     column += 2;
