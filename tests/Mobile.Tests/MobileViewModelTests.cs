@@ -164,6 +164,13 @@ namespace Mobile.Tests
             Assert.Equal("100", print.PreviousQuantity);
             Assert.NotEqual(0, countChanges);
             Assert.Equal(100, (await App.Container.GetInstance<ICartRepository>().Get()).SimpleItems.Single().Quantity);
+
+            // Reopened, a smaller step than the applied one is taken too.
+            vm = new QuantityPopupPageViewModel(new TestNavigation(), print);
+            vm.SelectedItem = vm.SelectableQuantities.Single(q => q.Quantity == "50");
+            vm.SetSelectedItemCommand.Execute(null);
+            vm.ApplyCommand.Execute(null);
+            Assert.Equal(50, print.RelativeQuantity);
             await cartService.Clear();
         }
 
@@ -248,9 +255,9 @@ namespace Mobile.Tests
         }
 
         [Theory]
-        [InlineData(false, null)]
-        [InlineData(true, "1 Main St")]
-        public void EnvelopeFormStartsFromTheSavedAddressOnlyInReview(bool review, string street)
+        [InlineData(false, null, "AL")]
+        [InlineData(true, "1 Main St", "IL")]
+        public void EnvelopeFormStartsFromTheSavedAddressOnlyInReview(bool review, string street, string region)
         {
             var print = Card(25);
             print.ReturnAddress = new Account { FirstName = "Ann", LastName = "Lee", Street = "1 Main St", City = "Springfield", State = "IL", ZipCode = "62701" };
@@ -259,6 +266,8 @@ namespace Mobile.Tests
             var vm = new EnvelopeViewModel(NewTheme("Elm", 1, 1, 0, 0), print, state);
 
             Assert.Equal(street, string.IsNullOrEmpty(vm.Street) ? null : vm.Street);
+            // The address holds the state that the picker shows.
+            Assert.Equal((region, region), (vm.ReturnAddress.State, vm.Regions[vm.SelectedRegion].Code));
             Assert.True(vm.UseBlank);
         }
 

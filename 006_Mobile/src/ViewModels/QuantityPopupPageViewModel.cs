@@ -170,8 +170,9 @@ namespace Mobile.ViewModels
                     return;
                 }
                 var validQuantity = Mobile.Helpers.Settings.IsQuantityValid(SelectedQuantity, out var quantity);
-                // A quantity that does not parse, or one below MinQTY, falls back to MinQTY.
-                if (validQuantity && !(quantity < MPrint.MinQTY))
+                // A quantity that does not parse, or one below the theme's minimum, falls back to
+                // MinQTY, the last applied quantity.
+                if (validQuantity && !(quantity < MPrint.ThemeMinQTY))
                 {
                     // this ensures that the real quantity being submitted will match the step pricing.
                     MPrint.RelativeQuantity = quantity;
