@@ -34,15 +34,14 @@ namespace Bradetec.Libraries.Common.Models.Extensions
         public static void AddString(this ICollection<Localization> localizations, string key, string val,
             string culture)
         {
-            // The Id mixes only key and value with XOR, so entries that differ only in culture get
-            // the same Id. Swapping key and value also gives the same Id, and a key equal to its
-            // value gives zero.
+            // The Id mixes key, value and culture in order, so entries that differ only in culture,
+            // or that swap key and value, get different Ids.
             localizations.Add(new Localization
             {
                 Name = key,
                 Value = val,
                 Culture = culture,
-                Id = key.GetDeterministicHashCode() ^ val.GetDeterministicHashCode()
+                Id = unchecked((key.GetDeterministicHashCode() * 31 + val.GetDeterministicHashCode()) * 31 + (culture ?? string.Empty).GetDeterministicHashCode())
             });
         }
 
