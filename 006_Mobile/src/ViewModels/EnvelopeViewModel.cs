@@ -282,13 +282,11 @@ namespace Mobile.ViewModels
             if (multiSurfaceBuilderState.IsReviewState)
             {
                 ReturnAddress = _product.ReturnAddress;
-                PopulateFields(ReturnAddress);
             }
-            else
-            {
-                // The picker starts on the first region, so the empty address takes its code.
-                PopulateFields(ReturnAddress);
-            }
+
+            // Outside review the address is empty; the picker starts on the first region, so the
+            // address takes its code.
+            PopulateFields(ReturnAddress);
         }
 
         /// <summary>

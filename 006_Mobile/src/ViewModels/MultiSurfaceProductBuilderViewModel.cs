@@ -2328,7 +2328,6 @@ namespace Mobile.ViewModels
             });
             ProductOperationTabs = productOperationTabs;
 
-            OnPropertyChanged(nameof(ProductOperationTabs));
             OnPropertyChanged(nameof(ProductOperationTabsCount));
         }
         public TemplateRect GetOnScreenCoordinateOfTemplateObjectRect(TemplateObject templateObject,double scaleFactorX, double scaleFactorY)
